@@ -1,0 +1,43 @@
+using System;
+using System.Reflection;
+
+namespace Garranix.Classes;
+
+/// <summary>
+/// Hooks assembly resolution so companion libraries missing from disk are loaded from resources
+/// embedded in this assembly.
+/// </summary>
+internal class ModuleInitializer
+{
+    public static void Run()
+    {
+        AppDomain.CurrentDomain.AssemblyResolve += CurrentDomainAssemblyResolve;
+    }
+
+    private static Assembly CurrentDomainAssemblyResolve(object sender, ResolveEventArgs args)
+    {
+        var executingAssemblyName = typeof(ModuleInitializer).Namespace;
+        // Resource name is namespace + ".Resources." + simple assembly name + ".dll"; version and
+        // culture from args.Name are dropped.
+        var resourceName = executingAssemblyName + ".Resources." + new AssemblyName(args.Name).Name + ".dll";
+        var assembly = LoadAssemblyFromResource(resourceName);
+
+        return assembly;
+    }
+
+    private static Assembly? LoadAssemblyFromResource(string sResourceName)
+    {
+        using var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(sResourceName);
+
+        // Returning null lets the runtime continue its normal failure path for names not embedded.
+        if (stream == null)
+            return null;
+
+        var ba = new byte[stream.Length];
+        stream.Read(ba, 0, ba.Length);
+
+        var assembly = Assembly.Load(ba);
+
+        return assembly;
+    }
+}

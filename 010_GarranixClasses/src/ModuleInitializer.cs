@@ -1,0 +1,54 @@
+namespace Garranix.Classes
+{
+  using System;
+  using System.Reflection;
+  
+  internal class ModuleInitializer
+  {
+    /// <summary>
+    /// Must run before any type from an embedded assembly is touched, or the lookup fails first.
+    /// </summary>
+    public static void Run()
+    {
+      // Hook the assembly resolving event to be able to search embedded resources when needed
+      AppDomain.CurrentDomain.AssemblyResolve += CurrentDomainAssemblyResolve;
+    }
+
+    /// <summary>
+    /// Returning null lets the runtime continue its normal failure path, so an unmatched name
+    /// surfaces as the usual load error.
+    /// </summary>
+    private static Assembly CurrentDomainAssemblyResolve(object sender, ResolveEventArgs args)
+    {
+      var baseNamespace = typeof (ModuleInitializer).Namespace;
+      // Only the simple name is used, so version and culture are ignored; "Foo, Version=1.0" maps
+      // to "Garranix.Classes.Resources.Foo.dll".
+      var resourceName = baseNamespace + ".Resources." + new AssemblyName(args.Name).Name + ".dll";
+      
+      // Search for matching resource, using combined namespace
+      var assemblyFromResource = LoadAssemblyFromResource(resourceName);
+
+      // return assembly (might well be null if none found)
+      return assemblyFromResource;
+    }
+
+    private static Assembly LoadAssemblyFromResource(string sResourceName)
+    {
+      using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(sResourceName))
+      {
+        if (stream == null)
+        {
+          return null;
+        }
+        
+        // A single Read call is assumed to fill the buffer; the stream length sets the array size.
+        var ba = new byte[stream.Length];
+        stream.Read(ba, 0, ba.Length);
+        
+        var assemblyFromResource = Assembly.Load(ba);
+
+        return assemblyFromResource;
+      }
+    }
+  }
+}
