@@ -129,6 +129,16 @@ namespace LORROLIO.OpenStore.OSRegistry
         }
 
         /// <summary>
+        /// Opens the hive of the named remote machine, or the local hive when no machine is named.
+        /// </summary>
+        public static RegistryKey OpenBaseKey(RegistryHive hive, string machineName)
+        {
+            if(string.IsNullOrEmpty(machineName))
+                return RegistryKey.OpenBaseKey(hive, RegistryView.Default);
+            return RegistryKey.OpenRemoteBaseKey(hive, machineName);
+        }
+
+        /// <summary>
         /// Opens the RegKey for read or write.
         /// </summary>
         /// <param name="rootKey">One of HKEY_LOCAL_MACHINE, HKEY_CURRENT_USER, HKEY_CLASSES_ROOT, HKEY_USERS, HKEY_CURRENT_CONFIG </param>
@@ -164,13 +174,13 @@ namespace LORROLIO.OpenStore.OSRegistry
             {
                 // CreateSubKey opens the key and creates any missing part of the path, so a setter
                 // can write to a tree that does not exist yet.
-                regKey = RegistryKey.OpenRemoteBaseKey(regHive, remoteMachineName).CreateSubKey(subPath);
+                regKey = OpenBaseKey(regHive, remoteMachineName).CreateSubKey(subPath);
             }
             else
             {
                 // OpenSubKey opens read-only and leaves regKey null when the path is missing. The
                 // Read methods then catch the resulting exception and report false.
-                regKey = RegistryKey.OpenRemoteBaseKey(regHive, remoteMachineName).OpenSubKey(subPath);
+                regKey = OpenBaseKey(regHive, remoteMachineName).OpenSubKey(subPath);
             }
         }
 
@@ -1139,7 +1149,7 @@ namespace LORROLIO.OpenStore.OSRegistry
                 // CreateSubKey is used, so a check creates an empty Defines key when none exists.
                 // Any failure, for example on a remote machine that cannot be reached, gives
                 // false.
-                RegistryKey tempKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, remoteMachineName).CreateSubKey(LORROLIO_OPENSTORE_DEF);
+                RegistryKey tempKey = OpenBaseKey(RegistryHive.LocalMachine, remoteMachineName).CreateSubKey(LORROLIO_OPENSTORE_DEF);
                 values = tempKey.GetValueNames();
                 foreach(string value in values)
                 {
