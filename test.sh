@@ -5,10 +5,15 @@ cd "$(dirname "$0")"
 root=$PWD
 dotnet build StoreSuite.sln -nologo -v q -clp:ErrorsOnly
 run=$root/tests/bin/run
-rm -rf "$run"; mkdir -p "$run"
+STUBS_RUN=$run bash stubs/stop.sh; rm -rf "$run"; mkdir -p "$run"
 # Tests touch the registry only in a folder of this run, never /etc/mono/registry.
 export MONO_REGISTRY_PATH=$run/registry
 export MONO_IOMAP=all
+# The stand-ins (SQL Server on MariaDB, FTP, ...) run for the tests; their ports and NTLM_USER_FILE come from $run/env.
+export STUBS_RUN=$run
+trap 'bash "$root/stubs/stop.sh"' EXIT
+bash stubs/start.sh
+source "$run/env"
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 status=0
 (cd tests/bin/Debug/net48 && xvfb-run -a mono "$runner" Tests.dll -noshadow -xml "$run/results.xml") || status=$?

@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Stands in for the FTP server that SelvoNia (017) uploads to: Debian's pyftpdlib on 127.0.0.1:STUB_PORT_BASE+21,
+# serving $STUBS_RUN/ftp with write access for user selvonia (the user of OSTdb's OSMisaLinParams row).
+set -eu
+: "${STUBS_RUN:?}" "${STUB_PORT_BASE:?}"
+port=$((STUB_PORT_BASE + 21))
+dir=$STUBS_RUN/ftp
+mkdir -p "$dir/input"
+/usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p "$port" -w -d "$dir" -u selvonia -P selvonia \
+    -r "$((STUB_PORT_BASE + 100))-$((STUB_PORT_BASE + 109))" > "$STUBS_RUN/ftp.log" 2>&1 &
+echo $! >> "$STUBS_RUN/pids"
+echo $! > "$STUBS_RUN/ftp.pid"
+for _ in $(seq 100); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.1; done
+grep -q STUB_FTP_PORT "$STUBS_RUN/env" 2>/dev/null || cat >> "$STUBS_RUN/env" <<ENV
+export STUB_FTP_PORT=$port
+export STUB_FTP_DIR=$dir
+ENV
