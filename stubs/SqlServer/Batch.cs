@@ -67,7 +67,13 @@ namespace SqlServerStub
             }
             if ((w == "CREATE" || w == "ALTER") && (w2 == "PROCEDURE" || w2 == "PROC")) { CreateProc(ts); return; }
             if (w == "DROP" && (w2 == "PROCEDURE" || w2 == "PROC") && DropTSqlProc(ts)) return;
-            if (w == "CREATE" && w2 == "DATABASE") { Mdb("CREATE DATABASE `" + ts[2].S + "`"); return; }
+            if (w == "CREATE" && w2 == "DATABASE")
+            {
+                Mdb("CREATE DATABASE `" + ts[2].S + "`");
+                Mdb("REPLACE INTO master.stub_dbnames VALUES (@n)", ("@n", ts[2].S));
+                return;
+            }
+            if (w == "CREATE" && w2 == "TABLE" && ts.Count > 2 && ts[2].S.StartsWith("tmpg_")) globalTemps.Add(ts[2].S);
             Send(TSql.Translate(ts), inProc);
         }
 
@@ -186,10 +192,14 @@ namespace SqlServerStub
                     }
                 case "sp_detach_db":
                     {
-                        // Detach: the database's dump goes to the data folder as <name>.mdf and the database is dropped.
+                        // Detach: the database's dump is written to its data file (as master..sysaltfiles names it, an
+                        // empty log file beside it) and the database is dropped; sp_attach_db loads that file again.
                         string name = S("dbname", 0);
-                        string file = Path.Combine(Program.DataDir, name + ".mdf");
-                        Dump(name, file);
+                        var files = Rows("SELECT f.filename, f.status FROM master.sysaltfiles f JOIN master.sysdatabases d ON d.dbid = f.dbid WHERE d.name = @n", ("@n", name));
+                        if (files.Count == 0) throw new SqlError(15010, $"The database '{name}' does not exist. Supply a valid database name.");
+                        foreach (var f in files)
+                            if (Convert.ToInt32(f[1]) == 2) Dump(name, f[0].ToString());
+                            else { var lf = HostPath(f[0].ToString()); Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(lf))); File.WriteAllText(lf, ""); }
                         Mdb($"DROP DATABASE `{name}`");
                         return true;
                     }
@@ -197,6 +207,7 @@ namespace SqlServerStub
                     {
                         string name = S("dbname", 0), file = S("filename1", 1);
                         Mdb($"CREATE DATABASE `{name}`");
+                        Mdb("REPLACE INTO master.stub_dbnames VALUES (@n)", ("@n", name));
                         Load(name, file);
                         return true;
                     }
@@ -232,7 +243,9 @@ namespace SqlServerStub
             return lines;
         }
 
-        static string HostPath(string path) => path.Replace('\\', '/').Replace("C:", "C:", StringComparison.OrdinalIgnoreCase);
+        /// <summary>A Windows path (C:\\X\\y.bak) is taken relative to the stand-in's folder ($STUBS_RUN), its backslashes as
+        /// folders: $STUBS_RUN/C:/X/y.bak.</summary>
+        static string HostPath(string path) => path.Replace('\\', '/');
 
         void Dump(string dbName, string file)
         {
@@ -283,7 +296,8 @@ namespace SqlServerStub
                     if (!ok) errors++;
                     result.Add(new object[] { ok ? 0 : 8928, ok ? 10 : 16, 1, $"DBCC results for '{tb[0]}': {r[2]} {r[3]}", 0 });
                 }
-            result.Add(new object[] { errors == 0 ? 8989 : 8990, 10, 1, $"CHECKDB found 0 allocation errors and {errors} consistency errors in database '{name}'.", 0 });
+            if (ts.Any(x => x.Is("NO_INFOMSGS"))) result.RemoveAll(r => (int)r[1] <= 10);
+            else result.Add(new object[] { errors == 0 ? 8989 : 8990, 10, 1, $"CHECKDB found 0 allocation errors and {errors} consistency errors in database '{name}'.", 0 });
             if (ts.Any(x => x.Is("TABLERESULTS")))
             {
                 var cols = new List<Col> {

@@ -22,6 +22,7 @@ namespace SqlServerStub
         string database = "master";
         int returnStatus;
         long tranId;
+        readonly List<string> globalTemps = new List<string>();
         bool returned;
 
         public Session(TcpClient c) { t = new TdsStream(c.GetStream()); }
@@ -48,7 +49,11 @@ namespace SqlServerStub
             }
             catch (Exception e) when (e is System.IO.EndOfStreamException || e is System.IO.IOException) { }
             catch (Exception e) { Console.Error.WriteLine("session: " + e); }
-            finally { db?.Dispose(); }
+            finally
+            {
+                foreach (var g in globalTemps) try { Mdb($"DROP TABLE IF EXISTS `{g}`"); } catch (SqlError) { }
+                db?.Dispose();
+            }
         }
 
         static int AllHeaders(byte[] p)

@@ -86,8 +86,9 @@ namespace SqlServerStub
 
         static char At(string s, int i) => i < s.Length ? s[i] : '\0';
 
-        /// <summary>#t (a session's temporary table) and ##t (a global one) become plain tables named tmp_t.</summary>
-        public static string TempName(string w) => "tmp_" + w.TrimStart('#');
+        /// <summary>#t, a session's temporary table, becomes a MariaDB TEMPORARY table tmp_t; ##t, a global one that
+        /// other sessions see, a plain table tmpg_t that the session drops when it ends.</summary>
+        public static string TempName(string w) => (w.StartsWith("##") ? "tmpg_" : "tmp_") + w.TrimStart('#');
 
         public static string Unquote(string name) => name.Trim().Trim('[', ']', '"', '`', '\'');
 
@@ -112,7 +113,7 @@ namespace SqlServerStub
                 if (prev != null && !tight) sb.Append(' ');
                 sb.Append(t.K switch
                 {
-                    K.Str => "'" + t.S.Replace("'", "''") + "'",
+                    K.Str => "'" + t.S.Replace("\\", "\\\\").Replace("'", "''") + "'",   // MariaDB escapes with backslashes
                     K.QId => "`" + t.S.Replace("`", "``") + "`",
                     _ => t.S,
                 });
@@ -190,7 +191,7 @@ namespace SqlServerStub
                 else if (d == 0 && x.K == K.Semi) { i++; break; }
                 else if (x.Is("CASE")) caseDepth++;
                 else if (x.Is("END") && caseDepth > 0) { caseDepth--; st.Toks.Add(ts[i++]); continue; }
-                else if (d == 0 && x.K == K.Word && Starts.Contains(x.U))
+                else if (d == 0 && caseDepth == 0 && x.K == K.Word && Starts.Contains(x.U))
                 {
                     var prev = st.Toks[^1];
                     string u = x.U;
@@ -245,9 +246,15 @@ namespace SqlServerStub
                         "REAL" => "FLOAT", "FLOAT" => "DOUBLE", "DATETIME2" => "DATETIME(6)", "XML" => "LONGTEXT",
                         _ => null,
                     };
+                    // a long (n)varchar is LONGTEXT: MariaDB counts a row's VARCHARs against 64 KB
+                    if ((u == "NVARCHAR" || u == "VARCHAR") && next?.K == K.LP && i + 2 < ts.Count && int.TryParse(ts[i + 2].S, out int n) && n > 1000)
+                        rep = "LONGTEXT";
                     if (rep != null && t.K == K.Word || (rep != null && t.K == K.QId && i > 0 && ts[i - 1].IsName))
                     {
-                        o.Add(new Tok(K.Word, rep)); if (max) i += 3; continue;
+                        o.Add(new Tok(K.Word, rep));
+                        if (max) i += 3;
+                        else if (rep.StartsWith("LONG") && next?.K == K.LP) i = Close(ts, i + 1);
+                        continue;
                     }
                 }
                 if (u == "IDENTITY" && t.K == K.Word)
@@ -281,7 +288,13 @@ namespace SqlServerStub
             return r;
         }
 
-        static List<Tok> L(string sql) => Lex(sql);
+        /// <summary>Tokens of MariaDB text this class made (its strings have their backslashes doubled).</summary>
+        static List<Tok> L(string sql)
+        {
+            var ts = Lex(sql);
+            foreach (var t in ts) if (t.K == K.Str) t.S = t.S.Replace("\\\\", "\\");
+            return ts;
+        }
         static Tok W(string s) => new Tok(K.Word, s);
 
         /// <summary>Rewrites one level of tokens (groups in parentheses recursively): names, functions, TOP,
@@ -336,7 +349,7 @@ namespace SqlServerStub
                     o.Add(t); o.AddRange(Rw(ts.GetRange(i + 1, rp - i - 1))); o.Add(ts[rp]);
                     i = rp; continue;
                 }
-                if (t.S == "+" && t.K == K.Op && o.Count > 0 && next != null && (o[^1].K == K.Str || next.K == K.Str || IsConcat(o)))
+                if (t.S == "+" && t.K == K.Op && o.Count > 0 && next != null && (o[^1].K == K.Str || next.K == K.Str))
                 {
                     Concat(o, ts, ref i); continue;
                 }
@@ -351,8 +364,6 @@ namespace SqlServerStub
         {
             for (int k = 0; k < items.Count; k++) { if (k > 0) o.Add(new Tok(K.Comma, ",")); o.Add(items[k]); }
         }
-
-        static bool IsConcat(List<Tok> o) => o.Count > 0 && o[^1].K == K.RP && o.Count > 1 && false;
 
         /// <summary>a + 'x' + b: the whole chain of + at this level becomes CONCAT(a, 'x', b).</summary>
         static void Concat(List<Tok> o, List<Tok> ts, ref int i)

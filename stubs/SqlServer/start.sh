@@ -22,7 +22,7 @@ fi
 mariadbd --no-defaults --datadir="$data" --socket="$sock" --port="$db_port" --bind-address=127.0.0.1 \
     --pid-file="$STUBS_RUN/mariadb.pid" --log-error="$STUBS_RUN/mariadb.log" --lower-case-table-names=1 \
     --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci --skip-log-bin \
-    --sql-mode=NO_BACKSLASH_ESCAPES,NO_ENGINE_SUBSTITUTION --log-bin-trust-function-creators=1 \
+    --sql-mode=NO_ENGINE_SUBSTITUTION --log-bin-trust-function-creators=1 \
     --innodb-buffer-pool-size=32M --innodb-log-file-size=8M "${user[@]}" >> "$STUBS_RUN/mariadb.log" 2>&1 &
 echo $! >> "$STUBS_RUN/pids"
 for _ in $(seq 300); do mariadb-admin --socket="$sock" -uroot ping >/dev/null 2>&1 && break; sleep 0.1; done
@@ -37,7 +37,7 @@ fi
 
 dll=$here/bin/Debug/net10.0/SqlServer.dll
 [ -f "$dll" ] || dotnet build "$here/SqlServer.csproj" -nologo -v q -clp:ErrorsOnly >&2
-dotnet "$dll" --port "$sql_port" --socket "$sock" --data "$STUBS_RUN" > "$STUBS_RUN/sqlserver.log" 2>&1 &
+(cd "$STUBS_RUN" && exec dotnet "$dll" --port "$sql_port" --socket "$sock" --data "$STUBS_RUN") > "$STUBS_RUN/sqlserver.log" 2>&1 &
 echo $! >> "$STUBS_RUN/pids"
 for _ in $(seq 200); do (exec 3<>"/dev/tcp/127.0.0.1/$sql_port") 2>/dev/null && break; sleep 0.1; done
 
