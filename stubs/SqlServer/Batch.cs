@@ -45,7 +45,8 @@ namespace SqlServerStub
                 case "DECLARE": Declare(ts); return;
                 case "SET":
                     if (ts.Count > 1 && ts[1].K == K.Var) Mdb(TSql.Translate(ts));
-                    return; // SET NOCOUNT, ANSI_NULLS, QUOTED_IDENTIFIER, DATEFORMAT ...: nothing to do
+                    else if (w2 == "NOCOUNT") noCount = ts.Count > 2 && ts[2].Is("ON");
+                    return; // ANSI_NULLS, QUOTED_IDENTIFIER, DATEFORMAT ...: nothing to do
                 case "BEGIN": Mdb("START TRANSACTION"); return;
                 case "COMMIT": Mdb("COMMIT"); return;
                 case "ROLLBACK": Mdb("ROLLBACK"); return;

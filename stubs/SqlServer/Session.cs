@@ -22,6 +22,7 @@ namespace SqlServerStub
         string database = "master";
         int returnStatus;
         long tranId;
+        bool noCount;
         readonly List<string> globalTemps = new List<string>();
         bool returned;
 
@@ -119,7 +120,7 @@ namespace SqlServerStub
             returnStatus = 0; returned = false;
             try
             {
-                if (t.ResetConnection) { Mdb("ROLLBACK"); }
+                if (t.ResetConnection) { Mdb("ROLLBACK"); noCount = false; } // sp_reset_connection of a pooled connection
                 run();
                 t.Done(0xFD, 0, 0);
             }
@@ -171,7 +172,7 @@ namespace SqlServerStub
 
         static int MapError(int n) => n switch
         {
-            1062 => 2627, 1146 => 208, 1049 => 911, 1054 => 207, 1064 => 102, 1305 => 2812, 1050 => 2714, 1213 => 1205,
+            1062 => 2627, 1146 => 208, 1049 => 911, 1054 => 207, 1064 => 102, 1305 => 2812, 1050 => 2714, 1051 => 3701, 1213 => 1205,
             _ => 50000,
         };
 
@@ -194,7 +195,7 @@ namespace SqlServerStub
                 } while (r.NextResult());
                 int cur = DmlCommand(sql);
                 if (r.RecordsAffected >= 0 && cur != 0)
-                    t.Done(inProc ? (byte)0xFF : (byte)0xFD, TdsStream.DoneMore | TdsStream.DoneCount, r.RecordsAffected, cur);
+                    t.Done(inProc ? (byte)0xFF : (byte)0xFD, TdsStream.DoneMore | (noCount ? 0 : TdsStream.DoneCount), r.RecordsAffected, cur);
             });
         }
 

@@ -195,7 +195,7 @@ namespace SqlServerStub
                 {
                     var prev = st.Toks[^1];
                     string u = x.U;
-                    bool cont = prev.Is("ON") || first == "GRANT"
+                    bool cont = prev.Is("ON") && (u == "DELETE" || u == "UPDATE") || first == "GRANT"
                         || (u == "SELECT" && (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS")
                                               || (first == "INSERT" && !seenSelect && !st.Toks.Any(y => y.Is("VALUES")))))
                         || (u == "SET" && (first == "UPDATE" && !seenSet || first == "ALTER"))
@@ -231,7 +231,9 @@ namespace SqlServerStub
                 Tok next = i + 1 < ts.Count ? ts[i + 1] : null;
                 bool max = next?.K == K.LP && i + 2 < ts.Count && ts[i + 2].Is("MAX");
                 if (i == 1 && t.Is("TABLE") && next != null && next.K == K.QId && next.S.StartsWith("tmp_") && !o.Any(x => x.Is("TEMPORARY"))) temp = true;
+                if (t.K == K.QId && Types.Contains(u) && i > 0 && ts[i - 1].IsName) t = new Tok(K.Word, t.S); // [int]
                 if (u == "CLUSTERED" || u == "NONCLUSTERED") continue;
+                if (u == "COLLATE" && t.K == K.Word) { i++; continue; }
                 if ((u == "ON" || u == "TEXTIMAGE_ON") && next != null && next.U == "PRIMARY") { i++; continue; }
                 if (u == "WITH" && next?.K == K.LP && ts[0].Is("CREATE")) { i = Close(ts, i + 1); continue; }
                 if (t.K == K.Word || t.K == K.QId && o.Count > 0 && (o[^1].IsName || o[^1].K == K.Comma || o[^1].K == K.LP))
@@ -267,6 +269,11 @@ namespace SqlServerStub
             if (temp) o.Insert(1, new Tok(K.Word, "TEMPORARY"));
             return o;
         }
+
+        static readonly HashSet<string> Types = new HashSet<string> {
+            "INT", "BIGINT", "SMALLINT", "TINYINT", "CHAR", "VARCHAR", "NCHAR", "NVARCHAR", "TEXT", "NTEXT", "DATETIME",
+            "SMALLDATETIME", "DATE", "TIME", "DECIMAL", "NUMERIC", "FLOAT", "REAL", "MONEY", "SMALLMONEY", "BIT",
+            "UNIQUEIDENTIFIER", "IMAGE", "VARBINARY", "BINARY", "SYSNAME", "XML", "DATETIME2" };
 
         public static int Close(List<Tok> ts, int lp)
         {
