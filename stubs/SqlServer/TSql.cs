@@ -454,7 +454,7 @@ namespace SqlServerStub
                 case "NEWID": return L("UUID()");
                 case "REPLICATE": return L($"REPEAT({A(a[0])}, {A(a[1])})");
                 case "SCOPE_IDENTITY": case "IDENT_CURRENT": return L("LAST_INSERT_ID()");
-                case "DB_NAME": return a.Count == 0 ? L("DATABASE()") : L($"(SELECT name FROM master.sysdatabases WHERE dbid = {A(a[0])})");
+                case "DB_NAME": return L($"(SELECT name FROM master.sysdatabases WHERE {(a.Count == 0 ? "name = DATABASE()" : "dbid = " + A(a[0]))})");
                 case "DB_ID": return a.Count == 0 ? L("(SELECT dbid FROM master.sysdatabases WHERE name = DATABASE())")
                                                   : L($"(SELECT dbid FROM master.sysdatabases WHERE name = {A(a[0])})");
                 case "SUSER_SNAME": case "SUSER_NAME": case "USER_NAME": case "SYSTEM_USER": return L("'sa'");
