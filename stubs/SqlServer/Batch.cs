@@ -132,7 +132,7 @@ namespace SqlServerStub
             }
             ExecProcInBatch(TSql.Text(name), ps, out var outVals);
             foreach (var (p, var) in vars)
-                if (outVals != null && outVals.TryGetValue(p, out var ov)) Mdb($"SET {var} = @v", ("@v", ov));
+                if (outVals != null && outVals.TryGetValue(p, out var ov)) Mdb($"SET {var} = @__v", ("@__v", ov));
             if (retVar != null) Mdb($"SET {retVar} = {returnStatus}");
             returned = false;
         }
@@ -158,7 +158,7 @@ namespace SqlServerStub
                     {
                         string stmt = ps[0].Value?.ToString() ?? "";
                         var vals = ps.Skip(1).Where(p => p.Name != "" && !p.Name.Equals("@params", StringComparison.OrdinalIgnoreCase)).ToList();
-                        for (int i = 0; i < vals.Count; i++) Mdb($"SET {vals[i].Name} = @v", ("@v", vals[i].Value));
+                        for (int i = 0; i < vals.Count; i++) Mdb($"SET {vals[i].Name} = @__v", ("@__v", vals[i].Value));
                         Batch(stmt, true);
                         returned = false;
                         var outs = vals.Where(p => p.Output).ToList();
@@ -361,7 +361,7 @@ namespace SqlServerStub
             for (int k = 0; k < names.Count; k++)
             {
                 var given = ps.FirstOrDefault(x => x.Name.Equals(names[k], StringComparison.OrdinalIgnoreCase)) ?? (k < ps.Count && ps[k].Name == "" ? ps[k] : null);
-                if (given != null) Mdb($"SET {names[k]} = @v", ("@v", given.Value)); else Mdb($"SET {names[k]} = {defaults[k]}");
+                if (given != null) Mdb($"SET {names[k]} = @__v", ("@__v", given.Value)); else Mdb($"SET {names[k]} = {defaults[k]}");
                 if (given != null && given.Output) outs.Add(given);
             }
             Batch(Convert.ToString(rows[0][1]), true);

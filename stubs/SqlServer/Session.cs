@@ -315,7 +315,7 @@ namespace SqlServerStub
                 Param given = ps.FirstOrDefault(x => x.Name.TrimStart('@').Equals(pn, StringComparison.OrdinalIgnoreCase));
                 if (given == null && positional < ps.Count && ps[positional].Name == "") given = ps[positional++];
                 if (pn.Equals("RETURN_VALUE", StringComparison.OrdinalIgnoreCase)) retIdx = i;
-                sets.Add($"@__p{i} = @v{i}"); vals.Add(($"@v{i}", given?.Value));
+                sets.Add($"@__p{i} = @__v{i}"); vals.Add(($"@__v{i}", given?.Value));
                 args.Add($"@__p{i}");
                 if (given != null && given.Output) outs[i] = given;
             }

@@ -242,7 +242,7 @@ namespace SqlServerStub
                     {
                         "NVARCHAR" or "VARCHAR" when max => "LONGTEXT",
                         "VARBINARY" when max => "LONGBLOB",
-                        "NVARCHAR" => "VARCHAR", "NCHAR" => "CHAR", "NTEXT" or "TEXT" => "LONGTEXT", "IMAGE" => "LONGBLOB",
+                        "NVARCHAR" => "VARCHAR", "NCHAR" => "CHAR", "TINYINT" => "TINYINT UNSIGNED", "NTEXT" or "TEXT" => "LONGTEXT", "IMAGE" => "LONGBLOB",
                         "DATETIME" => "DATETIME(3)", "SMALLDATETIME" => "DATETIME", "BIT" => "TINYINT(1)", "MONEY" => "DECIMAL(19,4)",
                         "SMALLMONEY" => "DECIMAL(10,4)", "UNIQUEIDENTIFIER" => "CHAR(36)", "SYSNAME" => "VARCHAR(128)",
                         "REAL" => "FLOAT", "FLOAT" => "DOUBLE", "DATETIME2" => "DATETIME(6)", "XML" => "LONGTEXT",
