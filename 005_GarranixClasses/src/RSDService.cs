@@ -1,5 +1,4 @@
 using Microsoft.Win32;
-using RSDLog;
 using RSDWin32;
 using System;
 using System.ComponentModel;
@@ -324,8 +323,8 @@ public static class RSDService
         {
             var sc = new ServiceController(serviceName);
             var regHKLM = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
-            // sc.ServiceName resolves a display name to the key name.
-            var regKey = regHKLM.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\" + sc.ServiceName + @"\", true);
+            // KeyName resolves a display name to the key name.
+            var regKey = regHKLM.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\" + KeyName(sc, serviceName) + @"\", true);
             if (regKey != null)
             {
                 var iStartValue = regKey.GetValue("Start");
@@ -345,6 +344,21 @@ public static class RSDService
     }
 
     /// <summary>
+    /// sc.ServiceName, or the name as given where ServiceController is not implemented (Mono).
+    /// </summary>
+    private static string KeyName(ServiceController sc, string serviceName)
+    {
+        try
+        {
+            return sc.ServiceName;
+        }
+        catch (NotImplementedException)
+        {
+            return serviceName;
+        }
+    }
+
+    /// <summary>
     /// Writes the registry directly; the SCM may not pick the change up until restart. Returns true
     /// even when the key or Start value is absent and nothing was written.
     /// </summary>
@@ -354,7 +368,7 @@ public static class RSDService
         {
             var sc = new ServiceController(serviceName);
             var regHKLM = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
-            var regKey = regHKLM.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\" + sc.ServiceName + @"\", true);
+            var regKey = regHKLM.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\" + KeyName(sc, serviceName) + @"\", true);
             if (regKey != null)
             {
                 var iStartValue = regKey.GetValue("Start");

@@ -228,7 +228,7 @@ namespace Garranix.Classes
                     continue;
                 }
 
-                lastVersion = TORLADORSafeParse.SafeParser.ToVersion(architecture.clientVersion, new Version(0, 0));
+                lastVersion = SafeParser.ToVersion(architecture.clientVersion, new Version(0, 0));
                 if (this._wuapiVersion < lastVersion || forceUpdate)
                 {
                     TheLog.WriteLine("Downloading update {0}", architecture.downloadUrl);
@@ -259,7 +259,7 @@ namespace Garranix.Classes
                     return new Version(1, 0);
                 }
 
-                return TORLADORSafeParse.SafeParser.ToVersion(FileVersionInfo.GetVersionInfo(wuapiDLL), new Version(1, 0));
+                return SafeParser.ToVersion(FileVersionInfo.GetVersionInfo(wuapiDLL), new Version(1, 0));
             }
             catch (FileNotFoundException)
             {

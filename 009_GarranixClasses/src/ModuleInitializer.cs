@@ -8,6 +8,7 @@ namespace Garranix.Classes
 	/// </summary>
 	internal class ModuleInitializer
 	{
+		[System.Runtime.CompilerServices.ModuleInitializer]
 		public static void Run()
 		{
 			AppDomain.CurrentDomain.AssemblyResolve += CurrentDomainAssemblyResolve;

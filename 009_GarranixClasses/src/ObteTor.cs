@@ -8,8 +8,6 @@ using System.Linq;
 using System.Threading;
 using Microsoft.Win32;
 using System.Data;
-using RSDSafeParse;
-using RSDXmlTools;
 
 namespace Garranix.Classes
 {

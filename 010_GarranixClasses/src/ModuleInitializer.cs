@@ -8,6 +8,7 @@ namespace Garranix.Classes
     /// <summary>
     /// Must run before any type from an embedded assembly is touched, or the lookup fails first.
     /// </summary>
+    [System.Runtime.CompilerServices.ModuleInitializer]
     public static void Run()
     {
       // Hook the assembly resolving event to be able to search embedded resources when needed

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
-using RSDLog;
 using RSDWin32;
 using Environment=System.Environment;
 
@@ -323,6 +322,7 @@ namespace Garranix.Classes
     }
     internal class ModuleInitializer
     {
+        [System.Runtime.CompilerServices.ModuleInitializer]
         public static void Run()
         {
             // This must run before the first use of any type from an embedded assembly, or

@@ -216,15 +216,15 @@ namespace Garranix.Classes
         {
             if (!File.Exists(sFile))
             {
-                TheLog.WriteLine(LogType.ERROR, "File does not exist. <{0}>", sFile);
+                TheLog.WriteLine(LogType.Error, "File does not exist. <{0}>", sFile);
                 return;
             }
             FileSecurity fileSecurity = File.GetAccessControl(sFile);
 
             SecurityIdentifier usersSid = new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null);
-            // Inheritance flags are set here as for folders, even though a file has no children.
+            // A file has no children, so its rule takes no inheritance flags (AddAccessRule rejects them).
             FileSystemAccessRule acr = new FileSystemAccessRule(usersSid, rights,
-                                                                InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
+                                                                InheritanceFlags.None,
                                                                 PropagationFlags.None,
                                                                 AccessControlType.Allow);
             // True when the file currently inherits from its parent folder.

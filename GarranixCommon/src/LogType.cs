@@ -1,0 +1,11 @@
+namespace Garranix.Classes
+{
+    public enum LogType
+    {
+        Debug,
+        Info,
+        Warning,
+        Error,
+        Missing
+    }
+}
