@@ -57,6 +57,15 @@ namespace Garranix.Classes.Vista
             _fwPolicy2.set_ExcludedInterfaces((NetFwTypeLib.NET_FW_PROFILE_TYPE2_)profile, data);
         }        
 
+        /// <summary>
+        /// The firewall takes one profile type per call, so each profile of the flags is set in turn.
+        /// </summary>
+        public void FirewallEnabled(VistaProfile profile, bool bEnabled)
+        {
+            foreach (var singleProfile in Tools.GetProfiles(profile))
+                _fwPolicy2.set_FirewallEnabled((NetFwTypeLib.NET_FW_PROFILE_TYPE2_)singleProfile, bEnabled);
+        }
+
         public void NotificationsDisabled(VistaProfile profile, bool data)
         {
             _fwPolicy2.set_NotificationsDisabled((NetFwTypeLib.NET_FW_PROFILE_TYPE2_)profile, data);
@@ -94,8 +103,7 @@ namespace Garranix.Classes.Vista
             if (!isVista)
                 throw new InvalidOperationException("This class is designed only for Windows Vista and higher.");
 
-            var tNetFwPolicy2 = Type.GetTypeFromProgID("HNetCfg.FwPolicy2");
-            _fwPolicy2 = (NetFwTypeLib.INetFwPolicy2)Activator.CreateInstance(tNetFwPolicy2);
+            _fwPolicy2 = (NetFwTypeLib.INetFwPolicy2)Microsoft.VisualBasic.Interaction.CreateObject("HNetCfg.FwPolicy2");
         }        
 
         public void EnableRuleGroup(VistaProfile profile, string sGroupName, bool bEnable)

@@ -237,6 +237,7 @@ namespace Garranix.Classes.Vista
 
             var policy = new Policy();
             var rules = policy.Rules;
+            list.AddRange(rules);
 
             return list;
         }

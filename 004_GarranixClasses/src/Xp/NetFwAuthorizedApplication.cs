@@ -83,7 +83,7 @@ namespace Garranix.Classes.Xp
         {
             // Creates a new, detached rule through its ProgID; it counts only once added to a
             // profile collection.
-            _rule = (INetFwAuthorizedApplication)Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FwAuthorizedApplication"));
+            _rule = (INetFwAuthorizedApplication)Microsoft.VisualBasic.Interaction.CreateObject("HNetCfg.FwAuthorizedApplication");
         }
     }
 }

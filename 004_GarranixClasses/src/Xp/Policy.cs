@@ -91,7 +91,7 @@ namespace Garranix.Classes.Xp
         {
             // Created through its ProgID, so construction fails where the HNetCfg.FwMgr class is
             // not registered.
-            _fwmgr = (INetFwMgr)Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FwMgr"));
+            _fwmgr = (INetFwMgr)Microsoft.VisualBasic.Interaction.CreateObject("HNetCfg.FwMgr");
         }
 
         public INetFwRemoteAdminSettings RemoteAdminSettings(XpProfile profile)
