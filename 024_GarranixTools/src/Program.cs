@@ -16,7 +16,8 @@ namespace Garranix.Tools
         {
             CommandLine = CmdLineToClass.ParseArguments<CommandLine>(args, new CommandLine());
 
-            if (Environment.UserInteractive)
+            // Mono reports UserInteractive false always; there only mono-service runs the exe outside the default AppDomain.
+            if (Environment.UserInteractive || (Type.GetType("Mono.Runtime") != null && AppDomain.CurrentDomain.IsDefaultAppDomain()))
             {
                 if (CommandLine.Install)
                 {
@@ -30,6 +31,7 @@ namespace Garranix.Tools
                             TheLog.WriteLine("Installing service");
 
                             ManagedInstallerClass.InstallHelper(new[] { Assembly.GetExecutingAssembly().Location });
+                            Tools.UpdateRunKey("LORROLIOSystemManagement", "\"" + Assembly.GetExecutingAssembly().Location + "\"");
 
                             Tools.StartService("LORROLIOSystemManagement", 15000);
 

@@ -8,7 +8,7 @@ namespace Garranix.Tools
     public class WebserviceClient : ClientBase<IWebService>
     {
         public WebserviceClient()
-            : base(new ServiceEndpoint(ContractDescription.GetContract(typeof(IWebService)), new NetNamedPipeBinding(), new EndpointAddress("net.pipe://localhost/AlterEgo/alteregoservice")))
+            : base(new ServiceEndpoint(ContractDescription.GetContract(typeof(IWebService)), new NetNamedPipeBinding { TransferMode = TransferMode.Streamed }, new EndpointAddress("net.pipe://localhost/AlterEgo/alteregoservice")))
         {
         }
 

@@ -67,7 +67,7 @@ namespace Garranix.Tools.WebService
         public static ServiceHost StartListening()
         {
             var host = new ServiceHost(typeof(WebService), new[] { new Uri("net.pipe://localhost/AlterEgo") });
-            host.AddServiceEndpoint(typeof(IWebService), new NetNamedPipeBinding(), "alteregoservice");
+            host.AddServiceEndpoint(typeof(IWebService), new NetNamedPipeBinding { TransferMode = TransferMode.Streamed }, "alteregoservice");
             host.Open();
 
             Console.WriteLine("Service started. Available in following endpoints");
