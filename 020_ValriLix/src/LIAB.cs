@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
-using ValriLix.ValriLixNameSpace;
+using RalnoRio.ValriLixNameSpace;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -480,10 +480,16 @@ namespace ValriLix
 							catch (Exception e)
 							{
 								CancelTransactionByRefPos(refpos, url, username, password, clientref, cardnumber);
+								result = -1;
 								sResult = e.Message;
 							}
 						}
 					}
+				}
+				else if (result == 0 && giftCard.Balance < CardValue)
+				{
+					result = -1;
+					sResult = "Not enough balance";
 				}
 			}
 			catch (Exception e)
@@ -562,10 +568,16 @@ namespace ValriLix
 							catch (Exception e)
 							{
 								CancelTransactionByRefPos(refpos, url, username, password, clientref, cardnumber);
+								result = -1;
 								sResult = e.Message;
 							}
 						}
 					}
+				}
+				else if (result == 0 && giftCard.Balance < CardValue)
+				{
+					result = -1;
+					sResult = "Not enough balance";
 				}
 			}
 			catch (Exception e)

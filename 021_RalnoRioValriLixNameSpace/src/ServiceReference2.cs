@@ -15,6 +15,10 @@ namespace RalnoRio.ValriLixNameSpace {
         Customer,
     }
     
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.loyaltyinabox.com/giftcard_5_7/")]
+    public class Account_3_2 {
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.loyaltyinabox.com/giftcard_5_7/", ConfigurationName="ValriLixNameSpace.giftcard_5_7Soap")]
     public interface giftcard_5_7Soap {

@@ -1,4 +1,4 @@
-namespace ValriLix.ValriLixNameSpace {
+namespace RalnoRio.ValriLixNameSpace {
     using System.Xml.Serialization;
     using System;
     

@@ -1,154 +1,154 @@
-namespace ValriLix.ValriLixNameSpace {
+namespace RalnoRio.ValriLixNameSpace {
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.loyaltyinabox.com/giftcard_6_4/", ConfigurationName="ValriLixNameSpace.giftcard_6_4Soap")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public interface giftcard_6_4Soap {
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/ActivateCard", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.ActivateCardResponse ActivateCard(ValriLix.ValriLixNameSpace.ActivateCardRequest request);
+        RalnoRio.ValriLixNameSpace.ActivateCardResponse ActivateCard(RalnoRio.ValriLixNameSpace.ActivateCardRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/ActivateAndBlockCard", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.ActivateAndBlockCardResponse ActivateAndBlockCard(ValriLix.ValriLixNameSpace.ActivateAndBlockCardRequest request);
+        RalnoRio.ValriLixNameSpace.ActivateAndBlockCardResponse ActivateAndBlockCard(RalnoRio.ValriLixNameSpace.ActivateAndBlockCardRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/ActivateCardSimulate", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.ActivateCardSimulateResponse ActivateCardSimulate(ValriLix.ValriLixNameSpace.ActivateCardSimulateRequest request);
+        RalnoRio.ValriLixNameSpace.ActivateCardSimulateResponse ActivateCardSimulate(RalnoRio.ValriLixNameSpace.ActivateCardSimulateRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/Reload", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.ReloadResponse Reload(ValriLix.ValriLixNameSpace.ReloadRequest request);
+        RalnoRio.ValriLixNameSpace.ReloadResponse Reload(RalnoRio.ValriLixNameSpace.ReloadRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/Refund", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.RefundResponse Refund(ValriLix.ValriLixNameSpace.RefundRequest request);
+        RalnoRio.ValriLixNameSpace.RefundResponse Refund(RalnoRio.ValriLixNameSpace.RefundRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/ReloadSimulate", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.ReloadSimulateResponse ReloadSimulate(ValriLix.ValriLixNameSpace.ReloadSimulateRequest request);
+        RalnoRio.ValriLixNameSpace.ReloadSimulateResponse ReloadSimulate(RalnoRio.ValriLixNameSpace.ReloadSimulateRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/Purchase", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.PurchaseResponse Purchase(ValriLix.ValriLixNameSpace.PurchaseRequest request);
+        RalnoRio.ValriLixNameSpace.PurchaseResponse Purchase(RalnoRio.ValriLixNameSpace.PurchaseRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/ExternalPurchase", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.ExternalPurchaseResponse ExternalPurchase(ValriLix.ValriLixNameSpace.ExternalPurchaseRequest request);
+        RalnoRio.ValriLixNameSpace.ExternalPurchaseResponse ExternalPurchase(RalnoRio.ValriLixNameSpace.ExternalPurchaseRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/PurchaseSimulate", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.PurchaseSimulateResponse PurchaseSimulate(ValriLix.ValriLixNameSpace.PurchaseSimulateRequest request);
+        RalnoRio.ValriLixNameSpace.PurchaseSimulateResponse PurchaseSimulate(RalnoRio.ValriLixNameSpace.PurchaseSimulateRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/Cancel", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.CancelResponse Cancel(ValriLix.ValriLixNameSpace.CancelRequest request);
+        RalnoRio.ValriLixNameSpace.CancelResponse Cancel(RalnoRio.ValriLixNameSpace.CancelRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/CancelTransactionByRefPos", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.CancelTransactionByRefPosResponse CancelTransactionByRefPos(ValriLix.ValriLixNameSpace.CancelTransactionByRefPosRequest request);
+        RalnoRio.ValriLixNameSpace.CancelTransactionByRefPosResponse CancelTransactionByRefPos(RalnoRio.ValriLixNameSpace.CancelTransactionByRefPosRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/GetConfiguration", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.GetConfigurationResponse GetConfiguration(ValriLix.ValriLixNameSpace.GetConfigurationRequest request);
+        RalnoRio.ValriLixNameSpace.GetConfigurationResponse GetConfiguration(RalnoRio.ValriLixNameSpace.GetConfigurationRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/GetCard", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.GetCardResponse GetCard(ValriLix.ValriLixNameSpace.GetCardRequest request);
+        RalnoRio.ValriLixNameSpace.GetCardResponse GetCard(RalnoRio.ValriLixNameSpace.GetCardRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/GetCardActions", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.GetCardActionsResponse GetCardActions(ValriLix.ValriLixNameSpace.GetCardActionsRequest request);
+        RalnoRio.ValriLixNameSpace.GetCardActionsResponse GetCardActions(RalnoRio.ValriLixNameSpace.GetCardActionsRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/GetTransactions", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.GetTransactionsResponse GetTransactions(ValriLix.ValriLixNameSpace.GetTransactionsRequest request);
+        RalnoRio.ValriLixNameSpace.GetTransactionsResponse GetTransactions(RalnoRio.ValriLixNameSpace.GetTransactionsRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/ReactivateCard", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.ReactivateCardResponse ReactivateCard(ValriLix.ValriLixNameSpace.ReactivateCardRequest request);
+        RalnoRio.ValriLixNameSpace.ReactivateCardResponse ReactivateCard(RalnoRio.ValriLixNameSpace.ReactivateCardRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/BlockCard", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.BlockCardResponse BlockCard(ValriLix.ValriLixNameSpace.BlockCardRequest request);
+        RalnoRio.ValriLixNameSpace.BlockCardResponse BlockCard(RalnoRio.ValriLixNameSpace.BlockCardRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/UnBlockCard", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.UnBlockCardResponse UnBlockCard(ValriLix.ValriLixNameSpace.UnBlockCardRequest request);
+        RalnoRio.ValriLixNameSpace.UnBlockCardResponse UnBlockCard(RalnoRio.ValriLixNameSpace.UnBlockCardRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/SetCardRules", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.SetCardRulesResponse SetCardRules(ValriLix.ValriLixNameSpace.SetCardRulesRequest request);
+        RalnoRio.ValriLixNameSpace.SetCardRulesResponse SetCardRules(RalnoRio.ValriLixNameSpace.SetCardRulesRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/GetTransactionTotalsPerBrand", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.GetTransactionTotalsPerBrandResponse GetTransactionTotalsPerBrand(ValriLix.ValriLixNameSpace.GetTransactionTotalsPerBrandRequest request);
+        RalnoRio.ValriLixNameSpace.GetTransactionTotalsPerBrandResponse GetTransactionTotalsPerBrand(RalnoRio.ValriLixNameSpace.GetTransactionTotalsPerBrandRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/GetDayTotals", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.GetDayTotalsResponse GetDayTotals(ValriLix.ValriLixNameSpace.GetDayTotalsRequest request);
+        RalnoRio.ValriLixNameSpace.GetDayTotalsResponse GetDayTotals(RalnoRio.ValriLixNameSpace.GetDayTotalsRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/CloseShift", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.CloseShiftResponse CloseShift(ValriLix.ValriLixNameSpace.CloseShiftRequest request);
+        RalnoRio.ValriLixNameSpace.CloseShiftResponse CloseShift(RalnoRio.ValriLixNameSpace.CloseShiftRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/GetShiftTotals", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.GetShiftTotalsResponse GetShiftTotals(ValriLix.ValriLixNameSpace.GetShiftTotalsRequest request);
+        RalnoRio.ValriLixNameSpace.GetShiftTotalsResponse GetShiftTotals(RalnoRio.ValriLixNameSpace.GetShiftTotalsRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/CancelCloseShift", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.CancelCloseShiftResponse CancelCloseShift(ValriLix.ValriLixNameSpace.CancelCloseShiftRequest request);
+        RalnoRio.ValriLixNameSpace.CancelCloseShiftResponse CancelCloseShift(RalnoRio.ValriLixNameSpace.CancelCloseShiftRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/AddCard", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.AddCardResponse AddCard(ValriLix.ValriLixNameSpace.AddCardRequest request);
+        RalnoRio.ValriLixNameSpace.AddCardResponse AddCard(RalnoRio.ValriLixNameSpace.AddCardRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/SetCardExpiryDate", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.SetCardExpiryDateResponse SetCardExpiryDate(ValriLix.ValriLixNameSpace.SetCardExpiryDateRequest request);
+        RalnoRio.ValriLixNameSpace.SetCardExpiryDateResponse SetCardExpiryDate(RalnoRio.ValriLixNameSpace.SetCardExpiryDateRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/GetCardExtendedDetails", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.GetCardExtendedDetailsResponse GetCardExtendedDetails(ValriLix.ValriLixNameSpace.GetCardExtendedDetailsRequest request);
+        RalnoRio.ValriLixNameSpace.GetCardExtendedDetailsResponse GetCardExtendedDetails(RalnoRio.ValriLixNameSpace.GetCardExtendedDetailsRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/IssueCard", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.IssueCardResponse IssueCard(ValriLix.ValriLixNameSpace.IssueCardRequest request);
+        RalnoRio.ValriLixNameSpace.IssueCardResponse IssueCard(RalnoRio.ValriLixNameSpace.IssueCardRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/IssueAndBlockCard", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.IssueAndBlockCardResponse IssueAndBlockCard(ValriLix.ValriLixNameSpace.IssueAndBlockCardRequest request);
+        RalnoRio.ValriLixNameSpace.IssueAndBlockCardResponse IssueAndBlockCard(RalnoRio.ValriLixNameSpace.IssueAndBlockCardRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/Credit", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.CreditResponse Credit(ValriLix.ValriLixNameSpace.CreditRequest request);
+        RalnoRio.ValriLixNameSpace.CreditResponse Credit(RalnoRio.ValriLixNameSpace.CreditRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/GetSerialIdByCardCode", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.GetSerialIdByCardCodeResponse GetSerialIdByCardCode(ValriLix.ValriLixNameSpace.GetSerialIdByCardCodeRequest request);
+        RalnoRio.ValriLixNameSpace.GetSerialIdByCardCodeResponse GetSerialIdByCardCode(RalnoRio.ValriLixNameSpace.GetSerialIdByCardCodeRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/SetCardBlockDate", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.SetCardBlockDateResponse SetCardBlockDate(ValriLix.ValriLixNameSpace.SetCardBlockDateRequest request);
+        RalnoRio.ValriLixNameSpace.SetCardBlockDateResponse SetCardBlockDate(RalnoRio.ValriLixNameSpace.SetCardBlockDateRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/ReplaceCard", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.ReplaceCardResponse ReplaceCard(ValriLix.ValriLixNameSpace.ReplaceCardRequest request);
+        RalnoRio.ValriLixNameSpace.ReplaceCardResponse ReplaceCard(RalnoRio.ValriLixNameSpace.ReplaceCardRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/TransferCardBalanceTag", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.TransferCardBalanceTagResponse TransferCardBalanceTag(ValriLix.ValriLixNameSpace.TransferCardBalanceTagRequest request);
+        RalnoRio.ValriLixNameSpace.TransferCardBalanceTagResponse TransferCardBalanceTag(RalnoRio.ValriLixNameSpace.TransferCardBalanceTagRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/ExpireCardBalanceTag", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.ExpireCardBalanceTagResponse ExpireCardBalanceTag(ValriLix.ValriLixNameSpace.ExpireCardBalanceTagRequest request);
+        RalnoRio.ValriLixNameSpace.ExpireCardBalanceTagResponse ExpireCardBalanceTag(RalnoRio.ValriLixNameSpace.ExpireCardBalanceTagRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/GetCustomer", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.GetCustomerResponse GetCustomer(ValriLix.ValriLixNameSpace.GetCustomerRequest request);
+        RalnoRio.ValriLixNameSpace.GetCustomerResponse GetCustomer(RalnoRio.ValriLixNameSpace.GetCustomerRequest request);
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.OperationContractAttribute(Action="http://www.loyaltyinabox.com/giftcard_6_4/GetTransactionStatus", ReplyAction="*")]
-        ValriLix.ValriLixNameSpace.GetTransactionStatusResponse GetTransactionStatus(ValriLix.ValriLixNameSpace.GetTransactionStatusRequest request);
+        RalnoRio.ValriLixNameSpace.GetTransactionStatusResponse GetTransactionStatus(RalnoRio.ValriLixNameSpace.GetTransactionStatusRequest request);
     }
 }
