@@ -1,5 +1,7 @@
 using System;
+using System.Data.SqlClient;
 using System.Globalization;
+using Microsoft.Win32;
 using ValriLix;
 using Xunit;
 
@@ -138,6 +140,23 @@ namespace Tests
             decimal before = Value("6006");
             Assert.Equal(-1, new LIAB().Purchase(Url, User, Password, "6006", "5.00", "", 1, Now, 1, "T-fail", RefPos(), out _, "", ""));
             Assert.Equal(before, Value("6006"));
+        }
+
+        [Fact]
+        public void ACancelThatFailsIsRecordedInTheStoreDatabase()
+        {
+            TestRegistry.Require();
+            long refPos = RefPos();
+            Assert.Equal(-1, new LIAB().Purchase(Url, User, Password, "6007", "5.00", "", 1, Now, 1, "T-cancelfail", refPos, out _, "", ""));
+            const string key = @"HKEY_LOCAL_MACHINE\SOFTWARE\ODBC\ODBC.INI\OpenStore";
+            using (var c = new SqlConnection(string.Format("Data Source={0};Initial Catalog={1};Integrated Security=sspi;",
+                Registry.GetValue(key, "Server", ""), Registry.GetValue(key, "Database", ""))))
+            using (var cmd = new SqlCommand("SELECT COUNT(*) FROM OSValrilixFail WHERE RefPos = @p0 AND CardId = '6007' AND ClientRef = 'T-cancelfail'", c))
+            {
+                c.Open();
+                cmd.Parameters.AddWithValue("@p0", refPos);
+                Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
+            }
         }
     }
 }
