@@ -1,4 +1,4 @@
-namespace PrileRix {
+namespace SolviNor.PrileRix {
     using System.Xml.Serialization;
 
     

@@ -86,29 +86,22 @@ namespace SolviNor.PrileRix {
     }
 }
 
-namespace PrileRix {
+namespace SolviNor.PrileRix {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
     public delegate void ActivateCompletedEventHandler(object sender, ActivateCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
     public delegate void CardInfoCompletedEventHandler(object sender, CardInfoCompletedEventArgs e);
     
-    [System.Serializable]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ws.obdavio-cms.nl/wsdl/pointofsale")]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
-    public enum CardStatus {
-        
-        Unknown,
-        
-        Registered,
-        
-        Active,
-        
-        Deactivated,
-        
-        Suspended,
-    }
-    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
     public delegate void CheckCompletedEventHandler(object sender, CheckCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void WithdrawCompletedEventHandler(object sender, WithdrawCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void RefillCompletedEventHandler(object sender, RefillCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void RollbackCompletedEventHandler(object sender, RollbackCompletedEventArgs e);
 }

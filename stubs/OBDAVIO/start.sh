@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# Starts the stand-in for the OBDAVIO point-of-sale service (HTTPS) that SolviNor (023) and GiftCardLib (019) call;
+# stubs/start.sh runs it. Ports: STUB_PORT_BASE+42 (the URL seeded in OSParam OBDAVIOServer) and 443, the port of the
+# ASMX client's default URL https://test-ws.obdavio-cms.nl/pointofsale.asmx that 019 uses; that host name is pointed at
+# 127.0.0.1 in /etc/hosts (added once, nothing else touched). Writes OBDAVIO_PORT and the merchants to $STUBS_RUN/env.
+set -eu
+here=$(cd "$(dirname "$0")" && pwd)
+run=${STUBS_RUN:-$here/../../tests/bin/run}
+port=$(( ${STUB_PORT_BASE:-14000} + 42 ))
+certs=${OBDAVIO_CERT_DIR:-/var/lib/storesuite/obdavio}
+host=test-ws.obdavio-cms.nl
+mkdir -p "$run"
+[ -f "$certs/server.pfx" ] || bash "$here/make-cert.sh"
+grep -qE "^127\.0\.0\.1[[:space:]]+$host([[:space:]]|\$)" /etc/hosts || echo "127.0.0.1 $host" >> /etc/hosts
+dll=$here/bin/Debug/net10.0/OBDAVIOStub.dll
+[ -f "$dll" ] || dotnet build "$here/OBDAVIOStub.csproj" -nologo -v q -clp:ErrorsOnly >/dev/null
+dotnet "$dll" --port "$port" --port 443 --cert "$certs/server.pfx" --merchants M023=key023,M019= \
+    --cards "$here/cards.csv" >"$run/obdavio.log" 2>&1 &
+echo $! >>"$run/pids"
+for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.1; done
+cat >>"$run/env" <<ENV
+export OBDAVIO_PORT=$port
+export OBDAVIO_MERCHANT=M023
+export OBDAVIO_KEY=key023
+export OBDAVIO_OLD_MERCHANT=M019
+ENV
