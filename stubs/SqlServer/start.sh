@@ -38,8 +38,10 @@ fi
 dll=$here/bin/Debug/net10.0/SqlServer.dll
 [ -f "$dll" ] || dotnet build "$here/SqlServer.csproj" -nologo -v q -clp:ErrorsOnly >&2
 (cd "$STUBS_RUN" && exec dotnet "$dll" --port "$sql_port" --socket "$sock" --data "$STUBS_RUN") > "$STUBS_RUN/sqlserver.log" 2>&1 &
-echo $! >> "$STUBS_RUN/pids"
-for _ in $(seq 200); do (exec 3<>"/dev/tcp/127.0.0.1/$sql_port") 2>/dev/null && break; sleep 0.1; done
+pid=$!
+echo $pid >> "$STUBS_RUN/pids"
+for _ in $(seq 200); do grep -q "stand-in on" "$STUBS_RUN/sqlserver.log" && break; kill -0 $pid 2>/dev/null || break; sleep 0.1; done
+kill -0 $pid 2>/dev/null || { echo "SQL Server stand-in did not start: $(tail -3 "$STUBS_RUN/sqlserver.log")" >&2; exit 1; }
 
 # Integrated Security: Mono's SqlClient takes the NTLM credentials (DOMAIN:user:password) from this file.
 printf 'STORE:%s:stub\n' "$(id -un)" > "$STUBS_RUN/ntlm_users"
