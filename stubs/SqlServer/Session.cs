@@ -19,7 +19,7 @@ namespace SqlServerStub
     {
         readonly TdsStream t;
         MySqlConnection db;
-        string database = "master";
+        string database = "master", loginDatabase;
         int returnStatus;
         long tranId;
         bool noCount;
@@ -89,6 +89,7 @@ namespace SqlServerStub
                 db = new MySqlConnection(Program.MariaDb);
                 db.Open();
                 Use(string.IsNullOrEmpty(dbName) ? "master" : dbName);
+                loginDatabase = database;
             }
             catch (Exception e)
             {
@@ -120,15 +121,19 @@ namespace SqlServerStub
             returnStatus = 0; returned = false;
             try
             {
-                if (t.ResetConnection) { Mdb("ROLLBACK"); noCount = false; } // sp_reset_connection of a pooled connection
+                if (t.ResetConnection) // sp_reset_connection of a pooled connection: back to the login's state
+                {
+                    Mdb("ROLLBACK"); noCount = false;
+                    if (!database.Equals(loginDatabase, StringComparison.OrdinalIgnoreCase)) Use(loginDatabase);
+                }
                 run();
                 t.Done(0xFD, 0, 0);
             }
             catch (Exception e)
             {
                 int n = e is SqlError se ? se.Number : 50000;
-                if (!(e is SqlError) && !(e is MySqlException)) Console.Error.WriteLine("request: " + e);
-                t.Discard();
+                // a fault of the stand-in may leave a token half written: then only the error goes out
+                if (!(e is SqlError) && !(e is MySqlException)) { Console.Error.WriteLine("request: " + e); t.Discard(); }
                 t.Message(true, n, 16, e.Message);
                 t.Done(0xFD, TdsStream.DoneError, 0);
             }
@@ -242,7 +247,8 @@ namespace SqlServerStub
                     case MySqlDbType.Binary: case MySqlDbType.VarBinary:
                         c.Type = 0xA5; c.Len = (s.ColumnSize ?? 65535) <= 8000 ? 8000 : 0xFFFF; break;
                     default:
-                        c.Type = 0xE7; c.Len = (s.ColumnSize ?? 65535) <= 4000 ? 8000 : 0xFFFF; break;
+                        int size = s.ColumnSize ?? 65535;
+                        c.Type = 0xE7; c.Len = size <= 4000 ? Math.Max(2, size * 2) : 0xFFFF; break;
                 }
                 cols.Add(c);
             }
