@@ -116,7 +116,10 @@ namespace SqlServerStub
                 var p = new Param();
                 if (cur.Count > 2 && cur[0].K == K.Var && cur[1].S == "=") { p.Name = cur[0].S; cur = cur.Skip(2).ToList(); }
                 if (cur[^1].Is("OUTPUT") || cur[^1].Is("OUT")) { p.Output = true; cur.RemoveAt(cur.Count - 1); if (cur.Count == 1 && cur[0].K == K.Var) vars[p] = cur[0].S; }
-                ps.Add(p); exprs.Add(cur.Count == 1 && cur[0].Is("DEFAULT") ? "NULL" : TSql.Translate(cur)); cur = new List<Tok>();
+                // DEFAULT, or an unquoted word that T-SQL takes as a string (EXEC sp_x master)
+                string e = cur.Count == 1 && cur[0].Is("DEFAULT") ? "NULL"
+                         : cur.Count == 1 && cur[0].K == K.Word && !cur[0].Is("NULL") ? "'" + cur[0].S.Replace("'", "''") + "'" : TSql.Translate(cur);
+                ps.Add(p); exprs.Add(e); cur = new List<Tok>();
             }
             for (; i < ts.Count; i++)
             {
@@ -321,10 +324,9 @@ namespace SqlServerStub
             var parts = TSql.NameParts(TSql.Text(name).Replace("`", ""));
             string db = parts.Length > 1 ? parts[0] : database, proc = parts[^1];
             int asAt = ts.FindIndex(i, x => x.Is("AS"));
-            var decl = ts.GetRange(i, asAt - i).Where(x => x.K != K.LP || true).ToList();
-            string body = TSql.Text(ts.Skip(asAt + 1));
             Mdb("REPLACE INTO master.stub_procs (db, name, params, body) VALUES (@d, @n, @p, @b)",
-                ("@d", db.ToLowerInvariant()), ("@n", proc.ToLowerInvariant()), ("@p", TSql.Text(decl)), ("@b", body));
+                ("@d", db.ToLowerInvariant()), ("@n", proc.ToLowerInvariant()),
+                ("@p", TSql.Text(ts.GetRange(i, asAt - i), true)), ("@b", TSql.Text(ts.Skip(asAt + 1), true)));
         }
 
         bool DropTSqlProc(List<Tok> ts)
@@ -342,9 +344,9 @@ namespace SqlServerStub
             var rows = Rows("SELECT params, body FROM master.stub_procs WHERE db = @d AND name = @n", ("@d", db.ToLowerInvariant()), ("@n", proc.ToLowerInvariant()));
             if (rows.Count == 0) return false;
             // parameters: @name type [= default] [OUTPUT], in order
-            var decl = TSql.Lex(Convert.ToString(rows[0][0])).Where(x => x.K != K.LP || true).ToList();
+            var decl = TSql.Lex(Convert.ToString(rows[0][0]));
             var names = new List<string>(); var defaults = new List<string>();
-            var outs = new List<Param>();
+            var outs = new List<(Param p, string name)>();
             for (int i = 0; i < decl.Count; i++)
             {
                 if (decl[i].K != K.Var) continue;
@@ -354,23 +356,26 @@ namespace SqlServerStub
                 {
                     if (decl[j].K == K.LP) d++; else if (decl[j].K == K.RP) d--;
                     if (d == 0 && decl[j].K == K.Comma) break;
-                    if (d == 0 && decl[j].S == "=") def = TSql.Translate(decl.Skip(j + 1).TakeWhile(x => x.K != K.Comma && !x.Is("OUTPUT") && !x.Is("OUT")).ToList());
+                    if (d < 0) break;
+                    if (d == 0 && decl[j].S == "=") def = "";
+                    else if (def != null && !decl[j].Is("OUTPUT") && !decl[j].Is("OUT")) def += " " + TSql.Text(new[] { decl[j] }, true);
                 }
+                if (def != null) def = TSql.Translate(TSql.Lex(def));
                 defaults.Add(def ?? "NULL"); i = j;
             }
             for (int k = 0; k < names.Count; k++)
             {
                 var given = ps.FirstOrDefault(x => x.Name.Equals(names[k], StringComparison.OrdinalIgnoreCase)) ?? (k < ps.Count && ps[k].Name == "" ? ps[k] : null);
                 if (given != null) Mdb($"SET {names[k]} = @__v", ("@__v", given.Value)); else Mdb($"SET {names[k]} = {defaults[k]}");
-                if (given != null && given.Output) outs.Add(given);
+                if (given != null && given.Output) outs.Add((given, names[k]));
             }
             Batch(Convert.ToString(rows[0][1]), true);
             returned = false;
             if (outs.Count > 0)
             {
-                var row = Rows("SELECT " + string.Join(", ", outs.Select(p => names.First(n => n.Equals(p.Name, StringComparison.OrdinalIgnoreCase) || p.Name == ""))))[0];
+                var row = Rows("SELECT " + string.Join(", ", outs.Select(o => o.name)))[0];
                 lastOut = new Dictionary<Param, object>();
-                for (int k = 0; k < outs.Count; k++) lastOut[outs[k]] = row[k];
+                for (int k = 0; k < outs.Count; k++) lastOut[outs[k].p] = row[k];
             }
             EndProc(rpc, ps, lastOut);
             return true;

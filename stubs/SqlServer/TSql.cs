@@ -103,7 +103,8 @@ namespace SqlServerStub
             return r.ToArray();
         }
 
-        public static string Text(IEnumerable<Tok> ts)
+        /// <summary>Tokens as MariaDB text, or with tsql as T-SQL text again (a procedure kept for later).</summary>
+        public static string Text(IEnumerable<Tok> ts, bool tsql = false)
         {
             var sb = new StringBuilder(); Tok prev = null;
             foreach (var t in ts)
@@ -113,6 +114,8 @@ namespace SqlServerStub
                 if (prev != null && !tight) sb.Append(' ');
                 sb.Append(t.K switch
                 {
+                    K.Str when tsql => "N'" + t.S.Replace("'", "''") + "'",
+                    K.QId when tsql => "[" + t.S.Replace("]", "]]") + "]",
                     K.Str => "'" + t.S.Replace("\\", "\\\\").Replace("'", "''") + "'",   // MariaDB escapes with backslashes
                     K.QId => "`" + t.S.Replace("`", "``") + "`",
                     _ => t.S,
