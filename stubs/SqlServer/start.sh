@@ -19,7 +19,7 @@ if [ ! -d "$data/mysql" ]; then
         "${user[@]}" > "$STUBS_RUN/mariadb-install.log" 2>&1
     fresh=1
 fi
-mariadbd --no-defaults --datadir="$data" --socket="$sock" --port="$db_port" --bind-address=127.0.0.1 \
+"$(command -v mariadbd || echo /usr/sbin/mariadbd)" --no-defaults --datadir="$data" --socket="$sock" --port="$db_port" --bind-address=127.0.0.1 \
     --pid-file="$STUBS_RUN/mariadb.pid" --log-error="$STUBS_RUN/mariadb.log" --lower-case-table-names=1 \
     --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci --skip-log-bin \
     --sql-mode=NO_ENGINE_SUBSTITUTION --log-bin-trust-function-creators=1 \
