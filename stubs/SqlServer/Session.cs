@@ -221,7 +221,6 @@ namespace SqlServerStub
             {
                 var s = (MySqlDbColumn)schema[i];
                 var c = new Col { Name = s.ColumnName };
-                if (Environment.GetEnvironmentVariable("STUB_DEBUG") != null) Console.Error.WriteLine($"col {s.ColumnName} {s.ProviderType} table={s.BaseTableName} size={s.ColumnSize} p={s.NumericPrecision} s={s.NumericScale}");
                 bool expr = string.IsNullOrEmpty(s.BaseTableName);
                 int ci = i;
                 bool fits() => rows.All(v => v[ci] is DBNull || (Convert.ToDecimal(v[ci]) is var d && d >= int.MinValue && d <= int.MaxValue && d == Math.Truncate(d)));

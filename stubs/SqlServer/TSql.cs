@@ -202,7 +202,7 @@ namespace SqlServerStub
                         || (u == "SELECT" && (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS")
                                               || (first == "INSERT" && !seenSelect && !st.Toks.Any(y => y.Is("VALUES")))))
                         || (u == "SET" && (first == "UPDATE" && !seenSet || first == "ALTER"))
-                        || (u == "EXEC" && first == "INSERT")
+                        || (u == "EXEC" && first == "INSERT") || (first == "WITH" && !seenSelect)
                         || (first == "DROP" || first == "CREATE" || first == "ALTER") && (u == "DATABASE" || prev.Is("FOR") || u == "TABLE")
                         || (u == "DELETE" || u == "UPDATE") && prev.K == K.Comma && first == "GRANT";
                     if (!cont) break;
@@ -314,7 +314,8 @@ namespace SqlServerStub
             var o = new List<Tok>();
             string limit = null;
             var assign = new List<Tok>();   // SELECT @x = e, ... becomes SELECT e, ... INTO @x, ...
-            bool assigning = ts.Count > 2 && ts[0].Is("SELECT") && ts[1].K == K.Var && ts[2].S == "=";
+            int fa = ts.Count > 2 && ts[1].Is("TOP") ? (ts[2].K == K.LP ? Close(ts, 2) + 1 : 3) : 1;
+            bool assigning = ts.Count > fa + 1 && ts[0].Is("SELECT") && ts[fa].K == K.Var && ts[fa + 1].S == "=";
             for (int i = 0; i < ts.Count; i++)
             {
                 var t = ts[i]; Tok next = i + 1 < ts.Count ? ts[i + 1] : null;
@@ -322,7 +323,7 @@ namespace SqlServerStub
                 if (t.K == K.Dot && next?.K == K.Dot) continue;
                 if (t.IsName && t.S.Equals("dbo", StringComparison.OrdinalIgnoreCase) && next?.K == K.Dot) { i++; continue; }
                 if (t.K == K.Var && VarSubst.TryGetValue(t.S, out var vs)) { o.AddRange(L(vs)); continue; }
-                if (assigning && t.K == K.Var && next?.S == "=" && (o.Count == 1 || o[^1].K == K.Comma))
+                if (assigning && t.K == K.Var && next?.S == "=" && (o.Count == 1 || o[^1].K == K.Comma || i == fa))
                 { assign.Add(t); i++; continue; }
                 if (assigning && t.Is("FROM") && assign.Count > 0)
                 { o.Add(W("INTO")); AddList(o, assign); assign.Clear(); }
