@@ -6,6 +6,7 @@ set -eu
 port=$((STUB_PORT_BASE + 21))
 dir=$STUBS_RUN/ftp
 mkdir -p "$dir/input"
+: > "$STUBS_RUN/ftp.log"   # emptied first: the wait below looks for the new server's line
 /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p "$port" -w -d "$dir" -u selvonia -P selvonia \
     -r "$((STUB_PORT_BASE + 100))-$((STUB_PORT_BASE + 109))" > "$STUBS_RUN/ftp.log" 2>&1 &
 pid=$!

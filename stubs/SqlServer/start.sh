@@ -37,6 +37,7 @@ fi
 
 dll=$here/bin/Debug/net10.0/SqlServer.dll
 [ -f "$dll" ] || dotnet build "$here/SqlServer.csproj" -nologo -v q -clp:ErrorsOnly >&2
+: > "$STUBS_RUN/sqlserver.log"   # emptied first: the wait below looks for the new server's line
 (cd "$STUBS_RUN" && exec dotnet "$dll" --port "$sql_port" --socket "$sock" --data "$STUBS_RUN") > "$STUBS_RUN/sqlserver.log" 2>&1 &
 pid=$!
 echo $pid >> "$STUBS_RUN/pids"
