@@ -103,7 +103,8 @@ namespace SqlServerStub
             return r.ToArray();
         }
 
-        public static string Text(IEnumerable<Tok> ts)
+        /// <summary>Tokens as MariaDB text, or with tsql as T-SQL text again (a procedure kept for later).</summary>
+        public static string Text(IEnumerable<Tok> ts, bool tsql = false)
         {
             var sb = new StringBuilder(); Tok prev = null;
             foreach (var t in ts)
@@ -113,6 +114,8 @@ namespace SqlServerStub
                 if (prev != null && !tight) sb.Append(' ');
                 sb.Append(t.K switch
                 {
+                    K.Str when tsql => "N'" + t.S.Replace("'", "''") + "'",
+                    K.QId when tsql => "[" + t.S.Replace("]", "]]") + "]",
                     K.Str => "'" + t.S.Replace("\\", "\\\\").Replace("'", "''") + "'",   // MariaDB escapes with backslashes
                     K.QId => "`" + t.S.Replace("`", "``") + "`",
                     _ => t.S,
@@ -199,7 +202,7 @@ namespace SqlServerStub
                         || (u == "SELECT" && (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS")
                                               || (first == "INSERT" && !seenSelect && !st.Toks.Any(y => y.Is("VALUES")))))
                         || (u == "SET" && (first == "UPDATE" && !seenSet || first == "ALTER"))
-                        || (u == "EXEC" && first == "INSERT")
+                        || (u == "EXEC" && first == "INSERT") || (first == "WITH" && !seenSelect)
                         || (first == "DROP" || first == "CREATE" || first == "ALTER") && (u == "DATABASE" || prev.Is("FOR") || u == "TABLE")
                         || (u == "DELETE" || u == "UPDATE") && prev.K == K.Comma && first == "GRANT";
                     if (!cont) break;
@@ -311,7 +314,8 @@ namespace SqlServerStub
             var o = new List<Tok>();
             string limit = null;
             var assign = new List<Tok>();   // SELECT @x = e, ... becomes SELECT e, ... INTO @x, ...
-            bool assigning = ts.Count > 2 && ts[0].Is("SELECT") && ts[1].K == K.Var && ts[2].S == "=";
+            int fa = ts.Count > 2 && ts[1].Is("TOP") ? (ts[2].K == K.LP ? Close(ts, 2) + 1 : 3) : 1;
+            bool assigning = ts.Count > fa + 1 && ts[0].Is("SELECT") && ts[fa].K == K.Var && ts[fa + 1].S == "=";
             for (int i = 0; i < ts.Count; i++)
             {
                 var t = ts[i]; Tok next = i + 1 < ts.Count ? ts[i + 1] : null;
@@ -319,7 +323,7 @@ namespace SqlServerStub
                 if (t.K == K.Dot && next?.K == K.Dot) continue;
                 if (t.IsName && t.S.Equals("dbo", StringComparison.OrdinalIgnoreCase) && next?.K == K.Dot) { i++; continue; }
                 if (t.K == K.Var && VarSubst.TryGetValue(t.S, out var vs)) { o.AddRange(L(vs)); continue; }
-                if (assigning && t.K == K.Var && next?.S == "=" && (o.Count == 1 || o[^1].K == K.Comma))
+                if (assigning && t.K == K.Var && next?.S == "=" && (o.Count == 1 || o[^1].K == K.Comma || i == fa))
                 { assign.Add(t); i++; continue; }
                 if (assigning && t.Is("FROM") && assign.Count > 0)
                 { o.Add(W("INTO")); AddList(o, assign); assign.Clear(); }
