@@ -27,17 +27,15 @@ namespace Garranix.Classes
                     LogType.Missing, 
                     "Windows Update version '{0}' not supported, downloading update...", 
                     this._wuapiVersion);
-                this.InstallRecentWindowsUpdateAgent(false);
+                this.InstallRecentWindowsUpdateAgent(forceRepair);
             }
 
             this._wuapiVersion = this.GetWUAPIVersion();
 
             TheLog.WriteLine("Windows Update Agent v" + this.Version + " found.");
 
-            // Use GUID to create the new automatic updates object:
-            // AU is a CoClass, and AutomaticUpdates is automatically created by the Interop assembly
-            var guid = new Guid("BFE18E9C-6D87-4450-B37C-E02F0B373803");
-            this._automaticUpdatesClass = (AutomaticUpdates)Activator.CreateInstance(Type.GetTypeFromCLSID(guid));
+            // AutomaticUpdates is the agent's CoClass; the Interop assembly creates it with new
+            this._automaticUpdatesClass = new AutomaticUpdates();
 
             if (!this._automaticUpdatesClass.ServiceEnabled)
             {

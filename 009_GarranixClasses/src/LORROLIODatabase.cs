@@ -181,7 +181,7 @@ namespace Garranix.Classes
                     var logName = reader["name"].ToString().Trim();
                     var logDevice = reader["LogDevice"].ToString().Trim();
 
-                    var fileType = logDevice == "0" ? DatabaseFileType.DataFile : DatabaseFileType.TransactionFile;
+                    var fileType = logDevice == "0" ? DatabaseFileType.DataFile : DatabaseFileType.LogFile;
 
                     result.Add(new DatabaseFile(fileType, filename, logName));
                 }

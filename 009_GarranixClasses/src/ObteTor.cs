@@ -847,7 +847,7 @@ namespace Garranix.Classes
                 {
                     string status = null;
                     //ask the version information from SQL server
-                    status = GetSQLServer2008AgentStatus(sqlConn);
+                    status = GetSQLServer2008AgentStatus(sqlConn)?.Trim();
 
                     //should not be null or Runnable
                     return status != null && !status.Equals("RUNNABLE", StringComparison.InvariantCultureIgnoreCase);

@@ -89,9 +89,9 @@ namespace Garranix.Classes
                 {
                     foreach (var instanceType in keyInstanceNames.GetSubKeyNames ())
                     {
-                        // Subkey names such as SQL or RS must match InstanceType members exactly,
-                        // or Enum.Parse throws.
-                        var type = (InstanceType)Enum.Parse (typeof(InstanceType), instanceType);
+                        // Subkey names such as SQL or RS name InstanceType members in any case (the
+                        // registry may list them in lower case); an unknown name makes Enum.Parse throw.
+                        var type = (InstanceType)Enum.Parse (typeof(InstanceType), instanceType, true);
                         var knownInstances = keyInstanceNames.OpenSubKey (instanceType);
 
                         try
