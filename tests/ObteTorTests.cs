@@ -1,0 +1,108 @@
+using System;
+using System.IO;
+using System.Linq;
+using Garranix.Classes;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>009 (SQL Server administration): the instances in the registry, the memory settings files.</summary>
+    public class ObteTorTests
+    {
+        /// <summary>
+        /// A default instance and a named instance SHOP with Reporting and Analysis Services, as SQL Server setup writes
+        /// them; the folders are under the test run.
+        /// </summary>
+        internal static string SeedInstances()
+        {
+            TestRegistry.Require();
+            string run = Path.GetDirectoryName(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"));
+            const string root = @"SOFTWARE\Microsoft\Microsoft SQL Server";
+            using (var key = Registry.LocalMachine.CreateSubKey(root))
+                key.SetValue("InstalledInstances", new[] { "MSSQLSERVER", "SHOP" }, RegistryValueKind.MultiString);
+            Set(root + @"\Instance Names\SQL", "MSSQLSERVER", "MSSQL10_50.MSSQLSERVER");
+            Set(root + @"\Instance Names\SQL", "SHOP", "MSSQL10_50.SHOP");
+            Set(root + @"\Instance Names\RS", "SHOP", "MSRS10_50.SHOP");
+            Set(root + @"\Instance Names\OLAP", "SHOP", "MSAS10_50.SHOP");
+            foreach (string sql in new[] { "MSSQL10_50.MSSQLSERVER", "MSSQL10_50.SHOP" })
+                Set(root + @"\" + sql + @"\MSSQLServer\CurrentVersion", "CurrentVersion", "10.50.6000.34");
+            Set(root + @"\MSSQL10_50.MSSQLSERVER\Setup", "SQLDataRoot", Path.Combine(run, "mssql"));
+            Set(root + @"\MSSQL10_50.MSSQLSERVER\MSSQLServer", "BackupDirectory", Path.Combine(run, "backup"));
+            Set(root + @"\MSSQL10_50.SHOP\MSSQLServer", "DefaultData", Path.Combine(run, "shop", "data"));
+            Set(root + @"\MSSQL10_50.SHOP\MSSQLServer", "DefaultLog", Path.Combine(run, "shop", "log"));
+            Set(root + @"\MSRS10_50.SHOP\Setup", "SQLPath", Path.Combine(run, "rs"));
+            Set(root + @"\MSAS10_50.SHOP\Setup", "SQLPath", Path.Combine(run, "olap"));
+            return run;
+        }
+
+        static void Set(string key, string name, string value)
+        {
+            using (var k = Registry.LocalMachine.CreateSubKey(key))
+                k.SetValue(name, value);
+        }
+
+        [Fact]
+        public void InstancesAndTheirFoldersAreReadFromTheRegistry()
+        {
+            string run = SeedInstances();
+            var instances = RSDSQLServerInstance.GetInstances().ToList();
+            Assert.Equal(new[] { "MSSQLSERVER", "SHOP" }, instances.Select(i => i.Instance));
+
+            var shop = RSDSQLServerInstance.GetInstance("shop");
+            Assert.Equal(new Version(10, 50, 6000, 34), shop.SQLVersion);
+            Assert.Equal(InstanceType.SQL | InstanceType.RS | InstanceType.OLAP, shop.InternalNames.Keys.Aggregate((a, b) => a | b));
+            Assert.Equal(Path.Combine(run, "shop", "data"), shop.DefaultData);
+            Assert.Equal(Path.Combine(run, "rs"), shop.GetPath(InstanceType.RS));
+            Assert.Null(shop.BackupDirectory);
+
+            // Without DefaultData and DefaultLog both fall back to the Data folder under SQLDataRoot.
+            var server = RSDSQLServerInstance.GetInstance("MSSQLSERVER");
+            Assert.Equal(Path.Combine(run, "mssql", "Data"), server.DefaultLog);
+            Assert.Equal(Path.Combine(run, "backup"), server.BackupDirectory);
+            Assert.Null(server.GetPath(InstanceType.RS));
+
+            Assert.Throws<Exception>(() => RSDSQLServerInstance.GetInstance("NOSUCH"));
+        }
+
+        [Fact]
+        public void ReportingServicesMemorySettingsAreReadAndWritten()
+        {
+            string run = SeedInstances();
+            string config = Path.Combine(run, "rs", "ReportServer", "rsreportserver.config");
+            Directory.CreateDirectory(Path.GetDirectoryName(config));
+            File.Copy("data/obtetor/rsreportserver.config", config, true);
+
+            var rs = new TORLADORReportingServices("SHOP");
+            Assert.Equal(400000, rs.WorkingSetMaximum);
+            Assert.Equal(-1, rs.WorkingSetMinimum); // not in the file
+            Assert.Equal(90, rs.MemoryThreshold);
+            rs.WorkingSetMaximum = 500000;
+            rs.MemorySafetyMargin = 70;
+            rs.Apply();
+
+            var again = new TORLADORReportingServices("SHOP");
+            Assert.Equal(500000, again.WorkingSetMaximum);
+            Assert.Equal(70, again.MemorySafetyMargin);
+        }
+
+        [Fact]
+        public void AnalysisServicesMemorySettingsAreReadAndWritten()
+        {
+            string run = SeedInstances();
+            string config = Path.Combine(run, "olap", "Config", "msmdsrv.ini");
+            Directory.CreateDirectory(Path.GetDirectoryName(config));
+            File.Copy("data/obtetor/msmdsrv.ini", config, true);
+
+            var olap = new TORLADORAnalysisServices("SHOP");
+            Assert.Equal(80.0, olap.TotalMemoryLimit);
+            Assert.Equal(65.0, olap.LowMemoryLimit);
+            olap.TotalMemoryLimit = 75;
+            olap.Apply();
+            Assert.Equal(75.0, new TORLADORAnalysisServices("SHOP").TotalMemoryLimit);
+
+            // An instance without Analysis Services has no folder for the file.
+            Assert.Throws<ArgumentNullException>(() => new TORLADORAnalysisServices("MSSQLSERVER"));
+        }
+    }
+}
