@@ -106,3 +106,120 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    using System.Collections.Generic;
+    using System.Data.SqlClient;
+
+    /// <summary>009 through the SQL Server stand-in (STUB_SQL_SERVER; seed stubs/SqlServer/seed/20-sqladmin.sql).</summary>
+    public class ObteTorSqlTests
+    {
+        static string ConnString(string server = null)
+        {
+            return "Data Source=" + (server ?? Environment.GetEnvironmentVariable("STUB_SQL_SERVER"))
+                + ";Initial Catalog=master;Integrated Security=SSPI;Connect Timeout=10";
+        }
+
+        static SqlConnection Connect()
+        {
+            var conn = ObteTor.ConnectToSQL(null, ConnString());
+            Assert.NotNull(conn);
+            return conn;
+        }
+
+        [Fact]
+        public void IdentifiesTheServer()
+        {
+            var info = ObteTor.GetSQLVersion(Environment.GetEnvironmentVariable("STUB_SQL_SERVER"));
+            Assert.True(info.ConnectionSucceeded);
+            Assert.Equal(new Version(info.VersionString), info.Version);
+            Assert.True(info.Version.Major >= 10);
+        }
+
+        [Fact]
+        public void ListsTheStoreDatabasesWithTheirOesiStateFilesAndParameters()
+        {
+            string run = ObteTorTests.SeedInstances();
+            Directory.CreateDirectory(Path.Combine(run, "backup"));
+            File.WriteAllText(Path.Combine(run, "backup", "OSTdb_20240520080017.bak"), "");
+
+            using (var conn = Connect())
+            {
+                var dbs = ObteTor.GetDatabases(conn);
+                Assert.Equal(new[] { "OSTdb", "OSCdb", "Storelogix" }, dbs.Select(d => d.Name));
+
+                var ost = dbs.FindDatabase("ostdb");
+                Assert.True(ost.CompatibleOESI);
+                Assert.Equal("20240301_70_JHB_T_OESI_A_RunOSQLScript.sql", ost.LastUpdateScript);
+                Assert.Equal(new[] { DatabaseFileType.DataFile, DatabaseFileType.LogFile, DatabaseFileType.BackupFile },
+                    ost.Files.Select(f => f.FileType));
+                Assert.Equal("OSTdb_20240520080017", ost.Files[2].Name);
+                Assert.Equal("1", ost.GetOesiParam()["StoreId"]);
+
+                // OSCdb has not had the expected OESI script.
+                Assert.False(dbs.FindDatabase("OSCdb").CompatibleOESI);
+            }
+        }
+
+        [Fact]
+        public void ReadsAJobsStateAndRunsItToIdle()
+        {
+            using (var conn = Connect())
+            {
+                Assert.True(ObteTor.JobExists("OSTdb backup", conn));
+                var job = new RSDSQLServerJob(conn, "OSTdb backup");
+                Assert.True(job.Exists);
+                Assert.Equal(SQLJobStatus.Idle, job.current_execution_status);
+
+                Assert.True(job.StartJob(true));
+                Assert.Equal(SQLJobStatus.Idle, job.current_execution_status);
+                Assert.Equal(SQLJobLastRunStatus.Succeeded, job.last_run_outcome);
+            }
+        }
+
+        [Fact]
+        public void AnUnknownJobDoesNotExistAndIsNotStarted()
+        {
+            using (var conn = Connect())
+            {
+                Assert.False(ObteTor.JobExists("No such job", conn));
+                var job = new RSDSQLServerJob(conn, "No such job");
+                Assert.False(job.Exists);
+                Assert.False(job.StartJob(false));
+                Assert.False(job.DeleteJob());
+            }
+        }
+
+        [Fact]
+        public void RunsTheScriptsOfAFolderInNameOrderUntilOneFails()
+        {
+            using (var conn = Connect())
+            {
+                ObteTor.RunSQLScript("reset", "DROP TABLE IF EXISTS tempdb..ObteTorScripts", conn);
+                Assert.False(ObteTor.RunSqlFiles("data/obtetor/scripts", conn));
+                Assert.Equal("1", ObteTor.RunSQLQuery("SELECT COUNT(*) FROM tempdb..ObteTorScripts", conn));
+                Assert.True(ObteTor.RunSqlFiles("data/obtetor/no-such-folder", conn));
+            }
+        }
+
+        [Fact]
+        public void BacksUpADatabaseToAFile()
+        {
+            string file = Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH")), "OSTdb_test.bak");
+            File.Delete(file);
+            using (var conn = Connect())
+                Assert.True(ObteTor.BackupDatabase(conn, "OSTdb", file));
+            Assert.Contains("OESI_Param", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void AConnectionThatFailsGivesNoConnectionAndNoDatabases()
+        {
+            string closed = "127.0.0.1," + (int.Parse(Environment.GetEnvironmentVariable("STUB_SQL_PORT")) + 1);
+            Assert.Null(ObteTor.ConnectToSQL(null, ConnString(closed)));
+            Assert.False(ObteTor.TestConnection(ConnString(closed)));
+            Assert.Empty(ObteTor.GetDatabases(ConnString(closed)));
+        }
+    }
+}

@@ -1,0 +1,2 @@
+CREATE TABLE tempdb..ObteTorScripts (Step int)
+INSERT INTO tempdb..ObteTorScripts VALUES (1)

@@ -1,0 +1,1 @@
+INSERT INTO tempdb..NoSuchTable VALUES (2)

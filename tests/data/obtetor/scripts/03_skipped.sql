@@ -1,0 +1,1 @@
+INSERT INTO tempdb..ObteTorScripts VALUES (3)
