@@ -12,13 +12,14 @@ namespace Tests
     {
         /// <summary>
         /// A default instance and a named instance SHOP with Reporting and Analysis Services, as SQL Server setup writes
-        /// them; the folders are under the test run.
+        /// them (in place of stubs/SqlSetup's); the folders are under the test run.
         /// </summary>
         internal static string SeedInstances()
         {
             TestRegistry.Require();
             string run = Path.GetDirectoryName(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"));
             const string root = @"SOFTWARE\Microsoft\Microsoft SQL Server";
+            Registry.LocalMachine.DeleteSubKeyTree(root, false); // what stubs/SqlSetup wrote
             using (var key = Registry.LocalMachine.CreateSubKey(root))
                 key.SetValue("InstalledInstances", new[] { "MSSQLSERVER", "SHOP" }, RegistryValueKind.MultiString);
             Set(root + @"\Instance Names\SQL", "MSSQLSERVER", "MSSQL10_50.MSSQLSERVER");
@@ -152,8 +153,7 @@ namespace Tests
                 var ost = dbs.FindDatabase("ostdb");
                 Assert.True(ost.CompatibleOESI);
                 Assert.Equal("20240301_70_JHB_T_OESI_A_RunOSQLScript.sql", ost.LastUpdateScript);
-                Assert.Equal(new[] { DatabaseFileType.DataFile, DatabaseFileType.LogFile, DatabaseFileType.BackupFile },
-                    ost.Files.Select(f => f.FileType));
+                Assert.Equal("DataFile LogFile BackupFile", string.Join(" ", ost.Files.Select(f => f.FileType)));
                 Assert.Equal("OSTdb_20240520080017", ost.Files[2].Name);
                 Assert.Equal("1", ost.GetOesiParam()["StoreId"]);
 
@@ -179,15 +179,18 @@ namespace Tests
         }
 
         [Fact]
-        public void AnUnknownJobDoesNotExistAndIsNotStarted()
+        public void ADeletedJobIsGoneAndStartingItFails()
         {
             using (var conn = Connect())
             {
-                Assert.False(ObteTor.JobExists("No such job", conn));
-                var job = new RSDSQLServerJob(conn, "No such job");
-                Assert.False(job.Exists);
-                Assert.False(job.StartJob(false));
-                Assert.False(job.DeleteJob());
+                ObteTor.RunSQLScript("add job", "INSERT INTO msdb..sysjobs (job_id, name) VALUES (NEWID(), 'Temp job')", conn);
+                var job = new RSDSQLServerJob(conn, "Temp job");
+                Assert.True(job.DeleteJob());
+                Assert.False(ObteTor.JobExists("Temp job", conn));
+
+                // Exists was fixed at construction, so the server's own error reaches the caller.
+                var ex = Assert.Throws<SqlException>(() => job.StartJob(false));
+                Assert.Contains("('Temp job') does not exist", ex.Message);
             }
         }
 
@@ -196,7 +199,7 @@ namespace Tests
         {
             using (var conn = Connect())
             {
-                ObteTor.RunSQLScript("reset", "DROP TABLE IF EXISTS tempdb..ObteTorScripts", conn);
+                ObteTor.RunSQLScript("reset", "DROP TABLE tempdb..ObteTorScripts", conn); // false on a fresh server
                 Assert.False(ObteTor.RunSqlFiles("data/obtetor/scripts", conn));
                 Assert.Equal("1", ObteTor.RunSQLQuery("SELECT COUNT(*) FROM tempdb..ObteTorScripts", conn));
                 Assert.True(ObteTor.RunSqlFiles("data/obtetor/no-such-folder", conn));
@@ -210,7 +213,7 @@ namespace Tests
             File.Delete(file);
             using (var conn = Connect())
                 Assert.True(ObteTor.BackupDatabase(conn, "OSTdb", file));
-            Assert.Contains("OESI_Param", File.ReadAllText(file));
+            Assert.Contains("CREATE TABLE `oesi_param`", File.ReadAllText(file));
         }
 
         [Fact]
