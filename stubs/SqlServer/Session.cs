@@ -22,6 +22,8 @@ namespace SqlServerStub
         string database = "master";
         int returnStatus;
         long tranId;
+        bool noCount;
+        readonly List<string> globalTemps = new List<string>();
         bool returned;
 
         public Session(TcpClient c) { t = new TdsStream(c.GetStream()); }
@@ -48,7 +50,11 @@ namespace SqlServerStub
             }
             catch (Exception e) when (e is System.IO.EndOfStreamException || e is System.IO.IOException) { }
             catch (Exception e) { Console.Error.WriteLine("session: " + e); }
-            finally { db?.Dispose(); }
+            finally
+            {
+                foreach (var g in globalTemps) try { Mdb($"DROP TABLE IF EXISTS `{g}`"); } catch (SqlError) { }
+                db?.Dispose();
+            }
         }
 
         static int AllHeaders(byte[] p)
@@ -114,7 +120,7 @@ namespace SqlServerStub
             returnStatus = 0; returned = false;
             try
             {
-                if (t.ResetConnection) { Mdb("ROLLBACK"); }
+                if (t.ResetConnection) { Mdb("ROLLBACK"); noCount = false; } // sp_reset_connection of a pooled connection
                 run();
                 t.Done(0xFD, 0, 0);
             }
@@ -166,7 +172,7 @@ namespace SqlServerStub
 
         static int MapError(int n) => n switch
         {
-            1062 => 2627, 1146 => 208, 1049 => 911, 1054 => 207, 1064 => 102, 1305 => 2812, 1050 => 2714, 1213 => 1205,
+            1062 => 2627, 1146 => 208, 1049 => 911, 1054 => 207, 1064 => 102, 1305 => 2812, 1050 => 2714, 1051 => 3701, 1213 => 1205,
             _ => 50000,
         };
 
@@ -189,7 +195,7 @@ namespace SqlServerStub
                 } while (r.NextResult());
                 int cur = DmlCommand(sql);
                 if (r.RecordsAffected >= 0 && cur != 0)
-                    t.Done(inProc ? (byte)0xFF : (byte)0xFD, TdsStream.DoneMore | TdsStream.DoneCount, r.RecordsAffected, cur);
+                    t.Done(inProc ? (byte)0xFF : (byte)0xFD, TdsStream.DoneMore | (noCount ? 0 : TdsStream.DoneCount), r.RecordsAffected, cur);
             });
         }
 
@@ -309,7 +315,7 @@ namespace SqlServerStub
                 Param given = ps.FirstOrDefault(x => x.Name.TrimStart('@').Equals(pn, StringComparison.OrdinalIgnoreCase));
                 if (given == null && positional < ps.Count && ps[positional].Name == "") given = ps[positional++];
                 if (pn.Equals("RETURN_VALUE", StringComparison.OrdinalIgnoreCase)) retIdx = i;
-                sets.Add($"@__p{i} = @v{i}"); vals.Add(($"@v{i}", given?.Value));
+                sets.Add($"@__p{i} = @__v{i}"); vals.Add(($"@__v{i}", given?.Value));
                 args.Add($"@__p{i}");
                 if (given != null && given.Output) outs[i] = given;
             }
