@@ -207,6 +207,17 @@ namespace Tests
         }
 
         [Fact]
+        public void RunsAScriptThroughSqlcmdFoundOnThePath()
+        {
+            string tools = Path.Combine(Environment.GetEnvironmentVariable("STUBS_HOME"), "OSQL", "bin", "Debug", "net48");
+            Environment.SetEnvironmentVariable("PATH", tools + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Assert.Equal(Path.Combine(tools, "SQLCMD.exe"), ObteTor.PathToOSQL());
+
+            string result = ObteTor.ExecuteScriptLocal(Path.GetFullPath("data/obtetor/storeid.sql"), Environment.GetEnvironmentVariable("STUB_SQL_SERVER"), "OSTdb");
+            Assert.Matches(@"StoreId\s+-+\s+1\b", result);
+        }
+
+        [Fact]
         public void BacksUpADatabaseToAFile()
         {
             string file = Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH")), "OSTdb_test.bak");

@@ -1216,8 +1216,9 @@ namespace Garranix.Classes
             File.Delete(tmpResult);
 
             // -E uses Windows authentication and -o writes output to the temp file; the server and
-            // database names are placed unquoted.
-            string parameters = string.Format("-l 120 -n -S {0} -d {1} -E -i \"{2}\" -u -o \"{3}\"", sServer, sDatabase, sScriptFile, tmpResult);
+            // database names are placed unquoted. -n (no numbering) is an osql switch that SQLCMD lacks.
+            string numbering = Path.GetFileName(pathToOsql).Equals("OSQL.exe", StringComparison.OrdinalIgnoreCase) ? "-n " : "";
+            string parameters = string.Format("-l 120 {4}-S {0} -d {1} -E -i \"{2}\" -u -o \"{3}\"", sServer, sDatabase, sScriptFile, tmpResult, numbering);
 
             // The process is waited for and its output is not logged here; the result file is read
             // afterwards.
@@ -1291,7 +1292,7 @@ namespace Garranix.Classes
             string env = Environment.GetEnvironmentVariable("PATH");
             
             if (env == null) return null;
-            List<string> paths = new List<string>(env.Split(new[] { ';' }));
+            List<string> paths = new List<string>(env.Split(new[] { ';', Path.PathSeparator }));
 
             paths.AddRange(extraPaths);
 

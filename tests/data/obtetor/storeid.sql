@@ -1,0 +1,2 @@
+SELECT ParamValue AS StoreId FROM OESI_Param WHERE ParamName = 'StoreId'
+GO
