@@ -179,11 +179,15 @@ namespace Tests
         }
 
         [Fact]
-        public void ADeletedJobIsGoneAndStartingItFails()
+        public void AnUnknownOrDeletedJobIsNotStarted()
         {
             using (var conn = Connect())
             {
-                ObteTor.RunSQLScript("add job", "INSERT INTO msdb..sysjobs (job_id, name) VALUES (NEWID(), 'Temp job')", conn);
+                var unknown = new RSDSQLServerJob(conn, "No such job");
+                Assert.False(unknown.Exists);
+                Assert.False(unknown.StartJob(false));
+
+                ObteTor.RunSQLScript("add job", "EXEC msdb..sp_add_job @job_name = N'Temp job'", conn);
                 var job = new RSDSQLServerJob(conn, "Temp job");
                 Assert.True(job.DeleteJob());
                 Assert.False(ObteTor.JobExists("Temp job", conn));
