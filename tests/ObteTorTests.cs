@@ -213,9 +213,8 @@ namespace Tests
         [Fact]
         public void RunsAScriptThroughSqlcmdFoundOnThePath()
         {
-            string tools = Path.Combine(Environment.GetEnvironmentVariable("STUBS_HOME"), "OSQL", "bin", "Debug", "net48");
-            Environment.SetEnvironmentVariable("PATH", tools + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-            Assert.Equal(Path.Combine(tools, "SQLCMD.exe"), ObteTor.PathToOSQL());
+            // $STUBS_RUN/env puts the OSQL/SQLCMD stand-ins' folder on PATH.
+            Assert.Equal(Path.Combine(Environment.GetEnvironmentVariable("STUB_OSQL_DIR"), "SQLCMD.exe"), ObteTor.PathToOSQL());
 
             string result = ObteTor.ExecuteScriptLocal(Path.GetFullPath("data/obtetor/storeid.sql"), Environment.GetEnvironmentVariable("STUB_SQL_SERVER"), "OSTdb");
             Assert.Matches(@"StoreId\s+-+\s+1\b", result);
