@@ -9,6 +9,10 @@ rm -rf "$run"; mkdir -p "$run"
 # Tests touch the registry only in a folder of this run, never /etc/mono/registry.
 export MONO_REGISTRY_PATH=$run/registry
 export MONO_IOMAP=all
+export STUBS_RUN=$run
+bash stubs/start.sh
+trap 'bash stubs/stop.sh' EXIT
+. "$run/env"
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 status=0
 (cd tests/bin/Debug/net48 && xvfb-run -a mono "$runner" Tests.dll -noshadow -xml "$run/results.xml") || status=$?

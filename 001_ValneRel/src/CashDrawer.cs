@@ -255,10 +255,12 @@ namespace ValneRel
             if (lState == OPOS_STATE.OPOS_S_CLOSED)
             {
                 lResultCode = OPOS_RESULTCODE.OPOS_E_CLOSED;
+                return (int)lResultCode;
             }
             else if (!bClaimed)
             {
                 lResultCode = OPOS_RESULTCODE.OPOS_E_NOTCLAIMED;
+                return (int)lResultCode;
             }
 
             bOpened = true;
@@ -395,7 +397,7 @@ namespace ValneRel
             switch ((OPOS_PROPERTY)PropIndex)
             {
                 case OPOS_PROPERTY.conPIDX_DeviceEnabled:
-                    bDeviceEnabled = true;
+                    bDeviceEnabled = Number != 0;
                     lResultCode = OPOS_RESULTCODE.OPOS_SUCCESS;
                     break;
             }

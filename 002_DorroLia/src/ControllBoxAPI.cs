@@ -815,10 +815,9 @@ namespace DorroLia
                     }
                 }
                 Request[FieldAmountsPerGroupRX] = Request[FieldAmountsPerGroupRX] + "#";
-                // Here the '#' is counted for length and checksum, but it is cleared below. The
-                // frame sent ends "..#xx\r", with the field's own closing '#' in front of the
-                // checksum.
-                Request[LRC] = "#"; // Måste initieras med # för att LRC ska räknas ut rätt
+                // The frame sent ends "..#xx\r": the field's own closing '#' stands in front of the
+                // checksum, so the checksum part starts empty, as in PI.
+                Request[LRC] = "";
                 LRCString = WriteProtocol(Request);
                 Request[Length] = GetHexLength(LRCString) + "#";
                 LRCString = WriteProtocol(Request);
@@ -1045,7 +1044,7 @@ namespace DorroLia
             // När längden blir 100 eller högre skall första nollan bort
             if (sReturn.Length == 4)
             {
-                sReturn = sReturn.Remove(1, 1);
+                sReturn = sReturn.Remove(0, 1);
             }
             return sReturn;
         }
