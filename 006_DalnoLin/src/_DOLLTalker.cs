@@ -13,6 +13,527 @@ namespace DalnoLin
     public interface _DOLLTalker
     {
         /// <summary>
+        /// Properties 1 to 74, each read and written by DispId; the methods follow from 75.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(15)]
+        short Busy
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(16)]
+        short LocalPort
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        string HostAddress
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(17)]
+        int SiteID
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(18)]
+        short TerminalID
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(19)]
+        short OperatorID
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(20)]
+        short SchemeID
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        string ControlVersion
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        string ControlProtocolVersion
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        string CardNumber
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(21)]
+        short CardVendorID
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(22)]
+        short TransactionFlag
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(23)]
+        short PanKeyFlag
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(24)]
+        int TrxNumber
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        string TrxDate
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        string TrxTime
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(25)]
+        short ShiftNewOperatorID
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(26)]
+        int ShiftManualUnleaded
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(27)]
+        int ShiftManualLRP
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(28)]
+        int ShiftManualDERV
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(29)]
+        short ShiftReportRequest
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(30)]
+        int RedemptionItem
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(31)]
+        short RedemptionQuantity
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        string AutoRedmFailVoucher
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(32)]
+        short AutoRedmFailType
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(33)]
+        short AutoRedmFailCode
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        string PointsTransferCardNumber
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(34)]
+        short PointsTransferCardVendorID
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(35)]
+        int PointsTransferPoints
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(36)]
+        int ReclaimTrxNumber
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(37)]
+        int ReclaimTrxSiteID
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(38)]
+        short ReclaimTrxTermID
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(39)]
+        int ReclaimTrxPoints
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(40)]
+        short ValueRedemptionStage
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(41)]
+        int ValueRedemptionAmount
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(42)]
+        short ValueUndoStage
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(43)]
+        int ValueUndoAmount
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(44)]
+        int ValueUndoTrxNumber
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(45)]
+        int PreviousPoints
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(46)]
+        int PointsIssued
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(47)]
+        int PointsUndone
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(48)]
+        int NewPoints
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(49)]
+        int NewPointsValue
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        string NewPointsSymbol
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(50)]
+        int UndoneTrxNumber
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(51)]
+        short FailureCode
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        string FailureDescription
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(52)]
+        short NewOperatorID
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(53)]
+        short MessageCount
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(54)]
+        short FileCount
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(55)]
+        short AutoRedemption
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(56)]
+        int AutoRPointsUsed
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        string AutoRVoucherSerial
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(57)]
+        short AutoRVoucherType
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(58)]
+        int AutoRVoucherValue
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(59)]
+        short AutoRAutoUse
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(60)]
+        short RedemptionStatus
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(61)]
+        short VoucherStatus
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(62)]
+        short PointsTransferStatus
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(63)]
+        int AutoRedmFailPoints
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(64)]
+        int UndoTrxNumber
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(65)]
+        int UndoTrxPoints
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(66)]
+        int HostPort
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(67)]
+        short ValueRedmStage
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(68)]
+        int ValueRedmValue
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(69)]
+        short ValueRedmStageUndone
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(70)]
+        int ValueRedmValueUndone
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
+        string CRMMessage
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(71)]
+        int CRMMessageType
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(72)]
+        int CRMMessageVoucherType
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(13)]
+        string CRMMessageVoucherSerial
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(73)]
+        int FileSize
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
+        string FileID
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get;
+            [param: System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(74)]
+        int FileType
+        {
+            get;
+            set;
+        }
+        
+        /// <summary>
         /// DispIds 75 to 99 are shared with MINOLORTalkerClass; changing one here without the other
         /// breaks the binding.
         /// </summary>

@@ -112,6 +112,12 @@ namespace DalnoLin
 			}
 		}
 
+		event _DOLLTalkerEvents_TransactionCompleteEventHandler _DOLLTalkerEvents_Event.TransactionComplete
+		{
+			add { add_TransactionComplete(value); }
+			remove { remove_TransactionComplete(value); }
+		}
+
 		public _DOLLTalkerEvents_EventProvider(object container)
 		{
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
@@ -119,7 +125,8 @@ namespace DalnoLin
 
 		public void Dispose()
 		{
-			Finalize();
+			// The clean-up of the type library's Finalize, which C# cannot call: every sink unadvised, the point released.
+			if (m_ConnectionPoint != null) { foreach (_DOLLTalkerEvents_SinkHelper h in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(h.m_dwCookie); Marshal.ReleaseComObject(m_ConnectionPoint); m_ConnectionPoint = null; }
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -92,7 +92,7 @@ namespace DalveTo
             }
             catch (Exception e)
             {
-                form.Log(String.Format("[Exception] DalveTo.Balance(\"{0}\", {1}, {2}, {3}, ..) -> Message = \"{4}\" -> StackTrace = \"{5}\"", DalveTo.GetObscuredCardNumber(cardnumber), siteId, terminalId, transactionNumber, e.Message, e.StackTrace));
+                form.Log(String.Format("[Exception] DalveTo.WithDraw(\"{0}\", {1}, {2}, {3}, ..) -> Message = \"{4}\" -> StackTrace = \"{5}\"", DalveTo.GetObscuredCardNumber(cardnumber), siteId, terminalId, transactionNumber, e.Message, e.StackTrace));
             }
             return (int)returnValue;
         }

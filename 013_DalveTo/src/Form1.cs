@@ -477,7 +477,7 @@ namespace DalveTo
                 // The out balances keep whatever was assigned before the throw, which may be 0 or
                 // the values from the control.
                 ErrorMessage = e.Message;
-                string line = "[Exception] Form.Balance(\"{0}\", {1}, {2}, {3}, ..) -> Message = \"{4}\" -> StackTrace = \"{5}\"";
+                string line = "[Exception] Form.WithDraw(\"{0}\", {1}, {2}, {3}, ..) -> Message = \"{4}\" -> StackTrace = \"{5}\"";
                 Log(string.Format(line, DalveTo.GetObscuredCardNumber(cardNumber), siteId, terminalId, transactionNumber, e.Message, e.StackTrace));
             }
 
