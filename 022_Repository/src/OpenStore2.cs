@@ -10,6 +10,7 @@ using System.Web.Services.Protocols;
 using System.Xml.Schema;
 using System.IO;
 using System.Security.Cryptography;
+using SelvoNia;
 
 
 namespace Repository
