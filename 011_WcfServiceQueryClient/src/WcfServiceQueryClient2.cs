@@ -892,7 +892,8 @@ namespace WcfServiceQueryClient
 					string sSchemaColumnName = schemarow.Descendants("ColumnName").ElementAt(0).Value;
 					string sSchemaType = schemarow.Descendants("DataTypeName").ElementAt(0).Value;
 
-					SqlDbType tSchemaType = (SqlDbType)Enum.Parse(typeof(SqlDbType), sSchemaType, true);
+					// numeric is SqlDbType.Decimal
+					SqlDbType tSchemaType = (SqlDbType)Enum.Parse(typeof(SqlDbType), sSchemaType == "numeric" ? "Decimal" : sSchemaType, true);
 
 					if (tSchemaType == SqlDbType.Timestamp)
 					{
@@ -902,10 +903,11 @@ namespace WcfServiceQueryClient
 
 					string column = string.Format(@"[{0}] {1}", sSchemaColumnName.Replace("]", "]]"), sSchemaType);
 
-					if (sSchemaType.Contains("char") || sSchemaType.Contains("binary") || sSchemaType.Contains("text"))
+					// text and ntext take no length; the (max) types report one beyond 8000
+					if (sSchemaType.Contains("char") || sSchemaType.Contains("binary"))
 					{
 						string iSchemaColumnSize = schemarow.Descendants("ColumnSize").ElementAt(0).Value;
-						column += string.Format("({0})", iSchemaColumnSize);
+						column += int.Parse(iSchemaColumnSize) > 8000 ? "(max)" : string.Format("({0})", iSchemaColumnSize);
 					}
 					if (tSchemaType == SqlDbType.Decimal)
 					{
