@@ -1,0 +1,43 @@
+-- 011 WcfServiceQueryClient: the store's settings for the head-office connection, the procedures that take a
+-- prefetched transaction, and the head office's own database (OSCdb) that the WCF Query stand-in (stubs/WcfQuery)
+-- queries. The stand-in's port is STUB_PORT_BASE+151 (@stub_port_base is set by stubs/SqlServer/start.sh).
+USE OSTdb;
+
+INSERT IGNORE INTO OSParam (ParamCategoryId, ParamName, ParamDesc, ParamLevelId, DataTypeId, ParamValue, SeqOrder) VALUES
+    (20, 'StoreCenterSupportsHTTPS', 'Store center WCF service over HTTPS (T/F)', 1, 1, 'F', 1),
+    (20, 'ConnectToStoreCenter', 'Connect to the store center (T/F)', 1, 1, 'T', 2),
+    (20, 'IsStoreCenterOnline', 'Store center reachable at the last check (T/F/?)', 1, 1, '?', 3),
+    (20, 'IsStoreCenterOnlineLastChecked', 'Time of the last store center check', 1, 3, '', 4);
+
+REPLACE INTO OESI_Param (ParamName, ParamValue) VALUES ('OESI_OSCWWWServer', CONCAT('127.0.0.1:', @stub_port_base + 151));
+
+-- What SavePrefetchedData and ProcessPrefetchedData were handed, per calling terminal.
+CREATE TABLE IF NOT EXISTS OSPrefetchedData (
+    TerminalId INT NOT NULL PRIMARY KEY, XmlData LONGTEXT, SavedAt DATETIME, ProcessedAt DATETIME);
+
+DELIMITER //
+CREATE PROCEDURE IF NOT EXISTS SavePrefetchedData(pi_TerminalId INT, pn_XmlData LONGTEXT)
+    REPLACE INTO OSPrefetchedData (TerminalId, XmlData, SavedAt, ProcessedAt) VALUES (pi_TerminalId, pn_XmlData, NOW(), NULL) //
+CREATE PROCEDURE IF NOT EXISTS ProcessPrefetchedData(pi_TerminalId INT)
+    UPDATE OSPrefetchedData SET ProcessedAt = NOW() WHERE TerminalId = pi_TerminalId //
+DELIMITER ;
+
+-- The head office: item prices sent to the stores, and the transactions of every store.
+USE OSCdb;
+
+CREATE TABLE OSCItemPrice (
+    ItemId INT NOT NULL PRIMARY KEY, Price DECIMAL(10,2) NOT NULL, ValidFrom DATETIME NOT NULL,
+    Description VARCHAR(60) NOT NULL, Notes TEXT);
+INSERT INTO OSCItemPrice VALUES
+    (100234, 39.95, '2024-03-01 00:00:00', 'Rain jacket navy', 'Waterproof to 10000 mm; price agreed with the supplier for spring.'),
+    (100871, 19.95, '2024-03-01 00:00:00', 'Umbrella "Storm"', NULL),
+    (200017, 12.25, '2024-03-15 08:30:00', 'Thermo mug 0,4 l', 'Dishwasher safe; the lid is not.');
+
+CREATE TABLE IF NOT EXISTS OSTransaction (
+    StoreId INT NOT NULL, TerminalId INT NOT NULL, BusinessDate DATETIME NOT NULL, TransactionNumber DECIMAL(18,0) NOT NULL,
+    OccurenceNumber SMALLINT NOT NULL, LineNumber INT NOT NULL, ItemId INT, Quantity DECIMAL(10,3), Amount DECIMAL(10,2),
+    PRIMARY KEY (StoreId, TerminalId, BusinessDate, TransactionNumber, OccurenceNumber, LineNumber));
+INSERT INTO OSTransaction VALUES
+    (42, 3, '2024-03-05', 1017, 0, 1, 100234, 1, 39.95),
+    (42, 3, '2024-03-05', 1017, 0, 2, 200017, 2, 24.50),
+    (42, 3, '2024-03-05', 1018, 0, 1, 100871, 1, 19.95);
