@@ -185,12 +185,12 @@ namespace Tests
                 Assert.True(Eventually(() => Param("IsStoreCenterOnline") == "T"));
                 Assert.True(client.PrefetchTransactionInfo(7, 42, 3, new DateTime(2024, 3, 5), "1017", 0));
 
-                string xml = (string)Scalar("OSTdb", "SELECT XmlData FROM OSPrefetchedData WHERE TerminalId = @t", "@t", 7);
+                string xml = (string)Scalar("OSTdb", "SELECT TOP 1 XmlData FROM OSPrefetchedData WHERE TerminalId = @t ORDER BY PrefetchId DESC", "@t", 7);
                 Assert.StartsWith("<PREFETCH>", xml);
                 Assert.Contains("<ItemId>100234</ItemId>", xml);
                 Assert.Contains("<ItemId>200017</ItemId>", xml);
                 Assert.DoesNotContain("<ItemId>100871</ItemId>", xml);   // transaction 1018
-                Assert.NotNull(Scalar("OSTdb", "SELECT ProcessedAt FROM OSPrefetchedData WHERE TerminalId = @t", "@t", 7) as DateTime?);
+                Assert.NotNull(Scalar("OSTdb", "SELECT TOP 1 ProcessedAt FROM OSPrefetchedData WHERE TerminalId = @t ORDER BY PrefetchId DESC", "@t", 7) as DateTime?);
             }
             finally
             {

@@ -1,6 +1,6 @@
--- 011 WcfServiceQueryClient: the store's settings for the head-office connection, the procedures that take a
--- prefetched transaction, and the head office's own database (OSCdb) that the WCF Query stand-in (stubs/WcfQuery)
--- queries. The stand-in's port is STUB_PORT_BASE+151 (@stub_port_base is set by stubs/SqlServer/start.sh).
+-- 011 WcfServiceQueryClient: the store's settings for the head-office connection (SavePrefetchedData and
+-- ProcessPrefetchedData are in 10-store.sql), and the head office's own database (OSCdb) that the WCF Query stand-in
+-- (stubs/WcfQuery) queries. The stand-in's port is STUB_PORT_BASE+151 (@stub_port_base is set by stubs/SqlServer/start.sh).
 USE OSTdb;
 
 INSERT IGNORE INTO OSParam (ParamCategoryId, ParamName, ParamDesc, ParamLevelId, DataTypeId, ParamValue, SeqOrder) VALUES
@@ -10,17 +10,6 @@ INSERT IGNORE INTO OSParam (ParamCategoryId, ParamName, ParamDesc, ParamLevelId,
     (20, 'IsStoreCenterOnlineLastChecked', 'Time of the last store center check', 1, 3, '', 4);
 
 REPLACE INTO OESI_Param (ParamName, ParamValue) VALUES ('OESI_OSCWWWServer', CONCAT('127.0.0.1:', @stub_port_base + 151));
-
--- What SavePrefetchedData and ProcessPrefetchedData were handed, per calling terminal.
-CREATE TABLE IF NOT EXISTS OSPrefetchedData (
-    TerminalId INT NOT NULL PRIMARY KEY, XmlData LONGTEXT, SavedAt DATETIME, ProcessedAt DATETIME);
-
-DELIMITER //
-CREATE PROCEDURE IF NOT EXISTS SavePrefetchedData(pi_TerminalId INT, pn_XmlData LONGTEXT)
-    REPLACE INTO OSPrefetchedData (TerminalId, XmlData, SavedAt, ProcessedAt) VALUES (pi_TerminalId, pn_XmlData, NOW(), NULL) //
-CREATE PROCEDURE IF NOT EXISTS ProcessPrefetchedData(pi_TerminalId INT)
-    UPDATE OSPrefetchedData SET ProcessedAt = NOW() WHERE TerminalId = pi_TerminalId //
-DELIMITER ;
 
 -- The head office: item prices sent to the stores, and the transactions of every store.
 USE OSCdb;
