@@ -39,19 +39,12 @@ namespace Tests
         [Fact]
         public void FaultForAnUnknownOrderIsLoggedWithItsFaultstring()
         {
-            // The detailed log is on while its file exists.
-            string debugLog = @"C:\OpenStore\WebOrderStatus.debug.log";
-            File.WriteAllText(debugLog, "");
-            try
-            {
-                IClassRep rep = new ClassRep();
-                Assert.False(rep.WebOrderStatus("POS", "Demo Retail", "S042", "T01", "WO-4040", 0, 0, User, Password, Url));
-                Assert.Contains("The Real Exception: Unknown web order WO-4040 for store S042", File.ReadAllText(debugLog));
-            }
-            finally
-            {
-                File.Delete(debugLog);
-            }
+            string log = @"C:\OpenStore\WebOrderStatus.log";
+            Directory.CreateDirectory("C:/OpenStore");   // where the path lands under MONO_IOMAP (test.sh)
+            string unknown = "WO-" + Guid.NewGuid().ToString("N").Substring(0, 8);   // the log keeps earlier runs' lines
+            IClassRep rep = new ClassRep();
+            Assert.False(rep.WebOrderStatus("POS", "Demo Retail", "S042", "T01", unknown, 0, 0, User, Password, Url));
+            Assert.Contains($"WebOrderStatus S042 {unknown}: Unknown web order {unknown} for store S042", File.ReadAllText(log));
         }
     }
 }
