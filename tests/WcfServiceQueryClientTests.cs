@@ -74,6 +74,7 @@ namespace Tests
             SetParam("IsStoreCenterOnline", "?");
             client.TestConnection();
             client.Stop();
+            SetParam("IsStoreCenterOnlineLastChecked", "");   // so the next client checks at once
             // Under Mono, opening a WCF client channel of this binding leaves an ambient transaction on the thread.
             System.Transactions.Transaction.Current = null;
         }
@@ -146,6 +147,18 @@ namespace Tests
             {
                 End(client);
             }
+        }
+
+        [Fact]
+        public void CommitXMLToDBTakesTextNtextMaxAndNumericColumnsAsSqlServerDescribesThem()
+        {
+            TestRegistry.Require();
+            var client = new WcfServiceQueryClient2();
+            string xml = System.IO.File.ReadAllText("data/wcfquery/sqlserver-types.xml");
+            Assert.True(client.CommitXMLToDB(xml, out string table));
+            Assert.Equal("1|12.345|Delivered to the back door|Klant belt terug|Jansen & Zn.|A-17|\n" +
+                         "2|-0.500|NULL|NULL|NULL|B-2|\n",
+                Rows("OSTdb", $"SELECT Id, Amount, Memo, Remark, Name, Code FROM {table} ORDER BY Id").Replace("\r", ""));
         }
 
         [Fact]
