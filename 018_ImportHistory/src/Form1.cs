@@ -11,6 +11,7 @@ using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using ImportHistory.Properties;
 using System.Net;
+using Microsoft.VisualBasic;
 
 namespace ImportHistory
 {
@@ -475,9 +476,10 @@ namespace ImportHistory
                 {
                     ShowStatusImage(tmpStep.PictureBox, 0);
 
-                    // Strips the SkippedText suffix so the label shows its designer text again for
-                    // a new run.
+                    // Strips the SkippedText or SkippedOnRetryText suffix so the label shows its
+                    // designer text again for a new run.
                     int SkipIndex = tmpStep.Label.Text.LastIndexOf(SkippedText);
+                    if (SkipIndex < 0) SkipIndex = tmpStep.Label.Text.LastIndexOf(SkippedOnRetryText);
                     if (SkipIndex > -1) tmpStep.Label.Text = tmpStep.Label.Text.Remove(SkipIndex);
                 }
                 StepBusy = false;
@@ -702,7 +704,7 @@ namespace ImportHistory
                     }
                     catch (Exception ex)
                     {
-                        Log(string.Format("StoreId unknown. Please start datacom procedure first. (Internal Message: {0})", ex.Message));
+                        Log(string.Format("BusinessDate unknown. Please start datacom procedure first. (Internal Message: {0})", ex.Message));
                         return false;
                     }
 
@@ -969,20 +971,23 @@ namespace ImportHistory
                     {
                         // GetResponse returning means the server answered, so the generate step
                         // counts as done. From here this worker thread, not ScriptThread, closes
-                        // the generate step and opens the download step.
+                        // the generate step and opens the download step, unless a first attempt
+                        // that broke while streaming did so already: its retry goes on in the
+                        // open download step.
+                        bool generateStepOpen = !GenerateDownloadFileSucceeded;
                         GenerateDownloadFileSucceeded = true;
                         UpdateProgressStyle(ProgressBarStyle.Continuous);
 
                         // (Attempt 1 just finished - skip new step)
-                        if (DownloadRetried)
+                        if (generateStepOpen && DownloadRetried)
                             SkipCurrentStep(true);
-                        else // (Finished)
+                        else if (generateStepOpen) // (Finished)
                             StopStep((StepIndex)CurrentStep, true);
 
                         Log(string.Format("Save result to: {0}", destinationPath));
 
                         // (Next step to start - download file)
-                        StartStep((StepIndex)CurrentStep + 1);
+                        if (generateStepOpen) StartStep((StepIndex)CurrentStep + 1);
 
                         // transfer to file stream
                         long bytes = response.ContentLength;
@@ -995,7 +1000,7 @@ namespace ImportHistory
                         {
                             // file stream
                             using (
-                                FileStream fh = new FileStream(destinationPath, FileMode.OpenOrCreate, FileAccess.Write)
+                                FileStream fh = new FileStream(destinationPath, FileMode.Create, FileAccess.Write)
                                 )
                             {
                                 // buffer
@@ -1060,7 +1065,7 @@ namespace ImportHistory
         }
 
         /// <summary>
-        /// Appended to a step label by SkipCurrentStep. ClearAllSteps searches for SkippedText to
+        /// Appended to a step label by SkipCurrentStep. ClearAllSteps searches for either text to
         /// strip it again.
         /// </summary>
         private const string SkippedText = " (skipped)";
@@ -1155,11 +1160,14 @@ namespace ImportHistory
                 // Check installation of XMLBulkLoad object
                 string progID = String.Format("SQLXMLBULKLOAD.SQLXMLBulkLoad.{0}.0", version);
                 Type XMLBulkLoadType = null;
+                object XMLBulkLoadInstance = null;
                 try
                 {
-                    // GetTypeFromProgID returns null when the ProgID is not registered. The catch
-                    // treats a thrown error the same way.
-                    XMLBulkLoadType = Type.GetTypeFromProgID(progID);
+                    // Create XMLBulkLoad object: CreateObject activates the COM class of the
+                    // ProgID, or a managed class with that [ProgId] in the program's folder, and
+                    // throws when there is none.
+                    XMLBulkLoadInstance = Interaction.CreateObject(progID);
+                    XMLBulkLoadType = XMLBulkLoadInstance.GetType();
                 }
                 catch
                 {
@@ -1177,12 +1185,8 @@ namespace ImportHistory
                     continue;
                 }
 
-                object XMLBulkLoadInstance = null;
                 try
                 {
-                    // Create XMLBulkLoad object
-                    XMLBulkLoadInstance = Activator.CreateInstance(XMLBulkLoadType);
-
                     // Late binding through reflection avoids a compile-time reference to a
                     // specific SQLXML version.
                     BindingFlags memberFlags = BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
@@ -1279,8 +1283,8 @@ namespace ImportHistory
                 }
                 catch (Exception ex)
                 {
-                    // Any other error (for example creating the instance or setting a property)
-                    // falls back to the next older version, unless this is already the oldest.
+                    // Any other error (for example setting a property) falls back to the next
+                    // older version, unless this is already the oldest.
                     if (version == minXMLBulkLoadVersion)
                     {
                         Log(string.Format("XMLBulkLoadThread FAILED -> Message: {0}", ex.Message));
@@ -1293,8 +1297,8 @@ namespace ImportHistory
                 }
                 finally
                 {
-                    // Release object
-                    if (XMLBulkLoadInstance != null)
+                    // Release object (only a COM object has a reference count to release)
+                    if (XMLBulkLoadInstance != null && Marshal.IsComObject(XMLBulkLoadInstance))
                         Marshal.ReleaseComObject(XMLBulkLoadInstance);
                 }
             }
@@ -1524,6 +1528,7 @@ namespace ImportHistory
                         ProcedureFailed = true;
                         StopStep(CurrentProcedure.StepUnzipHistory, false);
                         ScriptFailedRecoverable();
+                        IsProcedureNeeded = false;
                         Log(string.Format("ERROR: Cannot find file: {0}", CurrentProcedure.ZipFilePath));
                     }
                 }
