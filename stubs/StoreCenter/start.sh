@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Starts the store-center web stand-in (018 ImportHistory) on 127.0.0.1:STUB_PORT_BASE+18, serving the history of the
+# test store in tests/data/importhistory/center; the seed points OESI_Param OESI_OSCWWWServer at it.
+set -eu
+here=$(cd "$(dirname "$0")" && pwd)
+root=$(dirname "$(dirname "$here")")
+: "${STUBS_RUN:?}" "${STUB_PORT_BASE:?}"
+port=$((STUB_PORT_BASE + 18))
+dll=$here/bin/Debug/net10.0/StoreCenter.dll
+[ -f "$dll" ] || dotnet build "$here/StoreCenter.csproj" -nologo -v q -clp:ErrorsOnly >&2
+dotnet "$dll" "$port" "$root/tests/data/importhistory/center" > "$STUBS_RUN/storecenter.log" 2>&1 &
+echo $! >> "$STUBS_RUN/pids"
+for _ in $(seq 200); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.1; done
+echo "export STUB_STORECENTER=127.0.0.1:$port" >> "$STUBS_RUN/env"

@@ -1,0 +1,224 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using ImportHistory;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// 018 ImportHistory from its Start button, in the folder stubs/ImportHistory/start.sh prepares, over the SQL Server,
+    /// OSQL, PKUnzip, SQLXML Bulk Load and store-center stand-ins (test store 12, tests/data/importhistory).
+    /// </summary>
+    public class ImportHistoryTests
+    {
+        static string Folder => Environment.GetEnvironmentVariable("IMPORTHISTORY_DIR");
+        static string Database(string name) =>
+            $"Data Source={Environment.GetEnvironmentVariable("STUB_SQL_SERVER")};Initial Catalog={name};Integrated Security=sspi;";
+
+        [Fact]
+        public void StartRestoresTheHistoryOfBothDatabases()
+        {
+            Prepare(openstore: true, storelogix: true);
+            string log = Run(out string status);
+            Assert.True(status == "Ready", log);
+            Assert.Equal(2, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransaction WHERE StoreId = 12 AND TransactionId IN (5001, 5002)"));
+            Assert.Equal(3, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransactionLineItem WHERE StoreId = 12"));
+            Assert.Equal(2, Scalar("StoreLogix", "SELECT COUNT(*) FROM BOReceiptRow WHERE ReceiptNo = 'R-7001'"));
+            // RestoreSucceeded ran in both databases: neither needs a restore any more.
+            Assert.Equal(0, Scalar("OSTdb", "EXECUTE IsRestoreNeeded"));
+            Assert.Equal(0, Scalar("StoreLogix", "EXECUTE IsRestoreNeeded"));
+        }
+
+        [Fact]
+        public void AMissingZipSkipsTheRestOfItsProcedure()
+        {
+            Prepare(openstore: true, storelogix: false);
+            string log, status;
+            using (new HistoryServer(HistoryServer.Fault.ZipGoneAfterDownload))
+                log = Run(out status);
+            Assert.Contains(@"ERROR: Cannot find file: C:\OST\Datacom\OSHistoryForStoreId12.zip", log);
+            Assert.Contains("Drop OS tables: Skipped", log);
+            Assert.Contains("Mark successful in OS database: Skipped", log);
+            Assert.DoesNotContain("Dropping Table", log);
+            Assert.StartsWith("Ready (there has been an error", status);
+            Assert.Equal(1, Scalar("OSTdb", "EXECUTE IsRestoreNeeded"));
+        }
+
+        [Fact]
+        public void ADownloadBrokenWhileStreamingIsFetchedAgainFromOSCUpload()
+        {
+            Prepare(openstore: true, storelogix: false);
+            string log, status;
+            using (new HistoryServer(HistoryServer.Fault.FirstStreamBroken))
+                log = Run(out status);
+            Assert.Contains("Download FAILED (1st attempt)", log);
+            Assert.Contains("/OSCUpload/OSHistoryForStoreId12.zip", log);
+            Assert.True(status == "Ready", log);
+            Assert.Equal(3, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransactionLineItem WHERE StoreId = 12"));
+        }
+
+        /// <summary>Takes the test store's history out again and sets which databases need a restore.</summary>
+        static void Prepare(bool openstore, bool storelogix)
+        {
+            TestRegistry.Require();
+            Execute("OSTdb", "DELETE FROM OSTransactionLineItem WHERE StoreId = 12");
+            Execute("OSTdb", "DELETE FROM OSTransaction WHERE StoreId = 12 AND TransactionId IN (5001, 5002)");
+            Execute("StoreLogix", "DELETE FROM BOReceiptRow WHERE ReceiptNo = 'R-7001'");
+            Execute("StoreLogix", "DELETE FROM BOReceipt WHERE ReceiptNo = 'R-7001'");
+            Execute("OSTdb", "UPDATE RestoreState SET RestoreNeeded = @needed", openstore ? 1 : 0);
+            Execute("StoreLogix", "UPDATE RestoreState SET RestoreNeeded = @needed", storelogix ? 1 : 0);
+        }
+
+        /// <summary>Starts a run with the Start button, as /start does, and waits for its end; returns the log.</summary>
+        static string Run(out string status)
+        {
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Folder;
+            try
+            {
+                var form = new Form1();
+                var start = (Button)Field(form, "buttonStart");
+                string log = "", text = "";
+                bool clicked = false;
+                DateTime deadline = DateTime.Now.AddMinutes(4);
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    if (!clicked) { clicked = true; start.PerformClick(); return; }
+                    if (start.Text != "&Start" && DateTime.Now < deadline) return;
+                    timer.Stop();
+                    log = ((TextBox)Field(form, "textBoxLogging")).Text;
+                    text = ((Label)Field(form, "labelStatus")).Text.Trim();
+                    form.Close();
+                };
+                form.Load += (s, e) => timer.Start();
+                Application.Run(form);
+                status = text;
+                return log;
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        static object Field(Form1 form, string name) =>
+            typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        static void Execute(string database, string sql, object needed = null)
+        {
+            using (var connection = new SqlConnection(Database(database)))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                if (needed != null) command.Parameters.AddWithValue("@needed", needed);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        static int Scalar(string database, string sql)
+        {
+            using (var connection = new SqlConnection(Database(database)))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                return Convert.ToInt32(command.ExecuteScalar());
+            }
+        }
+
+        /// <summary>
+        /// A web server between the program and the store-center stand-in that spoils one answer: it resets the
+        /// connection halfway through the first one, or deletes the downloaded zip while the program writes it.
+        /// OESI_OSCWWWServer points at it while it runs.
+        /// </summary>
+        sealed class HistoryServer : IDisposable
+        {
+            public enum Fault { FirstStreamBroken, ZipGoneAfterDownload }
+
+            readonly TcpListener listener;
+            readonly string storeCenter = Environment.GetEnvironmentVariable("STUB_STORECENTER");
+            readonly Fault fault;
+            int answered;
+
+            public HistoryServer(Fault fault)
+            {
+                this.fault = fault;
+                int port = int.Parse(Environment.GetEnvironmentVariable("STUB_PORT_BASE")) + 19;
+                listener = new TcpListener(IPAddress.Loopback, port);
+                listener.Start();
+                new Thread(Serve) { IsBackground = true }.Start();
+                SetWWWServer("127.0.0.1:" + port);
+            }
+
+            void Serve()
+            {
+                try
+                {
+                    while (true)
+                        using (Socket client = listener.AcceptSocket())
+                            Answer(client);
+                }
+                catch (SocketException) { } // stopped
+                catch (ObjectDisposedException) { }
+            }
+
+            void Answer(Socket client)
+            {
+                var head = new StringBuilder();
+                var buffer = new byte[4096];
+                while (!head.ToString().Contains("\r\n\r\n"))
+                {
+                    int read = client.Receive(buffer);
+                    if (read == 0) return;
+                    head.Append(Encoding.ASCII.GetString(buffer, 0, read));
+                }
+                string path = head.ToString().Split(' ')[1];
+                byte[] body;
+                string state = "200 OK";
+                try { body = new WebClient().DownloadData("http://" + storeCenter + path); }
+                catch (WebException) { body = new byte[0]; state = "404 Not Found"; }
+                client.Send(Encoding.ASCII.GetBytes($"HTTP/1.1 {state}\r\nContent-Length: {body.Length}\r\nConnection: close\r\n\r\n"));
+                bool first = Interlocked.Increment(ref answered) == 1;
+                if (fault == Fault.FirstStreamBroken && first)
+                {
+                    client.Send(body, body.Length / 2, SocketFlags.None);
+                    Thread.Sleep(300);
+                    client.LingerState = new LingerOption(true, 0); // a reset, not an end of the stream
+                    return;
+                }
+                if (fault == Fault.ZipGoneAfterDownload && first)
+                {
+                    string zip = Path.Combine(Folder, @"C:\OST\Datacom\OSHistoryForStoreId12.zip");
+                    for (int i = 0; i < 100 && !File.Exists(zip); i++) Thread.Sleep(100);
+                    File.Delete(zip);
+                }
+                client.Send(body);
+                client.Shutdown(SocketShutdown.Send);
+            }
+
+            public void Dispose()
+            {
+                listener.Stop();
+                SetWWWServer(storeCenter);
+            }
+
+            static void SetWWWServer(string address)
+            {
+                using (var connection = new SqlConnection(Database("OSTdb")))
+                using (var command = new SqlCommand("UPDATE OESI_Param SET ParamValue = @address WHERE ParamName = 'OESI_OSCWWWServer'", connection))
+                {
+                    command.Parameters.AddWithValue("@address", address);
+                    connection.Open();
+                    command.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+}
