@@ -28,8 +28,8 @@ namespace Tests
             Prepare(openstore: true, storelogix: true);
             string log = Run(out string status);
             Assert.True(status == "Ready", log);
-            Assert.Equal(2, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransaction WHERE StoreId = 12 AND TransactionId IN (5001, 5002)"));
-            Assert.Equal(3, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransactionLineItem WHERE StoreId = 12"));
+            Assert.Equal(2, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransaction WHERE TransactionId IN (5001, 5002)"));
+            Assert.Equal(3, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransactionLineItem"));
             Assert.Equal(2, Scalar("StoreLogix", "SELECT COUNT(*) FROM BOReceiptRow WHERE ReceiptNo = 'R-7001'"));
             // RestoreSucceeded ran in both databases: neither needs a restore any more.
             Assert.Equal(0, Scalar("OSTdb", "EXECUTE IsRestoreNeeded"));
@@ -61,19 +61,19 @@ namespace Tests
             Assert.Contains("Download FAILED (1st attempt)", log);
             Assert.Contains("/OSCUpload/OSHistoryForStoreId12.zip", log);
             Assert.True(status == "Ready", log);
-            Assert.Equal(3, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransactionLineItem WHERE StoreId = 12"));
+            Assert.Equal(3, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransactionLineItem"));
         }
 
         /// <summary>Takes the test store's history out again and sets which databases need a restore.</summary>
         static void Prepare(bool openstore, bool storelogix)
         {
             TestRegistry.Require();
-            Execute("OSTdb", "DELETE FROM OSTransactionLineItem WHERE StoreId = 12");
-            Execute("OSTdb", "DELETE FROM OSTransaction WHERE StoreId = 12 AND TransactionId IN (5001, 5002)");
-            Execute("StoreLogix", "DELETE FROM BOReceiptRow WHERE ReceiptNo = 'R-7001'");
-            Execute("StoreLogix", "DELETE FROM BOReceipt WHERE ReceiptNo = 'R-7001'");
-            Execute("OSTdb", "UPDATE RestoreState SET RestoreNeeded = @needed", openstore ? 1 : 0);
-            Execute("StoreLogix", "UPDATE RestoreState SET RestoreNeeded = @needed", storelogix ? 1 : 0);
+            Execute("OSTdb", "DELETE FROM OSTransactionLineItem");
+            Execute("OSTdb", "DELETE FROM OSTransaction WHERE TransactionId IN (5001, 5002)");
+            Execute("StoreLogix", "DELETE FROM BOReceiptRow");
+            Execute("StoreLogix", "DELETE FROM BOReceipt");
+            Execute("OSTdb", "UPDATE OSRestoreState SET RestoreNeeded = @needed", openstore ? 1 : 0);
+            Execute("StoreLogix", "UPDATE OSRestoreState SET RestoreNeeded = @needed", storelogix ? 1 : 0);
         }
 
         /// <summary>Starts a run with the Start button, as /start does, and waits for its end; returns the log.</summary>

@@ -1657,11 +1657,11 @@ namespace ImportHistory
                 UpdateStatus("Ready");
 
                 // Closes only when neither procedure failed. /closealways below closes in either
-                // case.
-                if (AutoCloseOnSuccess) CloseApp();
+                // case. A closed window takes no more calls, so the thread ends there.
+                if (AutoCloseOnSuccess) { CloseApp(); return; }
             }
 
-            if (AutoCloseAlways) CloseApp();
+            if (AutoCloseAlways) { CloseApp(); return; }
             
             // no more abort button
             SetButtonText("&Start");

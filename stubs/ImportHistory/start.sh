@@ -12,8 +12,8 @@ mkdir -p "$dir/C:/OST/Datacom"
 cp "$root"/018_ImportHistory/bin/Debug/net48/*.exe "$root"/018_ImportHistory/bin/Debug/net48/*.dll "$dir/"
 cp "$root"/018_ImportHistory/bin/Debug/net48/ImportHistory.exe.config "$dir/"
 cp "$root"/stubs/SqlXmlBulkLoad/bin/Debug/net48/SqlXmlBulkLoad.dll "$dir/"
-osql=$root/stubs/OSQL/bin/Debug/net48/OSQL.exe
-[ -f "$osql" ] && cp "$osql" "$dir/"
+cp "$root"/stubs/OSQL/bin/Debug/net48/OSQL.exe "$dir/"
+chmod +x "$dir/OSQL.exe" # Mono starts only an executable file
 cp "$root"/stubs/PKUnzip/PKUnzip.sh "$dir/PKUnzip.exe"
 for f in "$root"/tests/data/importhistory/restore/*; do cp "$f" "$dir/C:\\OST\\Restore\\${f##*/}"; done
 echo "export IMPORTHISTORY_DIR=$dir" >> "$STUBS_RUN/env"
