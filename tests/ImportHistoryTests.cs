@@ -1,19 +1,17 @@
 using System;
 using System.Data.SqlClient;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
-using System.Windows.Forms;
-using ImportHistory;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// 018 ImportHistory from its Start button, in the folder stubs/ImportHistory/start.sh prepares, over the SQL Server,
+    /// 018 ImportHistory started with /start, in the folder stubs/ImportHistory/start.sh prepares, over the SQL Server,
     /// OSQL, PKUnzip, SQLXML Bulk Load and store-center stand-ins (test store 12, tests/data/importhistory).
     /// </summary>
     public class ImportHistoryTests
@@ -26,8 +24,8 @@ namespace Tests
         public void StartRestoresTheHistoryOfBothDatabases()
         {
             Prepare(openstore: true, storelogix: true);
-            string log = Run(out string status);
-            Assert.True(status == "Ready", log);
+            string log = Run();
+            Assert.EndsWith("==> Ready", log.TrimEnd());
             Assert.Equal(2, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransaction WHERE TransactionId IN (5001, 5002)"));
             Assert.Equal(3, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransactionLineItem"));
             Assert.Equal(2, Scalar("StoreLogix", "SELECT COUNT(*) FROM BOReceiptRow WHERE ReceiptNo = 'R-7001'"));
@@ -40,14 +38,14 @@ namespace Tests
         public void AMissingZipSkipsTheRestOfItsProcedure()
         {
             Prepare(openstore: true, storelogix: false);
-            string log, status;
+            string log;
             using (new HistoryServer(HistoryServer.Fault.ZipGoneAfterDownload))
-                log = Run(out status);
+                log = Run();
             Assert.Contains(@"ERROR: Cannot find file: C:\OST\Datacom\OSHistoryForStoreId12.zip", log);
             Assert.Contains("Drop OS tables: Skipped", log);
             Assert.Contains("Mark successful in OS database: Skipped", log);
             Assert.DoesNotContain("Dropping Table", log);
-            Assert.StartsWith("Ready (there has been an error", status);
+            Assert.EndsWith("==> Ready (there has been an error, please contact the support department)", log.TrimEnd());
             Assert.Equal(1, Scalar("OSTdb", "EXECUTE IsRestoreNeeded"));
         }
 
@@ -55,12 +53,12 @@ namespace Tests
         public void ADownloadBrokenWhileStreamingIsFetchedAgainFromOSCUpload()
         {
             Prepare(openstore: true, storelogix: false);
-            string log, status;
+            string log;
             using (new HistoryServer(HistoryServer.Fault.FirstStreamBroken))
-                log = Run(out status);
+                log = Run();
             Assert.Contains("Download FAILED (1st attempt)", log);
             Assert.Contains("/OSCUpload/OSHistoryForStoreId12.zip", log);
-            Assert.True(status == "Ready", log);
+            Assert.EndsWith("==> Ready", log.TrimEnd());
             Assert.Equal(3, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransactionLineItem"));
         }
 
@@ -76,41 +74,30 @@ namespace Tests
             Execute("StoreLogix", "UPDATE OSRestoreState SET RestoreNeeded = @needed", storelogix ? 1 : 0);
         }
 
-        /// <summary>Starts a run with the Start button, as /start does, and waits for its end; returns the log.</summary>
-        static string Run(out string status)
+        /// <summary>
+        /// Runs ImportHistory.exe /start /closealways in its folder as a user does (without test.sh's MONO_IOMAP, so its
+        /// C:\ paths are single file names there) and returns its log C:\LORROLIO\Logs\ImportHistory.log.
+        /// </summary>
+        static string Run()
         {
-            string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = Folder;
-            try
-            {
-                var form = new Form1();
-                var start = (Button)Field(form, "buttonStart");
-                string log = "", text = "";
-                bool clicked = false;
-                DateTime deadline = DateTime.Now.AddMinutes(4);
-                var timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    if (!clicked) { clicked = true; start.PerformClick(); return; }
-                    if (start.Text != "&Start" && DateTime.Now < deadline) return;
-                    timer.Stop();
-                    log = ((TextBox)Field(form, "textBoxLogging")).Text;
-                    text = ((Label)Field(form, "labelStatus")).Text.Trim();
-                    form.Close();
-                };
-                form.Load += (s, e) => timer.Start();
-                Application.Run(form);
-                status = text;
-                return log;
-            }
-            finally
-            {
-                Environment.CurrentDirectory = cwd;
-            }
+            var psi = new ProcessStartInfo("mono", "ImportHistory.exe /start /closealways") { WorkingDirectory = Folder, UseShellExecute = false };
+            psi.EnvironmentVariables.Remove("MONO_IOMAP");
+            using (var p = Process.Start(psi))
+                Assert.True(p.WaitForExit(240000), "ImportHistory did not end");
+            return Shell("cat '" + Path.Combine(Folder, @"C:\LORROLIO\Logs\ImportHistory.log") + "'");
         }
 
-        static object Field(Form1 form, string name) =>
-            typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        /// <summary>Runs a command outside the file-name mapping of test.sh's MONO_IOMAP.</summary>
+        static string Shell(string command)
+        {
+            var psi = new ProcessStartInfo("bash", "-c \"" + command + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = Process.Start(psi))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return output;
+            }
+        }
 
         static void Execute(string database, string sql, object needed = null)
         {
@@ -196,8 +183,8 @@ namespace Tests
                 if (fault == Fault.ZipGoneAfterDownload && first)
                 {
                     string zip = Path.Combine(Folder, @"C:\OST\Datacom\OSHistoryForStoreId12.zip");
-                    for (int i = 0; i < 100 && !File.Exists(zip); i++) Thread.Sleep(100);
-                    File.Delete(zip);
+                    for (int i = 0; i < 100 && Array.IndexOf(Directory.GetFiles(Folder), zip) < 0; i++) Thread.Sleep(100);
+                    Shell("rm -f '" + zip + "'");
                 }
                 client.Send(body);
                 client.Shutdown(SocketShutdown.Send);
