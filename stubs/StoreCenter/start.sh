@@ -8,7 +8,10 @@ root=$(dirname "$(dirname "$here")")
 port=$((STUB_PORT_BASE + 18))
 dll=$here/bin/Debug/net10.0/StoreCenter.dll
 [ -f "$dll" ] || dotnet build "$here/StoreCenter.csproj" -nologo -v q -clp:ErrorsOnly >&2
+: > "$STUBS_RUN/storecenter.log"   # emptied first: the wait below looks for the new server's line
 dotnet "$dll" "$port" "$root/tests/data/importhistory/center" > "$STUBS_RUN/storecenter.log" 2>&1 &
-echo $! >> "$STUBS_RUN/pids"
-for _ in $(seq 200); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.1; done
-echo "export STUB_STORECENTER=127.0.0.1:$port" >> "$STUBS_RUN/env"
+pid=$!
+echo $pid >> "$STUBS_RUN/pids"
+for _ in $(seq 200); do grep -q "StoreCenter on" "$STUBS_RUN/storecenter.log" && break; kill -0 $pid 2>/dev/null || break; sleep 0.1; done
+kill -0 $pid 2>/dev/null || { echo "StoreCenter stand-in did not start: $(tail -3 "$STUBS_RUN/storecenter.log")" >&2; exit 1; }
+grep -q STUB_STORECENTER "$STUBS_RUN/env" 2>/dev/null || echo "export STUB_STORECENTER=127.0.0.1:$port" >> "$STUBS_RUN/env"
