@@ -179,7 +179,7 @@ namespace OpenstoreConfig
 			source = ""; conn = null; DBversion = null;
 			DBLoadedLocalViaIntegratedSecurity = true;
 
-			if(!OSRegistry.GetDatabaseInfo(ref server, ref database, ref username, ref password, ref trustedConnection))
+			if(!OSRegistry.GetDatabaseInfo(out server, out database, out username, out password, out trustedConnection))
 				return false;
 
 			bool islocal = false;
@@ -949,13 +949,20 @@ namespace OpenstoreConfig
 		private void textBoxDealerNumber_TextChanged(object sender, EventArgs e)
 		{
 			buttonApply.Enabled = true;
-			DBSettingsTabModified = true;
+			ThirdPartySettingsTabModified = true;
 		}
 
 		private void textBoxCleanCashCOM_TextChanged(object sender, EventArgs e)
 		{
 			buttonApply.Enabled = true;
-			DBSettingsTabModified = true;
+			ThirdPartySettingsTabModified = true;
+		}
+
+		// The other third-party fields (FreeBees, Fashion cheque, OBDAVIO, Valrilix) mark the same tab.
+		private void thirdPartySetting_Changed(object sender, EventArgs e)
+		{
+			buttonApply.Enabled = true;
+			ThirdPartySettingsTabModified = true;
 		}
 
 		private void textBoxDealerNumber_Validated(object sender, EventArgs e)

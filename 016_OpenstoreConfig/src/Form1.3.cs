@@ -60,7 +60,7 @@ namespace OpenstoreConfig
 
             UInt32 check;
             check = 0;
-            if(!OSRegistry.GetCheckCashDrawer(ref check))
+            if(!OSRegistry.GetCheckCashDrawer(out check))
             {
                 checkBoxCashdrawerCheck.Enabled = false;
             }
@@ -82,7 +82,7 @@ namespace OpenstoreConfig
 
             // An empty machine name opens the local machine's hive; a name opens that machine
             // remotely.
-            Microsoft.Win32.RegistryKey localMachine = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, remoteMachineName);
+            Microsoft.Win32.RegistryKey localMachine = OSRegistry.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, remoteMachineName);
             if (localMachine != null)
             {
                 // CreateSubKey opens the key if present and creates it if missing, so this step
@@ -156,12 +156,12 @@ namespace OpenstoreConfig
                 localMachine.Close();
             }
 
-            OSRegistry.GetPrinterParams(ref printerParams);
+            OSRegistry.GetPrinterParams(out printerParams);
 
             Progress.PerformStep();
             ImportAsyncMode((int)printerParams.asynchMode);
 
-            OSRegistry.GetPrinterManagerParams(ref printerManagerParams);
+            OSRegistry.GetPrinterManagerParams(out printerManagerParams);
 
             numericUpDownCharsPerLine.Value = (Decimal)printerParams.linesChars;
             Progress.PerformStep();
@@ -209,17 +209,17 @@ namespace OpenstoreConfig
             Progress.PerformStep();
 
             Int64 currentCountry = 0;
-            OSRegistry.GetCurrentCountry(ref currentCountry);
+            OSRegistry.GetCurrentCountry(out currentCountry);
             ImportCountry((int)currentCountry);
             Progress.PerformStep();
 
             bool isAdditional = false;
-            ArrayList langOptArray = OSRegistry.GetLangOptFiles(ref isAdditional);
+            ArrayList langOptArray = OSRegistry.GetLangOptFiles(out isAdditional);
             ImportLanguages(langOptArray);
             Progress.PerformStep();
 
             UInt32 width = 0;
-            OSRegistry.GetScreenSizeX(ref width);
+            OSRegistry.GetScreenSizeX(out width);
             ImportScreenWidth((int)width);
 
             Progress.PerformStep();
@@ -227,7 +227,7 @@ namespace OpenstoreConfig
             DateTime restartTime = DateTime.MinValue;
             // Without restart information the tool treats the terminal software as not installed,
             // tells the user and ends the process at once; the return is never reached.
-            if (!OSRegistry.GetRestartInfo(ref enableRestart, ref restartTime))
+            if (!OSRegistry.GetRestartInfo(out enableRestart, out restartTime))
             {
                 this.Invoke(m_SetProgressVisibleCallback, new object[] {false});
                 MessageBox.Show(resource.GetString("MSG_NO_OPENSTORE"), "Openstore Config", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -241,7 +241,7 @@ namespace OpenstoreConfig
 
             // When no database details are stored, every tab that depends on the database stays
             // disabled and the database steps below are skipped.
-            if (!OSRegistry.GetDatabaseInfo(ref server, ref database, ref username, ref password, ref trustedConnection))
+            if (!OSRegistry.GetDatabaseInfo(out server, out database, out username, out password, out trustedConnection))
             {
                 Progress.PerformStep();
                 EnableDBTab(false);
@@ -1139,7 +1139,7 @@ namespace OpenstoreConfig
             if (!busyImporting)
             {
                 string path = null;
-                OSRegistry.GetOpenStoreAppPath(ref path);
+                OSRegistry.GetOpenStoreAppPath(out path);
                 String inFilename = path + "\\import.xml";
                 if (File.Exists(inFilename))
                 {

@@ -9,8 +9,6 @@ using System.Resources;
 using System.Xml.Serialization;
 using Microsoft.Win32;
 using LORROLIO.OpenStore.OSRegistry;
-using LORROLIO.Applications.Universal;
-using LORROLIO.Applications.Universal.HelperFunctions;
 
 namespace OpenstoreConfig {
     public partial class Form1 : Form {
@@ -44,11 +42,11 @@ namespace OpenstoreConfig {
             Cursor.Current = Cursors.WaitCursor;
             // Opens HKEY_LOCAL_MACHINE on the named machine. With an empty name, the call opens
             // the local machine's hive instead.
-            local = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, remoteMachineName);
+            local = OSRegistry.OpenBaseKey(RegistryHive.LocalMachine, remoteMachineName);
 
             // If the restart info cannot be read, the tool hides the progress bar, shows an error
             // and kills its own process. Nothing from this pass is saved.
-            if (!LORROLIO.OpenStore.OSRegistry.OSRegistry.GetRestartInfo(ref Running, ref StartTime)) {
+            if (!LORROLIO.OpenStore.OSRegistry.OSRegistry.GetRestartInfo(out Running, out StartTime)) {
                 Invoke(m_SetProgressVisibleCallback,
                        new object [] { false });
                 MessageBox.Show(resource.GetString("MSG_NO_OPENSTORE"), "Openstore Config", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -178,7 +176,7 @@ namespace OpenstoreConfig {
 
                     // Reads the current printer parameters first so that any fields this form does
                     // not set keep their stored values when the struct is written back.
-                    LORROLIO.OpenStore.OSRegistry.OSRegistry.GetPrinterParams(ref printerParams);
+                    LORROLIO.OpenStore.OSRegistry.OSRegistry.GetPrinterParams(out printerParams);
                     Progress.PerformStep();
                     // The async mode maps Auto to 0, On to 1 and Off to 2. If none of the three
                     // buttons is checked, the value that was read from storage is kept.
@@ -198,7 +196,7 @@ namespace OpenstoreConfig {
                     }
                     
                     Progress.PerformStep();
-                    LORROLIO.OpenStore.OSRegistry.OSRegistry.GetPrinterManagerParams(ref printerManagerParams);
+                    LORROLIO.OpenStore.OSRegistry.OSRegistry.GetPrinterManagerParams(out printerManagerParams);
                     // The slip printer settings are stored as strings, taken from the decimal
                     // values of the numeric controls.
                     printerManagerParams.slipMaxLines = numericUpDownSlipPrinterMaxLines.Value.ToString();

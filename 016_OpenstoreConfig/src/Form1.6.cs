@@ -123,7 +123,7 @@ namespace OpenstoreConfig
 		{
             // Opens HKLM on remoteMachineName, so device settings are read from that machine and
             // not always from the local one.
-            RegistryKey rk = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, remoteMachineName);
+            RegistryKey rk = LORROLIO.OpenStore.OSRegistry.OSRegistry.OpenBaseKey(RegistryHive.LocalMachine, remoteMachineName);
 			
             box.Items.Clear();
 
@@ -235,7 +235,7 @@ namespace OpenstoreConfig
 		#region misc
 		private string[] GetOPOSDriversForDevice(string deviceName)
 		{
-			RegistryKey rk = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, remoteMachineName);
+			RegistryKey rk = LORROLIO.OpenStore.OSRegistry.OSRegistry.OpenBaseKey(RegistryHive.LocalMachine, remoteMachineName);
 			
 			// CreateSubKey opens the key or creates it when missing. A device class with no
 			// installed drivers then gives an empty list and not null.

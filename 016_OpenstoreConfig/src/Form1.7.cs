@@ -12,7 +12,6 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Resources;
 using Microsoft.Win32;
-using showSplash;
 using LORROLIO.OpenStore.OSRegistry; 
 
 namespace OpenstoreConfig
@@ -32,7 +31,7 @@ namespace OpenstoreConfig
             Cursor.Current = Cursors.WaitCursor;
 
             string applicationDirectory = null;
-            OSRegistry.GetOpenStoreAppPath(ref applicationDirectory);
+            OSRegistry.GetOpenStoreAppPath(out applicationDirectory);
 
             string tempBackupFile = applicationDirectory + "\\backup.xml";
 

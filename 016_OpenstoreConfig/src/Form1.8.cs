@@ -24,7 +24,7 @@ namespace OpenstoreConfig
         /// <param name="deviceName">The name of the device</param>
         /// <param name="comboBox">The combo box used for selecting the device</param>
         /// <param name="addComment">A comment about the setting</param>
-        private void ExportDevice(XmlDocument doc, XmlElement config, string deviceName, ComboBox comboBox, bool addComment)
+        private void ExportDevice(XmlDocument doc, XmlElement config, string deviceName, ComboBox comboBox, bool addComment = false)
         {
             //  <device id="id">value of combobox</device>
             XmlElement deviceElement = doc.CreateElement("device");
@@ -65,7 +65,7 @@ namespace OpenstoreConfig
         /// <param name="defineName">The name of the define</param>
         /// <param name="checkbox">The checkbox</param>
         /// <param name="addComment">A comment about the setting</param>
-        private void ExportDefine(XmlDocument doc, XmlElement advancedSettings, string defineName, CheckBox checkbox, bool addComment)
+        private void ExportDefine(XmlDocument doc, XmlElement advancedSettings, string defineName, CheckBox checkbox, bool addComment = false)
         {
             //  <define id="name">0|1</define>
             XmlElement defineElement = doc.CreateElement("define");
@@ -110,7 +110,7 @@ namespace OpenstoreConfig
         /// <param name="settingName">The name of the setting</param>
         /// <param name="val">The value of the setting</param>
         /// <param name="addComment">A comment about the setting</param>
-        private void ExportWinPrintSetting(XmlDocument doc, XmlElement databaseSettings, string settingName, string val, bool addComment)
+        private void ExportWinPrintSetting(XmlDocument doc, XmlElement databaseSettings, string settingName, string val, bool addComment = false)
         {
             //  <WinPrintSetting id="name">value</WinPrintSetting>
             XmlElement winPrintSettingElement = doc.CreateElement("WinPrintSetting");
@@ -137,7 +137,7 @@ namespace OpenstoreConfig
         /// <param name="settingName">The name of the setting</param>
         /// <param name="val">The value of the setting</param>
         /// <param name="addComment">A comment about the setting</param>
-        private void ExportOSParam(XmlDocument doc, XmlElement databaseSettings, string settingName, string val, bool addComment)
+        private void ExportOSParam(XmlDocument doc, XmlElement databaseSettings, string settingName, string val, bool addComment = false)
         {
             //  <OSParam id="name">value</OSParam>
             XmlElement OSParamElement = doc.CreateElement("OSParam");
@@ -165,7 +165,7 @@ namespace OpenstoreConfig
         /// <param name="OSTerminalId">The OSTerminalId of the terminal element</param>
         /// <param name="freeBeesTerminalId">The FreeBeesTerminalId of the selected terminal element</param>
         /// <param name="addComment">A comment about the setting</param>
-        private void ExportFreeBeesTerminal(XmlDocument doc, XmlElement databaseSettings, string OSTerminalId, string freeBeesTerminalId, bool addComment)
+        private void ExportFreeBeesTerminal(XmlDocument doc, XmlElement databaseSettings, string OSTerminalId, string freeBeesTerminalId, bool addComment = false)
         {
             //  <FreeBeesTerminalId id="OSTerminalId">FreeBeesTerminalId</FreeBeesTerminalId>
             XmlElement element = doc.CreateElement("FreeBeesTerminalId");
@@ -193,7 +193,7 @@ namespace OpenstoreConfig
         /// <param name="settingName">The name of the setting</param>
         /// <param name="checkbox">The checkbox</param>
         /// <param name="addComment">A comment about the setting</param>
-        private void ExportOSParam(XmlDocument doc, XmlElement databaseSettings, string settingName, CheckBox checkbox, bool addComment)
+        private void ExportOSParam(XmlDocument doc, XmlElement databaseSettings, string settingName, CheckBox checkbox, bool addComment = false)
         {
             //  <OSParam id="name">0|1</OSParam>
             if (checkbox.Checked)
@@ -216,7 +216,7 @@ namespace OpenstoreConfig
         /// <param name="settingName">The name of the setting</param>
         /// <param name="checkbox">The checkbox</param>
         /// <param name="addComment">A comment about the setting</param>
-        private void ExportOSParam2(XmlDocument doc, XmlElement databaseSettings, string settingName, CheckBox checkbox, bool addComment)
+        private void ExportOSParam2(XmlDocument doc, XmlElement databaseSettings, string settingName, CheckBox checkbox, bool addComment = false)
         {
             //  <OSParam id="name">0|1</OSParam>
             if (checkbox.Checked)
@@ -239,7 +239,7 @@ namespace OpenstoreConfig
         /// <param name="settingName">The name of the setting</param>
         /// <param name="val">The value of the setting</param>
         /// <param name="addComment">A comment about the setting</param>
-        private void ExportOESIParam(XmlDocument doc, XmlElement advancedSettings, string settingName, string val, bool addComment)
+        private void ExportOESIParam(XmlDocument doc, XmlElement advancedSettings, string settingName, string val, bool addComment = false)
         {
             //  <OESIParam id="name">value</OESIParam>
             XmlElement OESIParamElement = doc.CreateElement("OESIParam");
@@ -265,7 +265,7 @@ namespace OpenstoreConfig
         /// <param name="settingName">The name of the setting</param>
         /// <param name="val">The value of the setting</param>
         /// <param name="addComment">A comment about the setting</param>
-        private void ExportOSTender(XmlDocument doc, XmlElement databaseSettings, string settingName, string val, bool addComment)
+        private void ExportOSTender(XmlDocument doc, XmlElement databaseSettings, string settingName, string val, bool addComment = false)
         {
             //  <OSTender id="name">value</OSTender>
             XmlElement OSTenderElement = doc.CreateElement("OSTender");
@@ -313,7 +313,7 @@ namespace OpenstoreConfig
         /// <param name="LineNr">The linenumber if multiple lines should be inserted</param>
         /// <param name="FormatText">The text extracted</param>
         /// <param name="addComment">A comment about the setting</param>
-        private void ExportOSFormatText(XmlDocument doc, XmlElement databaseSettings, int LanguageID, string Section, int LineNr, string FormatText, bool addComment)
+        private void ExportOSFormatText(XmlDocument doc, XmlElement databaseSettings, int LanguageID, string Section, int LineNr, string FormatText, bool addComment = false)
         {
             //  <OSFormatText LanguageID="-1" Section="Name" LineNumber="1">FormatText</OSFormatText>
             XmlElement OSFormatTextElement = doc.CreateElement("OSFormatText");
@@ -344,7 +344,7 @@ namespace OpenstoreConfig
         /// <param name="settingName">The name of the setting</param>
         /// <param name="checkbox">The checkbox</param>
         /// <param name="addComment">A comment about the setting</param>
-        private void ExportOSTender(XmlDocument doc, XmlElement databaseSettings, string settingName, CheckBox checkbox, bool addComment)
+        private void ExportOSTender(XmlDocument doc, XmlElement databaseSettings, string settingName, CheckBox checkbox, bool addComment = false)
         {
             //  <OSTender id="name">0|1</OSTender>
             if (checkbox.Checked)

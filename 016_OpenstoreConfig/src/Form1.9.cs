@@ -17,7 +17,7 @@ namespace OpenstoreConfig
 		{
 			bool eMode = false;
 			string thisMachinePath = "";
-			OSRegistry.GetOpenStoreAppPath(ref thisMachinePath);
+			OSRegistry.GetOpenStoreAppPath(out thisMachinePath);
 			string backupPath = thisMachinePath + "\\" + "backup.xml";
 			// Exporting to backup.xml in the application folder is treated as a full backup: the
 			// comparison ignores case, so "C:\App\Backup.XML" still matches, and every section is

@@ -418,7 +418,7 @@ namespace OpenstoreConfig
 				long PreferableLanguageID = 0;
 				// If the registry value cannot be read, 0x0409 is used and the UI starts in
 				// English.
-				if(OSRegistry.GetPreferableLanguageID(ref PreferableLanguageID) == false) {
+				if(OSRegistry.GetPreferableLanguageID(out PreferableLanguageID) == false) {
 					// 0x0409 is the Windows language identifier for English (United States).
 					PreferableLanguageID = 0x0409; 
 				}
@@ -510,7 +510,10 @@ namespace OpenstoreConfig
 		private enum role
 		{
 			ROLE_NORMAL,
-			ROLE_REMOTE
+			ROLE_REMOTE,
+			ROLE_SUPPORT,
+			ROLE_POWERUSER,
+			ROLE_ADMINISTRATOR
 		}; 
 
 		private bool DBLoadedCorrectly;

@@ -37,7 +37,7 @@ namespace OpenstoreConfig
 			try
 			{
 				long LanguageID = 0;
-				if (!OSRegistry.GetPreferableLanguageID(ref LanguageID)) LanguageID = 1033;
+				if (!OSRegistry.GetPreferableLanguageID(out LanguageID)) LanguageID = 1033;
 				if ((LanguageID != 1033)&&(LanguageID != 1043)) LanguageID = 1033;
 				CultureInfo c = new CultureInfo((int)LanguageID);
 				System.Threading.Thread.CurrentThread.CurrentCulture = c;
