@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Installs from Debian what the build, the tests and the programs need; a fresh machine needs nothing by hand.
 set -eu
-packages="mono-complete xvfb xauth mariadb-server mariadb-client gss-ntlmssp python3-pyftpdlib"
+packages="mono-complete xvfb xauth mariadb-server mariadb-client gss-ntlmssp python3-pyftpdlib xdotool"
 missing=""
 for p in $packages; do
     dpkg-query -W -f='${Status}' "$p" 2>/dev/null | grep -q "install ok installed" || missing="$missing $p"

@@ -16,7 +16,8 @@ bash stubs/start.sh
 source "$run/env"
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 status=0
-(cd tests/bin/Debug/net48 && xvfb-run -a mono "$runner" Tests.dll -noshadow -xml "$run/results.xml") || status=$?
+# HKCU (Mono keeps it under $HOME/.mono) lives in the run folder too; stubs/OpenstoreConfig seeds it there.
+(cd tests/bin/Debug/net48 && HOME=$run/home xvfb-run -a mono "$runner" Tests.dll -noshadow -xml "$run/results.xml") || status=$?
 python3 - "$run/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find("assembly")

@@ -717,7 +717,7 @@ namespace OpenstoreConfig
 			// 
 			this.label19.Location = new System.Drawing.Point(38, 20);
 			this.label19.Name = "label19";
-			this.label19.Size = new System.Drawing.Size(30, 20);
+			this.label19.Size = new System.Drawing.Size(150, 20);
 			this.label19.TabIndex = 0;
 			this.label19.Text = "Top margin";
 			this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -726,7 +726,7 @@ namespace OpenstoreConfig
 			// 
 			this.label20.Location = new System.Drawing.Point(38, 48);
 			this.label20.Name = "label20";
-			this.label20.Size = new System.Drawing.Size(30, 20);
+			this.label20.Size = new System.Drawing.Size(150, 20);
 			this.label20.TabIndex = 1;
 			this.label20.Text = "Left margin";
 			this.label20.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -734,7 +734,7 @@ namespace OpenstoreConfig
 			// numericUpDownTopMargin
 			// 
 			this.numericUpDownTopMargin.Maximum = new decimal(new int[] {999, 0, 0, 0});
-			this.numericUpDownTopMargin.Location = new System.Drawing.Point(74, 20);
+			this.numericUpDownTopMargin.Location = new System.Drawing.Point(194, 20);
 			this.numericUpDownTopMargin.Name = "numericUpDownTopMargin";
 			this.numericUpDownTopMargin.Size = new System.Drawing.Size(80, 20);
 			this.numericUpDownTopMargin.TabIndex = 2;
@@ -744,7 +744,7 @@ namespace OpenstoreConfig
 			// 
 			this.label21.Location = new System.Drawing.Point(38, 76);
 			this.label21.Name = "label21";
-			this.label21.Size = new System.Drawing.Size(30, 20);
+			this.label21.Size = new System.Drawing.Size(150, 20);
 			this.label21.TabIndex = 3;
 			this.label21.Text = "Right margin";
 			this.label21.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -830,7 +830,7 @@ namespace OpenstoreConfig
 			// numericUpDownRightMargin
 			// 
 			this.numericUpDownRightMargin.Maximum = new decimal(new int[] {999, 0, 0, 0});
-			this.numericUpDownRightMargin.Location = new System.Drawing.Point(74, 76);
+			this.numericUpDownRightMargin.Location = new System.Drawing.Point(194, 76);
 			this.numericUpDownRightMargin.Name = "numericUpDownRightMargin";
 			this.numericUpDownRightMargin.Size = new System.Drawing.Size(80, 20);
 			this.numericUpDownRightMargin.TabIndex = 7;
@@ -839,7 +839,7 @@ namespace OpenstoreConfig
 			// numericUpDownLeftMargin
 			// 
 			this.numericUpDownLeftMargin.Maximum = new decimal(new int[] {999, 0, 0, 0});
-			this.numericUpDownLeftMargin.Location = new System.Drawing.Point(74, 48);
+			this.numericUpDownLeftMargin.Location = new System.Drawing.Point(194, 48);
 			this.numericUpDownLeftMargin.Name = "numericUpDownLeftMargin";
 			this.numericUpDownLeftMargin.Size = new System.Drawing.Size(80, 20);
 			this.numericUpDownLeftMargin.TabIndex = 8;
@@ -903,7 +903,7 @@ namespace OpenstoreConfig
 			this.numericUpDownWinPrintMaxLines.Maximum = new decimal(new int[] {99, 0, 0, 0});
 			this.numericUpDownWinPrintMaxLines.Minimum = new decimal(new int[] {20, 0, 0, 0});
 			this.numericUpDownWinPrintMaxLines.Value = new decimal(new int[] {20, 0, 0, 0});
-			this.numericUpDownWinPrintMaxLines.Location = new System.Drawing.Point(74, 132);
+			this.numericUpDownWinPrintMaxLines.Location = new System.Drawing.Point(194, 132);
 			this.numericUpDownWinPrintMaxLines.Name = "numericUpDownWinPrintMaxLines";
 			this.numericUpDownWinPrintMaxLines.Size = new System.Drawing.Size(80, 20);
 			this.numericUpDownWinPrintMaxLines.TabIndex = 10;
@@ -913,14 +913,14 @@ namespace OpenstoreConfig
 			// 
 			this.label22.Location = new System.Drawing.Point(38, 132);
 			this.label22.Name = "label22";
-			this.label22.Size = new System.Drawing.Size(30, 20);
+			this.label22.Size = new System.Drawing.Size(150, 20);
 			this.label22.TabIndex = 11;
 			this.label22.Text = "Maximum lines";
 			this.label22.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// label23
 			// 
-			this.label23.Location = new System.Drawing.Point(160, 20);
+			this.label23.Location = new System.Drawing.Point(280, 20);
 			this.label23.Name = "label23";
 			this.label23.Size = new System.Drawing.Size(60, 20);
 			this.label23.TabIndex = 12;
@@ -929,7 +929,7 @@ namespace OpenstoreConfig
 			// 
 			// label25
 			// 
-			this.label25.Location = new System.Drawing.Point(160, 76);
+			this.label25.Location = new System.Drawing.Point(280, 76);
 			this.label25.Name = "label25";
 			this.label25.Size = new System.Drawing.Size(60, 20);
 			this.label25.TabIndex = 13;
@@ -938,7 +938,7 @@ namespace OpenstoreConfig
 			// 
 			// label24
 			// 
-			this.label24.Location = new System.Drawing.Point(160, 48);
+			this.label24.Location = new System.Drawing.Point(280, 48);
 			this.label24.Name = "label24";
 			this.label24.Size = new System.Drawing.Size(60, 20);
 			this.label24.TabIndex = 14;
@@ -947,7 +947,7 @@ namespace OpenstoreConfig
 			// 
 			// label26
 			// 
-			this.label26.Location = new System.Drawing.Point(160, 132);
+			this.label26.Location = new System.Drawing.Point(280, 132);
 			this.label26.Name = "label26";
 			this.label26.Size = new System.Drawing.Size(60, 20);
 			this.label26.TabIndex = 15;
@@ -1785,7 +1785,7 @@ namespace OpenstoreConfig
 			// numericUpDownBottomMargin
 			// 
 			this.numericUpDownBottomMargin.Maximum = new decimal(new int[] {999, 0, 0, 0});
-			this.numericUpDownBottomMargin.Location = new System.Drawing.Point(74, 104);
+			this.numericUpDownBottomMargin.Location = new System.Drawing.Point(194, 104);
 			this.numericUpDownBottomMargin.Name = "numericUpDownBottomMargin";
 			this.numericUpDownBottomMargin.Size = new System.Drawing.Size(80, 20);
 			this.numericUpDownBottomMargin.TabIndex = 17;
@@ -1795,14 +1795,14 @@ namespace OpenstoreConfig
 			// 
 			this.label40.Location = new System.Drawing.Point(38, 104);
 			this.label40.Name = "label40";
-			this.label40.Size = new System.Drawing.Size(30, 20);
+			this.label40.Size = new System.Drawing.Size(150, 20);
 			this.label40.TabIndex = 18;
 			this.label40.Text = "Bottom margin";
 			this.label40.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// label39
 			// 
-			this.label39.Location = new System.Drawing.Point(160, 104);
+			this.label39.Location = new System.Drawing.Point(280, 104);
 			this.label39.Name = "label39";
 			this.label39.Size = new System.Drawing.Size(60, 20);
 			this.label39.TabIndex = 19;
