@@ -587,6 +587,41 @@ namespace OpenstoreConfig
                             checkBox1.Checked = eachOsParam.InnerText != "-1";
                             groupBoxPrintEmployee.Enabled = checkBox1.Checked;
                             continue;
+                        // The third-party values are texts; setting them marks the third-party tab.
+                        case "FashionChequeMerchantId":
+                            textBoxMerchantID.Text = eachOsParam.InnerText;
+                            continue;
+                        case "OBDAVIOMerchantId":
+                            textBoxMerchantIDTCS.Text = eachOsParam.InnerText;
+                            continue;
+                        case "OBDAVIOKey":
+                            textBoxOBDAVIOKey.Text = eachOsParam.InnerText;
+                            continue;
+                        case "ValrilixUserName":
+                            textBoxValrilixUsername.Text = eachOsParam.InnerText;
+                            continue;
+                        case "ValrilixPassword":
+                            textBoxValrilixPassword.Text = eachOsParam.InnerText;
+                            continue;
+                        case "FreeBeesSiteId":
+                            textBoxFreeBeesSitetId.Text = eachOsParam.InnerText;
+                            continue;
+                        case "FreeBeesURLType":
+                            // As SaveInfo stores it: 1 restricted, 2 other, 3 new, anything else xrc.
+                            radioButtonFBRestricted.Checked = eachOsParam.InnerText == "1";
+                            radioButtonFBOther.Checked = eachOsParam.InnerText == "2";
+                            radioButtonFBNew.Checked = eachOsParam.InnerText == "3";
+                            radioButtonFBxrcURL.Checked = !radioButtonFBRestricted.Checked && !radioButtonFBOther.Checked && !radioButtonFBNew.Checked;
+                            continue;
+                        case "FreeBeesURL":
+                            textBoxURL.Text = eachOsParam.InnerText;
+                            continue;
+                        case "CleanCashDealerNumber":
+                            textBoxDealerNumber.Text = eachOsParam.InnerText;
+                            continue;
+                        case "CleanCashCOM":
+                            textBoxCleanCashCOM.Text = eachOsParam.InnerText;
+                            continue;
                         case "SessionCount":
                             radioButtonSessionCountDenom.Checked = eachOsParam.InnerText == "2";
                             radioButtonSessionCountTotal.Checked = eachOsParam.InnerText == "1";

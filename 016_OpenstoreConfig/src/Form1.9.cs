@@ -503,7 +503,7 @@ namespace OpenstoreConfig
 						}
 						else if (radioButtonPrefPrintEmployeeFirstName.Checked )
 						{
-							ExportOSParam(xmldoc, e, "PrintEmployee", "0");
+							ExportOSParam(xmldoc, e, "PrintEmployee", "2");
 						}
 						else if (radioButtonPrefPrintEmployeeFullName.Checked )
 						{
@@ -511,7 +511,7 @@ namespace OpenstoreConfig
 						}
 						else if (radioButtonPrefPrintEmployeeNumber.Checked )
 						{
-							ExportOSParam(xmldoc, e, "PrintEmployee", "2");
+							ExportOSParam(xmldoc, e, "PrintEmployee", "0");
 						}
 					}
 					else
@@ -519,7 +519,7 @@ namespace OpenstoreConfig
 						ExportOSParam(xmldoc, e, "PrintEmployeeReceipt", checkBox1);
 						if (radioButtonPrefPrintEmployeeFirstName.Checked )
 						{
-							ExportOSParam(xmldoc, e, "PrintEmployee", "0");
+							ExportOSParam(xmldoc, e, "PrintEmployee", "2");
 						}
 						else if (radioButtonPrefPrintEmployeeFullName.Checked )
 						{
@@ -527,7 +527,7 @@ namespace OpenstoreConfig
 						}
 						else if (radioButtonPrefPrintEmployeeNumber.Checked )
 						{
-							ExportOSParam(xmldoc, e, "PrintEmployee", "2");
+							ExportOSParam(xmldoc, e, "PrintEmployee", "0");
 						}
 					}
 					// The prefix is written whenever this group is exported, in either
