@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
-using System.Diagnostics;
+using System.IO;
+using System.Text.RegularExpressions;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -22,15 +23,24 @@ namespace Tests
 
         internal static object Call(Form1 form, string name, params object[] args) => typeof(Form1).GetMethod(name, Any).Invoke(form, args);
 
-        /// <summary>Sets the registry values of stubs/OpenstoreConfig/openstoreconfig.reg again.</summary>
+        /// <summary>Sets the values of stubs/OpenstoreConfig/openstoreconfig.reg again and puts back its WinPrint ini. Done
+        /// in this process: Mono keeps the keys it has opened in memory, so a file written by start.sh meanwhile is not read.</summary>
         internal static void Reseed()
         {
             TestRegistry.Require();
-            var psi = new ProcessStartInfo("bash", Env("STUBS_HOME") + "/OpenstoreConfig/start.sh") { UseShellExecute = false };
-            using (var p = Process.Start(psi))
+            string stubs = Path.Combine(Env("STUBS_HOME"), "OpenstoreConfig"), run = Env("STUBS_RUN");
+            File.Copy(Path.Combine(stubs, "LORROLIOWinPrint.ini"), Path.Combine(run, "winprint", "LORROLIOWinPrint.ini"), true);
+            string key = null;
+            foreach (string raw in File.ReadAllLines(Path.Combine(stubs, "openstoreconfig.reg")))
             {
-                Assert.True(p.WaitForExit(60000));
-                Assert.Equal(0, p.ExitCode);
+                string line = raw.Trim().Replace("${STUBS_RUN}", run);
+                Match k = Regex.Match(line, @"^\[(.*)\]$");
+                Match v = Regex.Match(line, @"^""((?:[^""\\]|\\.)*)""=(?:dword:([0-9a-fA-F]{8})|""((?:[^""\\]|\\.)*)"")$");
+                // 014 opens the POSDevices Config keys with a trailing backslash, which Mono keeps apart in memory
+                if (k.Success) key = k.Groups[1].Value + (k.Groups[1].Value.EndsWith(@"\Config") ? @"\" : "");
+                else if (v.Success)
+                    Registry.SetValue(key, Regex.Unescape(v.Groups[1].Value), v.Groups[2].Success
+                        ? (object)Convert.ToInt32(v.Groups[2].Value, 16) : Regex.Unescape(v.Groups[3].Value));
             }
         }
 
