@@ -19,9 +19,9 @@ INSERT INTO OSFooterType (FooterType, FooterTypeDesc) VALUES ('Header', 'Header'
 
 INSERT INTO OSFormatText (LanguageID, Section, LineNumber, FormatText) VALUES
     (-1, 'Cash_Footer', 0, 'Cash_Footer'),
-    (-1, 'Cash_Footer', 1, 'Field:01=Type(Text), Value("<SUBGROUP>")'),
-    (-1, 'Cash_Footer', 2, 'Field:02=Type(Text), Value("Thank you"), NewLine'),
-    (-1, 'Cash_Footer', 3, 'Field:-3=Type(Text), Value("</SUBGROUP>")');
+    (-1, 'Cash_Footer', 1, 'Field:01=Type(Text), Value("<SUBGROUP>"), NewLine'),
+    (-1, 'Cash_Footer', 2, 'Field:02=Type(Text), Value("Thank you for your visit"), Position(0,0), NewLine'),
+    (-1, 'Cash_Footer', 3, 'Field:03=Type(Text), Value("</SUBGROUP>"), NewLine');
 
 INSERT INTO OESI_Param (ParamName, ParamValue) VALUES ('OESI_OSCWWWServer', 'osc.store.local');
 
