@@ -406,7 +406,7 @@ namespace OpenstoreConfig
             m_SetProgressTextCallback = new SetProgressTextCallback(SetProgressText);
             m_SetProgressVisibleCallback = new SetProgressVisibleCallback(SetProgressVisible);
             m_SetProgressValueCallback = new SetProgressValueCallback(SetProgressValue);
-            // Starts in ROLE_NORMAL. ROLE_REMOTE is the only other value of role.
+            // Starts in ROLE_NORMAL; the unlock code raises it to power user or administrator.
             currentRole = role.ROLE_NORMAL;
             // Client profile editing starts out not allowed.
             bAllowEditClientProfile = false;
