@@ -406,7 +406,7 @@ namespace OpenstoreConfig
             m_SetProgressTextCallback = new SetProgressTextCallback(SetProgressText);
             m_SetProgressVisibleCallback = new SetProgressVisibleCallback(SetProgressVisible);
             m_SetProgressValueCallback = new SetProgressValueCallback(SetProgressValue);
-            // Starts in ROLE_NORMAL. ROLE_REMOTE is the only other value of role.
+            // Starts in ROLE_NORMAL; the unlock code raises it to power user or administrator.
             currentRole = role.ROLE_NORMAL;
             // Client profile editing starts out not allowed.
             bAllowEditClientProfile = false;
@@ -418,7 +418,7 @@ namespace OpenstoreConfig
 				long PreferableLanguageID = 0;
 				// If the registry value cannot be read, 0x0409 is used and the UI starts in
 				// English.
-				if(OSRegistry.GetPreferableLanguageID(ref PreferableLanguageID) == false) {
+				if(OSRegistry.GetPreferableLanguageID(out PreferableLanguageID) == false) {
 					// 0x0409 is the Windows language identifier for English (United States).
 					PreferableLanguageID = 0x0409; 
 				}
@@ -510,7 +510,10 @@ namespace OpenstoreConfig
 		private enum role
 		{
 			ROLE_NORMAL,
-			ROLE_REMOTE
+			ROLE_REMOTE,
+			ROLE_SUPPORT,
+			ROLE_POWERUSER,
+			ROLE_ADMINISTRATOR
 		}; 
 
 		private bool DBLoadedCorrectly;
