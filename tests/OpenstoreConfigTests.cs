@@ -91,7 +91,7 @@ namespace Tests
                 Assert.Equal(Env("STUB_SQL_SERVER"), Ctl<TextBox>(form, "textBoxDbServer").Text);
                 Assert.Equal(3m, Ctl<NumericUpDown>(form, "numericUpDownPrefNumberOfReceipts").Value);
                 Assert.Equal(8, Ctl<DataGridView>(form, "dataGridViewTenders").Rows.Count);
-                Assert.Equal("osc.store.local", Ctl<TextBox>(form, "textBoxAdvOSCIP").Text);
+                Assert.Equal(Sql("SELECT ParamValue FROM OESI_Param WHERE ParamName=@p0", "OESI_OSCWWWServer"), Ctl<TextBox>(form, "textBoxAdvOSCIP").Text);
             }
         }
     }

@@ -1,4 +1,4 @@
--- 016 OpenstoreConfig: the settings rows it reads and writes (OSParam, OESI_Param), the per-tender options of
+-- 016 OpenstoreConfig: the settings rows it reads and writes (OSParam; its OESI_Param row is the store center's), the per-tender options of
 -- TenderSettings (OSTender: NULL where an option does not apply to a tender), footer types and one stored footer.
 USE OSTdb;
 
@@ -22,8 +22,6 @@ INSERT INTO OSFormatText (LanguageID, Section, LineNumber, FormatText) VALUES
     (-1, 'Cash_Footer', 1, 'Field:01=Type(Text), Value("<SUBGROUP>"), NewLine'),
     (-1, 'Cash_Footer', 2, 'Field:02=Type(Text), Value("Thank you for your visit"), Position(0,0), NewLine'),
     (-1, 'Cash_Footer', 3, 'Field:03=Type(Text), Value("</SUBGROUP>"), NewLine');
-
-INSERT INTO OESI_Param (ParamName, ParamValue) VALUES ('OESI_OSCWWWServer', 'osc.store.local');
 
 INSERT INTO OSParam (ParamCategoryId, ParamName, ParamDesc, ParamLevelId, DataTypeId, ParamValue, SeqOrder) VALUES
     (1, 'dbVersion', 'Database version', 1, 1, '16', 1),
