@@ -4,16 +4,19 @@
 // with one element per row). GET /OSC_DC/Export{OS|BO}History.asp?StoreId=N[&BusinessDate=yyyymmdd] generates the
 // history zip as the server does: one {prefix}{table}ForStoreId{N}.xml per exported table (a table without rows gives
 // an empty ROOT), kept in OSCUpload and sent back; GET /OSCUpload/{name}.zip sends a zip generated before.
+// /WcfServiceQuery/... (011's Query.svc) is handed on to the WCF Query stand-in whose host:port is the third argument
+// (method, Content-Type, SOAPAction and body there; status, Content-Type and body back), as one store center serves both.
 using System.IO.Compression;
 using System.Net;
 using System.Text;
 
-if (args.Length < 2 || !int.TryParse(args[0], out int port))
+if (args.Length < 3 || !int.TryParse(args[0], out int port))
 {
-    Console.Error.WriteLine("usage: StoreCenter <port> <history folder>");
+    Console.Error.WriteLine("usage: StoreCenter <port> <history folder> <WCF Query host:port>");
     return 2;
 }
 string historyFolder = Path.GetFullPath(args[1]);
+var wcfQuery = new HttpClient { BaseAddress = new Uri($"http://{args[2]}/") };
 // The tables each export writes, in the order of the client's lists.
 var exportTables = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase)
 {
@@ -42,6 +45,11 @@ Console.WriteLine($"StoreCenter on 127.0.0.1:{port}, history in {historyFolder}"
 while (true)
 {
     HttpListenerContext context = listener.GetContext();
+    if (context.Request.Url!.AbsolutePath.StartsWith("/WcfServiceQuery/", StringComparison.OrdinalIgnoreCase))
+    {
+        _ = Forward(context); // on its own: the client's keep-alive thread may call while another call waits
+        continue;
+    }
     HttpListenerResponse response = context.Response;
     try
     {
@@ -95,6 +103,43 @@ while (true)
     byte[] zipBytes = buffer.ToArray();
     uploads[$"{prefix}HistoryForStoreId{storeId}.zip"] = zipBytes;
     return (200, zipBytes);
+}
+
+async Task Forward(HttpListenerContext context)
+{
+    HttpListenerRequest request = context.Request;
+    HttpListenerResponse response = context.Response;
+    try
+    {
+        var message = new HttpRequestMessage(new HttpMethod(request.HttpMethod), request.Url!.PathAndQuery.TrimStart('/'));
+        if (request.HasEntityBody)
+        {
+            var body = new MemoryStream();
+            await request.InputStream.CopyToAsync(body);
+            message.Content = new ByteArrayContent(body.ToArray());
+            if (request.ContentType != null)
+                message.Content.Headers.TryAddWithoutValidation("Content-Type", request.ContentType);
+        }
+        if (request.Headers["SOAPAction"] is string action)
+            message.Headers.TryAddWithoutValidation("SOAPAction", action);
+        using HttpResponseMessage answer = await wcfQuery.SendAsync(message);
+        byte[] bytes = await answer.Content.ReadAsByteArrayAsync();
+        response.StatusCode = (int)answer.StatusCode;
+        if (answer.Content.Headers.ContentType != null)
+            response.ContentType = answer.Content.Headers.ContentType.ToString();
+        response.ContentLength64 = bytes.Length;
+        await response.OutputStream.WriteAsync(bytes);
+        Console.WriteLine($"{request.HttpMethod} {request.Url.PathAndQuery} -> WCF Query {response.StatusCode}, {bytes.Length} bytes");
+    }
+    catch (Exception ex)
+    {
+        response.StatusCode = 502;
+        Console.WriteLine($"{request.HttpMethod} {request.Url!.PathAndQuery} -> WCF Query: {ex.Message}");
+    }
+    finally
+    {
+        response.Close();
+    }
 }
 
 static (int, byte[]) NotFound(string what) => (404, Encoding.UTF8.GetBytes("Not found: " + what));

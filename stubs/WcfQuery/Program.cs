@@ -14,6 +14,7 @@ using System.IO;
 using System.IO.Compression;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.ServiceModel.Dispatcher;
 using System.Text;
 using WcfServiceQueryClient.ServiceReference2;
 
@@ -134,6 +135,11 @@ static class Program
         var host = new ServiceHost(new QueryService(args[1]), new Uri($"http://127.0.0.1:{args[0]}/WcfServiceQuery/Query.svc"));
         host.AddServiceEndpoint(typeof(IQuery), binding, "");
         host.Open();
+        // 011 sends To: http://<OESI_OSCWWWServer>/..., the store center stand-in's address that hands the call on here;
+        // Mono's dispatcher does not apply AddressFilterMode.Any, so its endpoints match every address themselves.
+        foreach (ChannelDispatcher channels in host.ChannelDispatchers)
+            foreach (EndpointDispatcher endpoint in channels.Endpoints)
+                endpoint.AddressFilter = new MatchAllMessageFilter();
         Console.WriteLine("WCF Query stand-in on 127.0.0.1:" + args[0]);
         System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
         return 0;

@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the WCF Query stand-in (see Program.cs) under Mono on 127.0.0.1:$STUB_PORT_BASE+151, querying the head-office
-# database OSCdb on the SQL Server stand-in; seed/60-wcfquery.sql points OESI_OSCWWWServer at this port. Creates the
-# registry key HKLM\Software\LORROLIO\Openstore that 011 keeps its connection state in.
+# database OSCdb on the SQL Server stand-in; 011 reaches it through the store center stand-in (OESI_OSCWWWServer).
+# Creates the registry key HKLM\Software\LORROLIO\Openstore that 011 keeps its connection state in.
 # Called by stubs/start.sh after SqlServer/start.sh (built by test.sh / dotnet build StoreSuite.sln first).
 set -eu
 here=$(cd "$(dirname "$0")" && pwd)

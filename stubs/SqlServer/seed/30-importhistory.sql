@@ -1,5 +1,6 @@
 -- 018 ImportHistory: what its steps read in OSTdb and StoreLogix (store-center web server, StoreId, business date, https
 -- flag) and the tables its test store's restore scripts fill (tests/data/importhistory) beside OSTransaction.
+-- OESI_OSCWWWServer is the store center stand-in (stubs/StoreCenter), which also serves 011's WCF Query.
 USE OSTdb;
 INSERT INTO OSSystemId (SystemIdName, SystemIdValue) VALUES ('StoreId', '12');
 INSERT INTO OSTransaction (TransactionId, TerminalId, BusinessDate) VALUES (6001, 1, '2026-12-12');

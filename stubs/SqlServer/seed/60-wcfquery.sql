@@ -1,6 +1,6 @@
 -- 011 WcfServiceQueryClient: the store's settings for the head-office connection (SavePrefetchedData and
 -- ProcessPrefetchedData are in 10-store.sql), and the head office's own database (OSCdb) that the WCF Query stand-in
--- (stubs/WcfQuery) queries. The stand-in's port is STUB_PORT_BASE+151 (@stub_port_base is set by stubs/SqlServer/start.sh).
+-- (stubs/WcfQuery) queries. 011 reaches it through the store center (OESI_OSCWWWServer, seed/30-importhistory.sql).
 USE OSTdb;
 
 INSERT IGNORE INTO OSParam (ParamCategoryId, ParamName, ParamDesc, ParamLevelId, DataTypeId, ParamValue, SeqOrder) VALUES
@@ -8,8 +8,6 @@ INSERT IGNORE INTO OSParam (ParamCategoryId, ParamName, ParamDesc, ParamLevelId,
     (20, 'ConnectToStoreCenter', 'Connect to the store center (T/F)', 1, 1, 'T', 2),
     (20, 'IsStoreCenterOnline', 'Store center reachable at the last check (T/F/?)', 1, 1, '?', 3),
     (20, 'IsStoreCenterOnlineLastChecked', 'Time of the last store center check', 1, 3, '', 4);
-
-REPLACE INTO OESI_Param (ParamName, ParamValue) VALUES ('OESI_OSCWWWServer', CONCAT('127.0.0.1:', @stub_port_base + 151));
 
 -- The head office: item prices sent to the stores, and the transactions of every store.
 USE OSCdb;
