@@ -8,6 +8,7 @@ run=$root/tests/bin/run
 STUBS_RUN=$run bash stubs/stop.sh; rm -rf "$run"; mkdir -p "$run"
 # Tests touch the registry only in a folder of this run, never /etc/mono/registry.
 export MONO_REGISTRY_PATH=$run/registry
+export MONO_IOMAP=all
 # The stand-ins (SQL Server on MariaDB, FTP, ...) run for the tests; their ports and NTLM_USER_FILE come from $run/env.
 export STUBS_RUN=$run
 trap 'bash "$root/stubs/stop.sh"' EXIT

@@ -49,7 +49,11 @@ namespace Tests
         {
             var loyalty = Create();
             long before = BalanceOf(loyalty, Keyed), oldBalance, newBalance;
-            int lines = File.Exists(LogPath) ? File.ReadAllLines(LogPath).Length : 0;
+            // Form1 creates its log folder as one name "C:\LORROLIO\Logs", but under MONO_IOMAP (test.sh) the file
+            // path's backslashes are folders: give the log that folder, as the store machine has it.
+            Directory.CreateDirectory("C:/LORROLIO/Logs");
+            int lines = 0;
+            try { lines = File.ReadAllLines(LogPath).Length; } catch (IOException) { } // File.Exists does not map the path
             Assert.Equal((int)RETURNCODES.OLLT_HOST_ERR_REQUEST_INVALID, loyalty.WithDraw(Keyed, 10, 2, 3, before + 1, out oldBalance, out newBalance));
             Assert.Equal(before, oldBalance);
             Assert.Equal(before, newBalance);

@@ -75,18 +75,19 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs ImportHistory.exe /start /closealways in its folder as a user does (its C:\ paths are single file names
-        /// there) and returns its log C:\LORROLIO\Logs\ImportHistory.log.
+        /// Runs ImportHistory.exe /start /closealways in its folder as a user does (without test.sh's MONO_IOMAP, so its
+        /// C:\ paths are single file names there) and returns its log C:\LORROLIO\Logs\ImportHistory.log.
         /// </summary>
         static string Run()
         {
             var psi = new ProcessStartInfo("mono", "ImportHistory.exe /start /closealways") { WorkingDirectory = Folder, UseShellExecute = false };
+            psi.EnvironmentVariables.Remove("MONO_IOMAP");
             using (var p = Process.Start(psi))
                 Assert.True(p.WaitForExit(240000), "ImportHistory did not end");
-            return File.ReadAllText(Path.Combine(Folder, @"C:\LORROLIO\Logs\ImportHistory.log"));
+            return Shell("cat '" + Path.Combine(Folder, @"C:\LORROLIO\Logs\ImportHistory.log") + "'");
         }
 
-        /// <summary>Runs a shell command and returns what it printed.</summary>
+        /// <summary>Runs a command outside the file-name mapping of test.sh's MONO_IOMAP.</summary>
         static string Shell(string command)
         {
             var psi = new ProcessStartInfo("bash", "-c \"" + command + "\"") { UseShellExecute = false, RedirectStandardOutput = true };

@@ -40,6 +40,7 @@ namespace Tests
         public void FaultForAnUnknownOrderIsLoggedWithItsFaultstring()
         {
             string log = @"C:\OpenStore\WebOrderStatus.log";
+            Directory.CreateDirectory("C:/OpenStore");   // where the path lands under MONO_IOMAP (test.sh)
             string unknown = "WO-" + Guid.NewGuid().ToString("N").Substring(0, 8);   // the log keeps earlier runs' lines
             IClassRep rep = new ClassRep();
             Assert.False(rep.WebOrderStatus("POS", "Demo Retail", "S042", "T01", unknown, 0, 0, User, Password, Url));

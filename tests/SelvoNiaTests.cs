@@ -40,6 +40,7 @@ namespace Tests
             Directory.CreateDirectory(dir);
             var psi = new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelvoNia.exe"))
             { WorkingDirectory = dir, UseShellExecute = false };
+            psi.EnvironmentVariables.Remove("MONO_IOMAP"); // as a user runs it: C:\OpenStore\SelvoNia.log is one file name
             using (var p = Process.Start(psi))
                 Assert.True(p.WaitForExit(120000), "SelvoNia did not end");
             return dir;
@@ -86,7 +87,10 @@ namespace Tests
             }
 
             Assert.Equal(2, Exec("SELECT COUNT(*) FROM OSMisaLinLines"));
-            string log = File.ReadAllText(Path.Combine(dir, @"C:\OpenStore\SelvoNia.log")); // one file name under Mono
+            // test.sh's MONO_IOMAP would turn the backslashes into folders here, so the log is read by cat
+            var cat = new ProcessStartInfo("cat", "'" + Path.Combine(dir, @"C:\OpenStore\SelvoNia.log") + "'") { UseShellExecute = false, RedirectStandardOutput = true };
+            string log;
+            using (var p = Process.Start(cat)) { log = p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
             Assert.Contains("Exception DoFtp(ftp://127.0.0.1:" + Env("STUB_FTP_PORT") + ")", log);
         }
     }
