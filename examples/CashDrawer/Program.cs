@@ -25,7 +25,7 @@ class Program
         Console.WriteLine("OpenService: " + drawer.OpenService("CashDrawer", "CashDrawer", ref co));
         Console.WriteLine("ClaimDevice: " + drawer.ClaimDevice(1000));
         drawer.SetPropertyNumber(3, 1); // DeviceEnabled
-        Console.WriteLine("DeviceEnabled: " + drawer.GetPropertyNumber(6)); // ResultCode
+        Console.WriteLine("ResultCode: " + drawer.GetPropertyNumber(6));
         Console.WriteLine("OpenDrawer: " + drawer.OpenDrawer());
         Console.WriteLine("DrawerOpened: " + drawer.GetPropertyNumber(1001));
         Console.WriteLine("ReleaseDevice: " + drawer.ReleaseDevice());

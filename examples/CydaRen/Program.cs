@@ -7,9 +7,9 @@ class Program
 {
     static int Main(string[] args)
     {
-        var rights = args.Length > 1 ? (AccessRights)Enum.Parse(typeof(AccessRights), args[1], true) : AccessRights.Read;
         try
         {
+            var rights = args.Length > 1 ? (AccessRights)Enum.Parse(typeof(AccessRights), args[1], true) : AccessRights.Read;
             CydaRen.SetDirectorySecurity(args[0], rights, true);
             Console.WriteLine("SetDirectorySecurity: done");
             return 0;

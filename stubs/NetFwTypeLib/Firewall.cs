@@ -1,8 +1,8 @@
-// Stands in for the Windows Firewall itself (the COM classes of hnetcfg.dll behind HNetCfg.FwMgr, HNetCfg.FwPolicy2,
-// HNetCfg.FWRule, HNetCfg.FWOpenPort and HNetCfg.FwAuthorizedApplication). Microsoft.VisualBasic's CreateObject finds
-// these classes by their ProgID. One firewall state per process: the XP profiles (Domain, Standard) with their
-// ports, applications, services, ICMP and remote-admin settings, and the Vista rules with their groups, so that what
-// one call adds the next one sees.
+// Stands in for the Windows Firewall itself (the COM classes of hnetcfg.dll behind HNetCfg.FwMgr, HNetCfg.FWOpenPort
+// and HNetCfg.FwAuthorizedApplication). Microsoft.VisualBasic's CreateObject finds these classes by their ProgID. One
+// firewall state per process: the XP profiles (Domain, Standard) with their ports, applications, services, ICMP and
+// remote-admin settings, so that what one call adds the next one sees. The Vista classes (FwPolicy2, FWRule) are not
+// stood in for: 004's Vista path stops at its own platform check before it creates them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,8 +14,6 @@ namespace NetFwTypeLib
     internal static class FirewallState
     {
         internal static FwProfile[] XpProfiles;
-        internal static List<INetFwRule> Rules;
-        internal static Dictionary<string, object> Vista2Settings;
 
         static FirewallState()
         {
@@ -25,16 +23,6 @@ namespace NetFwTypeLib
         internal static void Reset()
         {
             XpProfiles = new[] { new FwProfile(NET_FW_PROFILE_TYPE_.NET_FW_PROFILE_DOMAIN), new FwProfile(NET_FW_PROFILE_TYPE_.NET_FW_PROFILE_STANDARD) };
-            // The built-in rule groups (disabled), for Domain+Private and for Public, as Windows ships them.
-            Rules = new List<INetFwRule>();
-            foreach (var group in new[] { "File and Printer Sharing", "Remote Desktop", "Remote Administration" })
-            {
-                foreach (var profiles in new[] { 3, 4 })
-                {
-                    Rules.Add(new NetFwRuleClass { Name = group, Grouping = group, Profiles = profiles, Protocol = 6, Direction = NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN, Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW });
-                }
-            }
-            Vista2Settings = new Dictionary<string, object>();
         }
     }
 
@@ -302,109 +290,6 @@ namespace NetFwTypeLib
         public IEnumerator GetEnumerator()
         {
             return _apps.ToList().GetEnumerator();
-        }
-    }
-
-    [ProgId("HNetCfg.FwPolicy2")]
-    public class NetFwPolicy2Class : INetFwPolicy2, INetFwServiceRestriction
-    {
-        public INetFwRules Rules { get { return new FwRules(FirewallState.Rules); } }
-        public INetFwServiceRestriction ServiceRestriction { get { return this; } }
-        INetFwRules INetFwServiceRestriction.Rules { get { return new FwRules(new List<INetFwRule>()); } }
-        public int CurrentProfileTypes { get { return (int)NET_FW_PROFILE_TYPE2_.NET_FW_PROFILE2_PRIVATE; } }
-
-        /// <summary>No service is restricted here: nothing restricts one.</summary>
-        public bool ServiceRestricted(string serviceName, string appName)
-        {
-            return false;
-        }
-
-        private static void Set(string name, NET_FW_PROFILE_TYPE2_ profileType, object value)
-        {
-            FirewallState.Vista2Settings[name + "/" + profileType] = value;
-        }
-
-        public void set_FirewallEnabled(NET_FW_PROFILE_TYPE2_ profileType, bool value) { Set("FirewallEnabled", profileType, value); }
-        public void set_BlockAllInboundTraffic(NET_FW_PROFILE_TYPE2_ profileType, bool value) { Set("BlockAllInboundTraffic", profileType, value); }
-        public void set_DefaultInboundAction(NET_FW_PROFILE_TYPE2_ profileType, NET_FW_ACTION_ value) { Set("DefaultInboundAction", profileType, value); }
-        public void set_DefaultOutboundAction(NET_FW_PROFILE_TYPE2_ profileType, NET_FW_ACTION_ value) { Set("DefaultOutboundAction", profileType, value); }
-        public void set_ExcludedInterfaces(NET_FW_PROFILE_TYPE2_ profileType, object value) { Set("ExcludedInterfaces", profileType, value); }
-        public void set_NotificationsDisabled(NET_FW_PROFILE_TYPE2_ profileType, bool value) { Set("NotificationsDisabled", profileType, value); }
-        public void set_UnicastResponsesToMulticastBroadcastDisabled(NET_FW_PROFILE_TYPE2_ profileType, bool value) { Set("UnicastResponsesToMulticastBroadcastDisabled", profileType, value); }
-
-        private static IEnumerable<INetFwRule> Group(int profileTypesBitmask, string group)
-        {
-            return FirewallState.Rules.Where(r => string.Equals(r.Grouping, group, StringComparison.OrdinalIgnoreCase) && (r.Profiles & profileTypesBitmask) != 0);
-        }
-
-        public void EnableRuleGroup(int profileTypesBitmask, string group, bool enable)
-        {
-            foreach (var rule in Group(profileTypesBitmask, group))
-                rule.Enabled = enable;
-        }
-
-        public bool IsRuleGroupEnabled(int profileTypesBitmask, string group)
-        {
-            var rules = Group(profileTypesBitmask, group).ToList();
-            return rules.Count > 0 && rules.All(r => r.Enabled);
-        }
-    }
-
-    [ProgId("HNetCfg.FWRule")]
-    public class NetFwRuleClass : INetFwRule
-    {
-        public NetFwRuleClass()
-        {
-            Protocol = (int)NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_ANY;
-            Direction = NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN;
-            Profiles = (int)NET_FW_PROFILE_TYPE2_.NET_FW_PROFILE2_ALL;
-            Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
-            RemoteAddresses = "*";
-        }
-
-        public string Name { get; set; }
-        public string Description { get; set; }
-        public string ApplicationName { get; set; }
-        public int Protocol { get; set; }
-        public string LocalPorts { get; set; }
-        public string RemoteAddresses { get; set; }
-        public string IcmpTypesAndCodes { get; set; }
-        public NET_FW_RULE_DIRECTION_ Direction { get; set; }
-        public bool Enabled { get; set; }
-        public string Grouping { get; set; }
-        public int Profiles { get; set; }
-        public NET_FW_ACTION_ Action { get; set; }
-    }
-
-    /// <summary>Rules are removed by name, one per call, as INetFwRules.Remove does.</summary>
-    public class FwRules : INetFwRules
-    {
-        private readonly List<INetFwRule> _rules;
-
-        internal FwRules(List<INetFwRule> rules)
-        {
-            _rules = rules;
-        }
-
-        public int Count { get { return _rules.Count; } }
-
-        public void Add(INetFwRule rule)
-        {
-            if (string.IsNullOrEmpty(rule.Name))
-                throw new ArgumentException("A rule needs a name");
-            _rules.Add(rule);
-        }
-
-        public void Remove(string name)
-        {
-            var rule = _rules.FirstOrDefault(r => string.Equals(r.Name, name, StringComparison.OrdinalIgnoreCase));
-            if (rule != null)
-                _rules.Remove(rule);
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return _rules.ToList().GetEnumerator();
         }
     }
 }

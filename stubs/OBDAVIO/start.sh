@@ -14,14 +14,16 @@ mkdir -p "$run"
 grep -qE "^127\.0\.0\.1[[:space:]]+$host([[:space:]]|\$)" /etc/hosts || echo "127.0.0.1 $host" >> /etc/hosts
 dll=$here/bin/Debug/net10.0/OBDAVIOStub.dll
 [ -f "$dll" ] || dotnet build "$here/OBDAVIOStub.csproj" -nologo -v q -clp:ErrorsOnly >/dev/null
-dotnet "$dll" --port "$port" --port 443 --cert "$certs/server.pfx" --merchants M023=key023,M019= \
+# 443 is one port for the whole machine: while another run's stand-in holds it, this one serves its own port alone, and
+# 019's calls reach (and change the cards of) the other run's stand-in.
+ports=(--port "$port")
+if (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null; then echo "stubs/OBDAVIO: port 443 held by another run; serving $port alone" >&2
+else ports+=(--port 443); fi
+dotnet "$dll" "${ports[@]}" --cert "$certs/server.pfx" --merchants M023=key023,M019= \
     --cards "$here/cards.csv" >"$run/obdavio.log" 2>&1 &
 pid=$!
-echo $pid >>"$run/pids"
-for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.1; done
-# 443 is one port for the whole machine: while another run's stand-in holds it, this one stops at once, and 019's calls
-# reach (and change the cards of) the other run's stand-in.
-kill -0 $pid 2>/dev/null || echo "stubs/OBDAVIO: not started (port 443 held by another run?), see $run/obdavio.log" >&2
+for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; kill -0 $pid 2>/dev/null || break; sleep 0.1; done
+if kill -0 $pid 2>/dev/null; then echo $pid >>"$run/pids"; else echo "stubs/OBDAVIO: not started, see $run/obdavio.log" >&2; fi
 cat >>"$run/env" <<ENV
 export OBDAVIO_PORT=$port
 export OBDAVIO_MERCHANT=M023
