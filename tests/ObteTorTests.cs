@@ -139,6 +139,14 @@ namespace Tests
         }
 
         [Fact]
+        public void LetsInOnlyASqlLoginThatExists()
+        {
+            string server = Environment.GetEnvironmentVariable("STUB_SQL_SERVER");
+            Assert.True(ObteTor.GetSQLVersion(server, Environment.GetEnvironmentVariable("STUB_SQL_USER"), Environment.GetEnvironmentVariable("STUB_SQL_PASSWORD")).ConnectionSucceeded);
+            Assert.False(ObteTor.GetSQLVersion(server, "nosuchuser", "wrongpass").ConnectionSucceeded);
+        }
+
+        [Fact]
         public void ListsTheStoreDatabasesWithTheirOesiStateFilesAndParameters()
         {
             string run = ObteTorTests.SeedInstances();
@@ -165,6 +173,9 @@ namespace Tests
         [Fact]
         public void ReadsAJobsStateAndRunsItToIdle()
         {
+            // The job's step backs OSTdb up to OSTdb.bak in the stand-in's folder.
+            string backup = Path.Combine(Environment.GetEnvironmentVariable("STUBS_RUN"), "OSTdb.bak");
+            File.Delete(backup);
             using (var conn = Connect())
             {
                 Assert.True(ObteTor.JobExists("OSTdb backup", conn));
@@ -175,6 +186,28 @@ namespace Tests
                 Assert.True(job.StartJob(true));
                 Assert.Equal(SQLJobStatus.Idle, job.current_execution_status);
                 Assert.Equal(SQLJobLastRunStatus.Succeeded, job.last_run_outcome);
+            }
+            Assert.Contains("CREATE TABLE `oesi_param`", File.ReadAllText(backup));
+        }
+
+        [Fact]
+        public void AJobStopsAtTheStepThatFailsAndReadsAsFailed()
+        {
+            using (var conn = Connect())
+            {
+                ObteTor.RunSQLScript("reset", "DROP TABLE tempdb..ObteTorJob", conn); // false on a fresh server
+                Assert.True(ObteTor.RunSQLScript("add job", "EXEC msdb..sp_delete_job @job_name = N'Two steps'\n" +
+                    "EXEC msdb..sp_add_job @job_name = N'Two steps'\n" +
+                    "EXEC msdb..sp_add_jobstep @job_name = N'Two steps', @step_name = N'Insert', @database_name = N'tempdb', " +
+                    "@command = N'CREATE TABLE ObteTorJob (n int) INSERT INTO ObteTorJob VALUES (1)'\n" +
+                    "EXEC msdb..sp_add_jobstep @job_name = N'Two steps', @step_name = N'Missing', @command = N'SELECT * FROM NoSuchTable'\n" +
+                    "EXEC msdb..sp_add_jobstep @job_name = N'Two steps', @step_name = N'Never', @command = N'INSERT INTO tempdb..ObteTorJob VALUES (3)'", conn));
+                var job = new RSDSQLServerJob(conn, "Two steps");
+                Assert.True(job.StartJob(false));
+                Assert.True(job.RefreshJobInfo());
+                Assert.Equal(SQLJobLastRunStatus.Failed, job.last_run_outcome);
+                Assert.Equal("1", ObteTor.RunSQLQuery("SELECT COUNT(*) FROM tempdb..ObteTorJob", conn));
+                Assert.Contains("nosuchtable", ObteTor.RunSQLQuery("SELECT message FROM msdb..sysjobhistory WHERE step_id = 2", conn), StringComparison.OrdinalIgnoreCase);
             }
         }
 
@@ -237,6 +270,8 @@ namespace Tests
             Assert.Null(ObteTor.ConnectToSQL(null, ConnString(closed)));
             Assert.False(ObteTor.TestConnection(ConnString(closed)));
             Assert.Empty(ObteTor.GetDatabases(ConnString(closed)));
+            // The client asks the Browser (UDP 1434) for the instance's port; none is given for an instance not served.
+            Assert.False(ObteTor.TestConnection(ConnString(@"127.0.0.1\NOSUCHINSTANCE")));
         }
     }
 }

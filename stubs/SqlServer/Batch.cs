@@ -184,13 +184,22 @@ namespace SqlServerStub
                     }
                 case "sp_start_job":
                     {
-                        // The job is not run; a finished, succeeded run of it is recorded in msdb.sysjobhistory.
+                        // The job runs before the call returns: its T-SQL steps in step order, each in its database on a
+                        // connection of its own, until one fails; each step and the job's outcome go to msdb.sysjobhistory.
                         string job = S("job_name", 0);
                         var id = Rows("SELECT job_id FROM msdb.sysjobs WHERE name = @n", ("@n", job));
                         if (id.Count == 0) throw new SqlError(14262, $"The specified @job_name ('{job}') does not exist.");
-                        Mdb("INSERT INTO msdb.sysjobhistory (job_id, step_id, step_name, run_status, run_date, run_time, message) " +
-                            "VALUES (@j, 0, '(Job outcome)', 1, DATE_FORMAT(NOW(), '%Y%m%d'), DATE_FORMAT(NOW(), '%H%i%s'), 'The job succeeded.')",
-                            ("@j", id[0][0]));
+                        int status = 1; string last = "";
+                        foreach (var step in Rows("SELECT step_id, step_name, subsystem, command, database_name FROM msdb.sysjobsteps WHERE job_id = @j ORDER BY step_id", ("@j", id[0][0])))
+                        {
+                            string message = "The step succeeded.";
+                            try { JobStep(Convert.ToString(step[2]), Convert.ToString(step[3]), step[4] as string); }
+                            catch (Exception e) { status = 0; message = $"{e.Message} (Error {(e as SqlError)?.Number ?? 50000}).  The step failed."; }
+                            JobHistory(id[0][0], step[0], step[1], status, message);
+                            last = $"  The last step to run was step {step[0]} ({step[1]}).";
+                            if (status == 0) break;
+                        }
+                        JobHistory(id[0][0], 0, "(Job outcome)", status, (status == 1 ? "The job succeeded." : "The job failed.") + last);
                         t.Message(false, 0, 0, $"Job '{job}' started successfully.");
                         return true;
                     }
@@ -233,6 +242,25 @@ namespace SqlServerStub
                 default: return false;
             }
         }
+
+        /// <summary>One job step, as the agent runs it: a session of its own in the step's database, its output unread.</summary>
+        static void JobStep(string subsystem, string command, string dbName)
+        {
+            if (!subsystem.Equals("TSQL", StringComparison.OrdinalIgnoreCase))
+                throw new SqlError(50000, $"The {subsystem} subsystem is not done by the SQL Server stand-in");
+            var s = new Session(Stream.Null);
+            using (s.db = new MySqlConnector.MySqlConnection(Program.MariaDb))
+            {
+                s.db.Open();
+                s.Use(dbName ?? "master");
+                s.Batch(command, false);
+            }
+        }
+
+        void JobHistory(object jobId, object stepId, object stepName, int status, string message) =>
+            Mdb("INSERT INTO msdb.sysjobhistory (job_id, step_id, step_name, run_status, run_date, run_time, message) " +
+                "VALUES (@j, @s, @n, @r, DATE_FORMAT(NOW(), '%Y%m%d'), DATE_FORMAT(NOW(), '%H%i%s'), @m)",
+                ("@j", jobId), ("@s", stepId), ("@n", stepName), ("@r", status), ("@m", message));
 
         static List<string> Shell(string command)
         {

@@ -40,7 +40,9 @@ namespace SqlServerStub
             }
         }
 
-        /// <summary>SQL Server Browser: a client given host\INSTANCE asks here for the instance's TCP port.</summary>
+        /// <summary>SQL Server Browser: a client given host\INSTANCE asks here for the instance's TCP port. Only the instance
+        /// the stand-in serves (MSSQLSERVER, as stubs/SqlSetup installs it) is answered; a probe for another gets no
+        /// answer, as from the SQL Server Browser.</summary>
         static void Browser(int udpPort, int tcpPort)
         {
             UdpClient u;
@@ -54,6 +56,7 @@ namespace SqlServerStub
                     var req = u.Receive(ref from);
                     if (req.Length == 0 || (req[0] != 2 && req[0] != 3 && req[0] != 4)) continue;
                     string inst = req[0] == 4 ? Encoding.ASCII.GetString(req, 1, req.Length - 1).TrimEnd('\0') : "MSSQLSERVER";
+                    if (!inst.Equals("MSSQLSERVER", StringComparison.OrdinalIgnoreCase)) continue;
                     var text = Encoding.ASCII.GetBytes($"ServerName;{Dns.GetHostName()};InstanceName;{inst};IsClustered;No;Version;15.0.2000.5;tcp;{tcpPort};;");
                     var resp = new byte[3 + text.Length];
                     resp[0] = 5; resp[1] = (byte)text.Length; resp[2] = (byte)(text.Length >> 8);

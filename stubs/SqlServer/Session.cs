@@ -26,7 +26,8 @@ namespace SqlServerStub
         readonly List<string> globalTemps = new List<string>();
         bool returned;
 
-        public Session(TcpClient c) { t = new TdsStream(c.GetStream()); }
+        public Session(TcpClient c) : this(c.GetStream()) { }
+        Session(System.IO.Stream s) { t = new TdsStream(s); }
 
         public void Run()
         {
@@ -82,18 +83,21 @@ namespace SqlServerStub
         void Login(byte[] p)
         {
             int packetSize = BitConverter.ToInt32(p, 8);
-            string dbName = TdsReader.LoginField(p, 68);
-            // SQL login (user/password) or an SSPI blob: both are accepted as they come.
+            string dbName = TdsReader.LoginField(p, 68), user = TdsReader.LoginField(p, 40);
+            // A SQL login (user/password) is let in when MariaDB accepts it as one of its accounts, and the session then
+            // runs as that account; an SSPI blob (no user name) is accepted as it comes.
             try
             {
-                db = new MySqlConnection(Program.MariaDb);
+                db = new MySqlConnection(user == "" ? Program.MariaDb
+                    : new MySqlConnectionStringBuilder(Program.MariaDb) { UserID = user, Password = TdsReader.LoginPassword(p) }.ConnectionString);
                 db.Open();
                 Use(string.IsNullOrEmpty(dbName) ? "master" : dbName);
                 loginDatabase = database;
             }
             catch (Exception e)
             {
-                t.Message(true, 4060, 11, e is SqlError ? e.Message : $"Cannot open database \"{dbName}\" requested by the login. {e.Message}");
+                if (e is MySqlException { Number: 1045 }) t.Message(true, 18456, 14, $"Login failed for user '{user}'.");
+                else t.Message(true, 4060, 11, e is SqlError ? e.Message : $"Cannot open database \"{dbName}\" requested by the login. {e.Message}");
                 t.Done(0xFD, TdsStream.DoneError, 0); t.Flush();
                 return;
             }

@@ -273,6 +273,15 @@ namespace SqlServerStub
             return Encoding.Unicode.GetString(p, off, len * 2);
         }
 
+        /// <summary>The LOGIN7 password: each byte's halves swapped and XORed with 0xA5 by the client.</summary>
+        public static string LoginPassword(byte[] p)
+        {
+            int off = p[44] | (p[45] << 8), len = (p[46] | (p[47] << 8)) * 2;
+            var b = new byte[len];
+            for (int i = 0; i < len; i++) { int x = p[off + i] ^ 0xA5; b[i] = (byte)((x << 4) | (x >> 4)); }
+            return Encoding.Unicode.GetString(b);
+        }
+
         /// <summary>Skips ALL_HEADERS at the start of SQLBatch and RPC requests.</summary>
         public void SkipAllHeaders()
         {

@@ -1,6 +1,8 @@
 #!/usr/bin/env bash
 # Starts MariaDB (data under $STUBS_RUN/mariadb) and the SQL Server stand-in, loads seed/*.sql in name order, writes
 # HKLM\SOFTWARE\ODBC\ODBC.INI\OpenStore (Server, Database) and the NTLM_USER_FILE that Integrated Security needs.
+# The SQL login sa (STUB_SQL_USER, STUB_SQL_PASSWORD) is a MariaDB account: the stand-in lets in a SQL login only as
+# an account that MariaDB accepts.
 # Ports: SQL Server stand-in STUB_PORT_BASE+33, MariaDB STUB_PORT_BASE+6.
 set -eu
 here=$(cd "$(dirname "$0")" && pwd)
@@ -8,6 +10,7 @@ root=$(dirname "$(dirname "$here")")
 : "${STUBS_RUN:?}" "${STUB_PORT_BASE:?}" "${MONO_REGISTRY_PATH:?}"
 sql_port=$((STUB_PORT_BASE + 33))
 db_port=$((STUB_PORT_BASE + 6))
+sql_user=sa sql_password=sa-Pass1
 data=$STUBS_RUN/mariadb
 sock=$STUBS_RUN/mariadb.sock
 user=()
@@ -33,6 +36,8 @@ if [ "${fresh:-}" = 1 ]; then
         { echo "SET @stub_port_base = $STUB_PORT_BASE;"; cat "$f"; } | mariadb --socket="$sock" -uroot \
             || { echo "seed $f failed" >&2; exit 1; }
     done
+    mariadb --socket="$sock" -uroot -e "CREATE USER '$sql_user'@'localhost' IDENTIFIED BY '$sql_password';
+        GRANT ALL PRIVILEGES ON *.* TO '$sql_user'@'localhost' WITH GRANT OPTION;"
 fi
 
 dll=$here/bin/Debug/net10.0/SqlServer.dll
@@ -51,6 +56,7 @@ Microsoft.Win32.Registry.SetValue(@\"HKEY_LOCAL_MACHINE\\SOFTWARE\\ODBC\\ODBC.IN
 cat >> "$STUBS_RUN/env" <<ENV
 export STUB_SQL_PORT=$sql_port
 export STUB_SQL_SERVER=127.0.0.1,$sql_port
+export STUB_SQL_USER=$sql_user STUB_SQL_PASSWORD=$sql_password
 export STUB_MARIADB_SOCKET=$sock
 export NTLM_USER_FILE=$STUBS_RUN/ntlm_users
 ENV

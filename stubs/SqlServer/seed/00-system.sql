@@ -67,7 +67,7 @@ CREATE TABLE sysjobhistory (
     run_status INT, run_date INT, run_time INT, message VARCHAR(4000));
 CREATE TABLE sysssispackages (id CHAR(36) NOT NULL PRIMARY KEY, name VARCHAR(128) NOT NULL, packagedata LONGBLOB);
 
--- the msdb job procedures the code calls (sp_start_job is done by the stand-in: it records a finished run)
+-- the msdb job procedures the code calls (sp_start_job is done by the stand-in: it runs the steps and records them)
 DELIMITER //
 CREATE PROCEDURE sp_add_job(IN job_name VARCHAR(128), IN enabled TINYINT, IN description VARCHAR(512),
                             IN start_step_id INT, IN owner_login_name VARCHAR(128), INOUT job_id CHAR(36))
