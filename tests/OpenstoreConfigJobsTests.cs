@@ -95,12 +95,19 @@ namespace Tests
         public void DevicesTabStoresDeviceDrawerCheckAndMonitorDisplay()
         {
             Reseed();
+            const string drawers = @"HKEY_LOCAL_MACHINE\SOFTWARE\OLEforRetail\ServiceOPOS\CashDrawer\";
+            Registry.SetValue(drawers + "opos.cashdrawer.tm", "ClosedStatusPhase", 1);
+            Registry.SetValue(drawers + "opos.cashdrawer.apg", "ClosedStatusPhase", 1);
+            string[] position = { "textBoxTop", "textBoxLeft", "textBoxWidth", "textBoxHeight" };
             using (Form1 form = Open())
             {
                 Ctl<ComboBox>(form, "comboBoxCashDrawer").SelectedItem = "opos.cashdrawer.apg";
                 Ctl<CheckBox>(form, "checkBoxCashdrawerCheck").Checked = false;
                 Ctl<CheckBox>(form, "checkBoxEnableMonitorDisplay").Checked = true;
-                Ctl<ComboBox>(form, "comboBoxDisplayLocation").SelectedIndex = 3;
+                Ctl<ComboBox>(form, "comboBoxDisplayLocation").SelectedIndex = 1;
+                Assert.DoesNotContain(position, n => Ctl<TextBox>(form, n).Enabled);
+                Ctl<ComboBox>(form, "comboBoxDisplayLocation").SelectedIndex = 3;   // Custom opens the four boxes
+                Assert.All(position, n => Assert.True(Ctl<TextBox>(form, n).Enabled));
                 Ctl<TextBox>(form, "textBoxTop").Text = "5000";         // off the screen: refused
                 Ctl<TextBox>(form, "textBoxLeft").Text = "10";
                 Ctl<TextBox>(form, "textBoxWidth").Text = "640";
@@ -122,6 +129,8 @@ namespace Tests
             const string os = @"HKEY_LOCAL_MACHINE\SOFTWARE\LORROLIO\OpenStore";
             Assert.Equal("opos.cashdrawer.apg", Reg(@"HKEY_LOCAL_MACHINE\SOFTWARE\LORROLIO\POSDevices\CashDrawer\OPOS", "ProgID"));
             Assert.Equal(0, Reg(os, "CheckCashDrawer"));
+            Assert.Equal(0, Reg(drawers + "opos.cashdrawer.apg", "ClosedStatusPhase"));   // the new drawer's check
+            Assert.Equal(1, Reg(drawers + "opos.cashdrawer.tm", "ClosedStatusPhase"));
             Assert.Equal("True", Reg(os, "MonitorDisplayEnabled"));
             Assert.Equal(640, Reg(os, "DisplayWidth"));
             Assert.Equal("DejaVu Sans Mono", Reg(os, "DisplayFont"));
@@ -240,6 +249,7 @@ namespace Tests
             SetParam("FashionChequeMerchantId", "FC1001");
             SetParam("CleanCashCOM", "COM1");
             SetParam("NumberofReceiptsToPrint", "1");
+            SetParam("FreeBeesURLType", "0");                              // xrc: exported as 2 without a URL
             string file = Path.Combine(Env("STUBS_RUN"), "export.xml");
             using (Form1 form = Open())
                 WithDialogs(() => form.Export(file), dialog =>
@@ -256,6 +266,7 @@ namespace Tests
             SetParam("FashionChequeMerchantId", "CHANGED");
             SetParam("CleanCashCOM", "COM9");
             SetParam("NumberofReceiptsToPrint", "4");
+            SetParam("FreeBeesURLType", "1");
             Registry.SetValue(@"HKEY_CURRENT_USER\Control Panel\International", "iCountry", "1");
             using (Form1 form = Open())
                 Assert.True(form.Import(file, false));
@@ -264,7 +275,26 @@ namespace Tests
             Assert.Equal("FC1001", Param("FashionChequeMerchantId"));
             Assert.Equal("COM1", Param("CleanCashCOM"));
             Assert.Equal("1", Param("NumberofReceiptsToPrint"));
+            Assert.Equal("0", Param("FreeBeesURLType"));
+            Assert.Null(Param("FreeBeesURL"));
             Assert.Equal("31", Reg(@"HKEY_CURRENT_USER\Control Panel\International", "iCountry"));
+        }
+
+        [Fact]
+        public void FreeBeesOtherOpensTheUrlBoxAndNewComesBackAsNew()
+        {
+            Reseed();
+            using (Form1 form = Open())
+            {
+                Ctl<RadioButton>(form, "radioButtonFBOther").Checked = true;
+                Assert.True(Ctl<TextBox>(form, "textBoxURL").Enabled);
+                Ctl<RadioButton>(form, "radioButtonFBNew").Checked = true;
+                Assert.False(Ctl<TextBox>(form, "textBoxURL").Enabled);
+                Apply(form);
+                Reload(form);
+                Assert.True(Ctl<RadioButton>(form, "radioButtonFBNew").Checked);
+            }
+            Assert.Equal("3", Param("FreeBeesURLType"));
         }
 
         [Fact]

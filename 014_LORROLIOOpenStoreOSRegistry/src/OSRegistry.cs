@@ -334,7 +334,7 @@ namespace LORROLIO.OpenStore.OSRegistry
         {
             string strProgID = "";
 
-            string strOpenPath = "SOFTWARE\\LORROLIO\\POSDevices\\CashDrawer\\OPOS\\";
+            string strOpenPath = "SOFTWARE\\LORROLIO\\POSDevices\\CashDrawer\\OPOS";
             OSRegistry regWinPrint = new OSRegistry(RootKey.HKEY_LOCAL_MACHINE, strOpenPath);
             if (regWinPrint != null)
             {
@@ -374,7 +374,7 @@ namespace LORROLIO.OpenStore.OSRegistry
             val = 0;
             string strProgID = "";
 
-            string strOpenPath = "SOFTWARE\\LORROLIO\\POSDevices\\CashDrawer\\OPOS\\";
+            string strOpenPath = "SOFTWARE\\LORROLIO\\POSDevices\\CashDrawer\\OPOS";
             OSRegistry regWinPrint = new OSRegistry(RootKey.HKEY_LOCAL_MACHINE, strOpenPath);
             if (regWinPrint != null)
             {
@@ -1434,7 +1434,12 @@ namespace LORROLIO.OpenStore.OSRegistry
 
                 regODBC.ReadRegValue("UID", out username);
                 regODBC.ReadRegValue("PWD", out password);
-                
+
+                // Both keys are closed here and not left to the finalizer: under Mono, a key closed
+                // later on the finalizer thread also closes an open key of the same name.
+                if(regODBC.regKey != null)
+                    regODBC.regKey.Close();
+                regDataAccessMgr.regKey.Close();
                 return true;
             }
             return false;
@@ -1467,7 +1472,8 @@ namespace LORROLIO.OpenStore.OSRegistry
                
                 regODBC.WriteRegValue("UID", username);
                 regODBC.WriteRegValue("PWD", password);
-                
+                regODBC.regKey.Close();
+                regDataAccessMgr.regKey.Close();
                 return true;
             }
             return false;

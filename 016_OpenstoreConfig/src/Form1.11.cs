@@ -965,6 +965,14 @@ namespace OpenstoreConfig
 			ThirdPartySettingsTabModified = true;
 		}
 
+		// Only the "other" URL type takes a URL, so the URL box opens and closes with it, as at load.
+		private void radioButtonFBOther_CheckedChanged(object sender, EventArgs e)
+		{
+			textBoxURL.Enabled = radioButtonFBOther.Checked;
+			buttonApply.Enabled = true;
+			ThirdPartySettingsTabModified = true;
+		}
+
 		private void textBoxDealerNumber_Validated(object sender, EventArgs e)
 		{
 			string test = textBoxDealerNumber.Text;
@@ -997,6 +1005,19 @@ namespace OpenstoreConfig
 			{
 				groupBoxMonitorDisplay.Enabled = false;
 			}
+			buttonApply.Enabled = true;
+			DevicesTabModified = true;
+		}
+
+		// Index 3 is the only location that uses the custom top, left, width and height boxes, so
+		// they open with it and close for every other choice, as at load.
+		private void comboBoxDisplayLocation_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			bool custom = comboBoxDisplayLocation.SelectedIndex == 3;
+			textBoxTop.Enabled = custom;
+			textBoxLeft.Enabled = custom;
+			textBoxWidth.Enabled = custom;
+			textBoxHeight.Enabled = custom;
 			buttonApply.Enabled = true;
 			DevicesTabModified = true;
 		}

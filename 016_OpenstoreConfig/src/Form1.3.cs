@@ -362,7 +362,7 @@ namespace OpenstoreConfig
                                     textBoxFreeBeesSitetId.Text = myReader[1].ToString();
                                     break;
                                 case "FreeBeesURLType":
-                                    // Any value other than "1" or "2" leaves the first option
+                                    // Any value other than "1", "2" or "3" leaves the first option
                                     // selected with the URL box disabled.
                                     radioButtonFBxrcURL.Checked = true;
                                     radioButtonFBRestricted.Checked = false;
@@ -387,6 +387,14 @@ namespace OpenstoreConfig
                                             radioButtonFBNew.Checked = false;
 
                                             textBoxURL.Enabled = true;
+                                            break;
+                                        case "3":
+                                            radioButtonFBxrcURL.Checked = false;
+                                            radioButtonFBRestricted.Checked = false;
+                                            radioButtonFBOther.Checked = false;
+                                            radioButtonFBNew.Checked = true;
+
+                                            textBoxURL.Enabled = false;
                                             break;
                                     }
                                     break;

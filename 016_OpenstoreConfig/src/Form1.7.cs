@@ -607,9 +607,10 @@ namespace OpenstoreConfig
                             textBoxFreeBeesSitetId.Text = eachOsParam.InnerText;
                             continue;
                         case "FreeBeesURLType":
-                            // As SaveInfo stores it: 1 restricted, 2 other, 3 new, anything else xrc.
+                            // As SaveInfo stores it: 1 restricted, 2 other, 3 new, anything else xrc. The
+                            // export writes xrc as 2 too, but only other with a FreeBeesURL beside it.
                             radioButtonFBRestricted.Checked = eachOsParam.InnerText == "1";
-                            radioButtonFBOther.Checked = eachOsParam.InnerText == "2";
+                            radioButtonFBOther.Checked = eachOsParam.InnerText == "2" && xmlDoc.SelectSingleNode("//OSParam[@id='FreeBeesURL']") != null;
                             radioButtonFBNew.Checked = eachOsParam.InnerText == "3";
                             radioButtonFBxrcURL.Checked = !radioButtonFBRestricted.Checked && !radioButtonFBOther.Checked && !radioButtonFBNew.Checked;
                             continue;

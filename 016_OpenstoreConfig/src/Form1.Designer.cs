@@ -1484,7 +1484,7 @@ namespace OpenstoreConfig
 			this.comboBoxDisplayLocation.Name = "comboBoxDisplayLocation";
 			this.comboBoxDisplayLocation.Size = new System.Drawing.Size(200, 21);
 			this.comboBoxDisplayLocation.TabIndex = 0;
-			this.comboBoxDisplayLocation.SelectedIndexChanged += new System.EventHandler(this.comboBoxCashDrawer_SelectedIndexChanged);
+			this.comboBoxDisplayLocation.SelectedIndexChanged += new System.EventHandler(this.comboBoxDisplayLocation_SelectedIndexChanged);
 			// 
 			// label36
 			// 
@@ -1913,7 +1913,7 @@ namespace OpenstoreConfig
 			this.radioButtonFBOther.Size = new System.Drawing.Size(356, 20);
 			this.radioButtonFBOther.TabIndex = 3;
 			this.radioButtonFBOther.Text = "Other URL";
-			this.radioButtonFBOther.CheckedChanged += new System.EventHandler(this.thirdPartySetting_Changed);
+			this.radioButtonFBOther.CheckedChanged += new System.EventHandler(this.radioButtonFBOther_CheckedChanged);
 			// 
 			// radioButtonFBRestricted
 			// 
