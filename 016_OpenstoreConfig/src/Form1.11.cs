@@ -969,8 +969,7 @@ namespace OpenstoreConfig
 		private void radioButtonFBOther_CheckedChanged(object sender, EventArgs e)
 		{
 			textBoxURL.Enabled = radioButtonFBOther.Checked;
-			buttonApply.Enabled = true;
-			ThirdPartySettingsTabModified = true;
+			thirdPartySetting_Changed(sender, e);
 		}
 
 		private void textBoxDealerNumber_Validated(object sender, EventArgs e)
@@ -1018,8 +1017,7 @@ namespace OpenstoreConfig
 			textBoxLeft.Enabled = custom;
 			textBoxWidth.Enabled = custom;
 			textBoxHeight.Enabled = custom;
-			buttonApply.Enabled = true;
-			DevicesTabModified = true;
+			comboBoxCashDrawer_SelectedIndexChanged(sender, e);
 		}
 
 
