@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 
 namespace Garranix.Classes;
@@ -9,6 +10,8 @@ namespace Garranix.Classes;
 /// </summary>
 internal class ModuleInitializer
 {
+    private static readonly Dictionary<string, Assembly> LoadedAssemblies = new();
+
     [System.Runtime.CompilerServices.ModuleInitializer]
     public static void Run()
     {
@@ -21,9 +24,17 @@ internal class ModuleInitializer
         // Resource name is namespace + ".Resources." + simple assembly name + ".dll"; version and
         // culture from args.Name are dropped.
         var resourceName = executingAssemblyName + ".Resources." + new AssemblyName(args.Name).Name + ".dll";
-        var assembly = LoadAssemblyFromResource(resourceName);
+        lock (LoadedAssemblies)
+        {
+            if (LoadedAssemblies.TryGetValue(resourceName, out var cached))
+                return cached;
 
-        return assembly;
+            var assembly = LoadAssemblyFromResource(resourceName);
+            if (assembly != null)
+                LoadedAssemblies[resourceName] = assembly;
+
+            return assembly;
+        }
     }
 
     private static Assembly? LoadAssemblyFromResource(string sResourceName)
