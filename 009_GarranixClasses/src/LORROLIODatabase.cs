@@ -138,19 +138,20 @@ namespace Garranix.Classes
                             sqlConn);
                 _sqlComm.CommandTimeout = 3600;
                 // The reader must be closed before the connection can run another command.
-                var reader = _sqlComm.ExecuteReader();
-
-                Dictionary<string, string> result = new Dictionary<string, string>();
-
-                while (reader.Read())
+                using (var reader = _sqlComm.ExecuteReader())
                 {
-                    var paramName = reader["ParamName"].ToString().Trim();
-                    var paramValue = reader["ParamValue"].ToString().Trim();
-                    result.Add(paramName, paramValue);
-                }
-                reader.Close();
+                    Dictionary<string, string> result = new Dictionary<string, string>();
 
-                return result;
+                    while (reader.Read())
+                    {
+                        var paramName = reader["ParamName"].ToString().Trim();
+                        var paramValue = reader["ParamValue"].ToString().Trim();
+                        result.Add(paramName, paramValue);
+                    }
+                    reader.Close();
+
+                    return result;
+                }
             }
             catch (Exception ex)
             {
