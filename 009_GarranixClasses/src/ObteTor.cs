@@ -499,8 +499,9 @@ namespace Garranix.Classes
             }
             if (!user.IsMemberOf(group))
             {
-                // No Save follows this Add, so the membership is not written here.
+                // The membership is written only by Save.
                 group.Members.Add(user);
+                group.Save();
             }
         }
 
