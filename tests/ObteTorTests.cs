@@ -64,6 +64,12 @@ namespace Tests
             Assert.Null(server.GetPath(InstanceType.RS));
 
             Assert.Throws<Exception>(() => RSDSQLServerInstance.GetInstance("NOSUCH"));
+
+            // An instance with Reporting Services alone is listed too, with no database engine version.
+            using (var key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server", true))
+                key.SetValue("InstalledInstances", new[] { "MSSQLSERVER", "SHOP", "REPORTS" }, RegistryValueKind.MultiString);
+            Set(@"SOFTWARE\Microsoft\Microsoft SQL Server\Instance Names\RS", "REPORTS", "MSRS10_50.REPORTS");
+            Assert.Equal(new Version(0, 0, 0, 0), RSDSQLServerInstance.GetInstance("REPORTS").SQLVersion);
         }
 
         [Fact]

@@ -55,9 +55,10 @@ namespace Garranix.Classes
             Instance = sInstance;
             // Must run before the version lookup, which indexes InternalNames by type.
             InternalNames = GetInternalInstanceNames (sInstance);
-            // Throws when the CurrentVersion key is missing, so every instance listed as installed
+            // Throws when the CurrentVersion key is missing, so every SQL instance listed as installed
             // needs it.
-            SQLVersion = GetInstanceVersion(InstanceType.SQL);  
+            if (InternalNames.ContainsKey(InstanceType.SQL))
+                SQLVersion = GetInstanceVersion(InstanceType.SQL);
             GatherSQLInstanceInfo();
         }
 
