@@ -164,6 +164,10 @@ namespace Garranix.Classes
       SqlParameter jobNameParameter = jobCommandParameters.Parameters.Add( "@job_name", SqlDbType.VarChar );
       jobNameParameter.Direction = ParameterDirection.Input;
       jobNameParameter.Value = name;
+      if( bWait )
+        RefreshJobInfo();
+      int nPrevRunDate = last_run_date;
+      int nPrevRunTime = last_run_time;
       jobCommandParameters.ExecuteNonQuery();
 
       int nCount = 0;
@@ -175,8 +179,9 @@ namespace Garranix.Classes
           Thread.Sleep( 10 * 1000 ); // Wait 10 seconds
           RefreshJobInfo();
           // Idle alone is not enough, because the job may not have started yet; a known outcome
-          // shows a run has been recorded.
-          if( current_execution_status == SQLJobStatus.Idle && last_run_outcome != SQLJobLastRunStatus.Unknown )
+          // with a changed last run date or time shows this run has been recorded.
+          if( current_execution_status == SQLJobStatus.Idle && last_run_outcome != SQLJobLastRunStatus.Unknown
+              && ( last_run_date != nPrevRunDate || last_run_time != nPrevRunTime ) )
             break;
           nCount++;
 
