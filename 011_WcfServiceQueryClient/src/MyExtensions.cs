@@ -45,7 +45,7 @@ namespace WcfServiceQueryClient
         public static string ToDBString(this DateTime value)
         {
             // Milliseconds are kept; 5 Mar 2020 14:07:09.250 becomes '2020-03-05 14:07:09.250'.
-            return string.Format("'{0}'", value.ToString("yyyy-MM-dd HH:mm:ss.fff").EscapeCharsForDB());
+            return string.Format("'{0}'", value.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture).EscapeCharsForDB());
         }
 
         public static string ToDBString(this Nullable<DateTime> value)
