@@ -57,7 +57,7 @@ namespace Tests
 
         /// <summary>
         /// The client shares one connection between its caller and its keep-alive thread, and its state is static.
-        /// Each test starts from the state a new process has (cached state unknown, so the first TestConnection waits
+        /// Each test starts from the state a new process has (cached state unknown, so the first TestConnection checks, or waits
         /// for the thread's own check), with the last check old (so the thread checks at once). The thread sets the
         /// cached state before it writes OSParam: the tests wait for OSParam before calling the client again.
         /// </summary>

@@ -65,6 +65,7 @@ namespace WcfServiceQueryClient
 		static bool _InPrefetch = false;
 		static bool _InExecuteQueryReader = false;
 
+		[ThreadStatic]
 		static SqlConnection objConn = null;
 		
 		private bool InExecuteQueryReader
@@ -230,7 +231,7 @@ namespace WcfServiceQueryClient
 				case SslPolicyErrors.None:
 					return true;
 				case SslPolicyErrors.RemoteCertificateNameMismatch:
-					return true;
+					return false;
 				default:
 					return false;
 			}
@@ -548,8 +549,10 @@ namespace WcfServiceQueryClient
 
 			if (CachedConnectionStatus == ConnectionStatus.UNKNOWN)
 			{
-				while (CachedConnectionStatus == ConnectionStatus.UNKNOWN)
-					Thread.Sleep(100);
+				// TestConnectionDirect returns false at once while the thread's own check runs: then wait for that check.
+				if (!TestConnectionDirect())
+					while (CachedConnectionStatus == ConnectionStatus.UNKNOWN && _InTestConnectionDirect)
+						Thread.Sleep(100);
 			}
 			else
 			{
