@@ -93,7 +93,7 @@ namespace Garranix.Classes
             string sExtention = Path.GetExtension(sAssemblyFile);
             // Only .exe and .dll are loaded as assemblies; other files return 0.0 without being
             // loaded.
-            if (sExtention != ".exe" && sExtention != ".dll")
+            if (!string.Equals(sExtention, ".exe", StringComparison.OrdinalIgnoreCase) && !string.Equals(sExtention, ".dll", StringComparison.OrdinalIgnoreCase))
             {
                 return new Version(0,0);
             }
@@ -132,11 +132,11 @@ namespace Garranix.Classes
         private static bool RegisterNet20(string sAssemblyFile, bool bRegister)
         {
             string sExtention = Path.GetExtension(sAssemblyFile);
-            if (sExtention == ".exe")
+            if (string.Equals(sExtention, ".exe", StringComparison.OrdinalIgnoreCase))
             {
                 return InstallUtil20(sAssemblyFile, bRegister);
             }
-            else if (sExtention == ".dll")
+            else if (string.Equals(sExtention, ".dll", StringComparison.OrdinalIgnoreCase))
             {
                 return RegAsm20(sAssemblyFile, bRegister);
             }
@@ -148,11 +148,11 @@ namespace Garranix.Classes
         private static bool RegisterNet40(string sAssemblyFile, bool bRegister)
         {
             string sExtention = Path.GetExtension(sAssemblyFile);
-            if (sExtention == ".exe")
+            if (string.Equals(sExtention, ".exe", StringComparison.OrdinalIgnoreCase))
             {
                 return InstallUtil40(sAssemblyFile, bRegister);
             }
-            else if (sExtention == ".dll")
+            else if (string.Equals(sExtention, ".dll", StringComparison.OrdinalIgnoreCase))
             {
                 return RegAsm40(sAssemblyFile, bRegister);
             }
