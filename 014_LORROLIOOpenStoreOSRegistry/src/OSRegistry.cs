@@ -748,7 +748,7 @@ namespace LORROLIO.OpenStore.OSRegistry
             OSRegistry reg = new OSRegistry(RootKey.HKEY_LOCAL_MACHINE, LORROLIO_OPENSTORE_DEF);
 
             // The result is the list of define names. The value data is ignored.
-            string[] values = reg.regKey.GetValueNames();
+            string[] values = (reg.regKey == null) ? new string[0] : reg.regKey.GetValueNames();
             return values;
         }
 
