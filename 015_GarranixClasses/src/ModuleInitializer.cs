@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 
@@ -6,6 +7,7 @@ namespace Garranix.Classes
 {
     internal class ModuleInitializer
     {
+        private static readonly Dictionary<string, Assembly> LoadedAssemblies = new Dictionary<string, Assembly>();
         [System.Runtime.CompilerServices.ModuleInitializer]
         public static void Run()
         {
@@ -20,8 +22,17 @@ namespace Garranix.Classes
         {
             string rootNameSpace = typeof (ModuleInitializer).Namespace;
             string sResourceName = rootNameSpace + ".Resources." + new AssemblyName(args.Name).Name + ".dll";
-            Assembly assembly = LoadAssemblyFromResource(sResourceName);
-            return assembly;
+            lock (LoadedAssemblies)
+            {
+                Assembly assembly;
+                if (!LoadedAssemblies.TryGetValue(sResourceName, out assembly))
+                {
+                    assembly = LoadAssemblyFromResource(sResourceName);
+                    if (assembly != null)
+                        LoadedAssemblies[sResourceName] = assembly;
+                }
+                return assembly;
+            }
         }
 
         private static Assembly LoadAssemblyFromResource(string sResourceName)
