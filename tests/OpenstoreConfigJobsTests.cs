@@ -179,6 +179,11 @@ namespace Tests
             Assert.Equal("47", lines[6]);                                // 12 mm in 1/100 inch
             Assert.Equal("59", lines[10]);
 
+            // Another printer's block before this one's is passed over whole.
+            File.WriteAllLines(ini, lines.Take(2).Concat(new[] { @"C:\Other", "LPT2", "9600", "0", "80", "80", "80", "0", "80", "" }).Concat(lines.Skip(2)));
+            using (Form1 form = Open())
+                Assert.Equal(12m, Ctl<NumericUpDown>(form, "numericUpDownTopMargin").Value);
+
             File.Delete(ini);
             using (Form1 form = Open())
                 Assert.DoesNotContain(Ctl<TabPage>(form, "tabPageWinPrint"), Ctl<TabControl>(form, "tabControl1").TabPages.Cast<TabPage>());

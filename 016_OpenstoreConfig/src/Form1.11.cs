@@ -674,7 +674,7 @@ namespace OpenstoreConfig
 						if(version >= 4)
 							margin_bottom = srFile.ReadLine();
 
-						srFile.ReadLine();
+						s = srFile.ReadLine();
 
 						if(paths.ToLower() == path.ToLower())
 						{
@@ -694,7 +694,6 @@ namespace OpenstoreConfig
 							break;
 						}
 
-						s = srFile.ReadLine();
 					}
 					srFile.Close();
 				}
