@@ -115,6 +115,9 @@ namespace Tests
                 Ctl<TextBox>(form, "comboBoxDisplayTimeOut").Text = "30";
                 Apply(form);
                 Assert.Equal("opos.cashdrawer.tm", Reg(@"HKEY_LOCAL_MACHINE\SOFTWARE\LORROLIO\POSDevices\CashDrawer\OPOS", "ProgID"));
+                Ctl<TextBox>(form, "textBoxTop").Text = "";             // empty: refused too
+                Apply(form);
+                Assert.Equal("opos.cashdrawer.tm", Reg(@"HKEY_LOCAL_MACHINE\SOFTWARE\LORROLIO\POSDevices\CashDrawer\OPOS", "ProgID"));
 
                 Ctl<TextBox>(form, "textBoxTop").Text = "20";
                 Apply(form);

@@ -213,12 +213,13 @@ namespace OpenstoreConfig
 					// fields. Any other choice skips the range checks.
 					if (comboBoxDisplayLocation.SelectedIndex == 3)
 					{
-						// int.Parse throws on empty or non-numeric text, so such input ends the
-						// click with an exception and not with a warning.
-						int inputValue = int.Parse(textBoxTop.Text);
-						int inputValue2 = int.Parse(textBoxLeft.Text);
-						int inputValue3 = int.Parse(textBoxWidth.Text);
-						int inputValue4 = int.Parse(textBoxHeight.Text);
+						// Empty or non-numeric text is taken as -1, so it fails the range check
+						// below and shows the warning for that field.
+						int inputValue, inputValue2, inputValue3, inputValue4;
+						if (!int.TryParse(textBoxTop.Text, out inputValue)) inputValue = -1;
+						if (!int.TryParse(textBoxLeft.Text, out inputValue2)) inputValue2 = -1;
+						if (!int.TryParse(textBoxWidth.Text, out inputValue3)) inputValue3 = -1;
+						if (!int.TryParse(textBoxHeight.Text, out inputValue4)) inputValue4 = -1;
 						labelWarning.Visible = false;
 						// Top and left must be 0 to 2000, and width and height must be 100 to
 						// 2000. When several fields fail, the label keeps the last message, but
