@@ -103,6 +103,8 @@ namespace OpenstoreConfig
                                 "Error", MessageBoxButtons.OK,
                                 MessageBoxIcon.Warning);
 
+                busyImporting = false;
+                Cursor.Current = Cursors.Default;
                 return false;
             }
 
