@@ -31,7 +31,10 @@ namespace OpenstoreConfig
 			// shown, and every check below passes through the "|| eMode" branch instead.
 			if (!eMode)
 			{
-				m.ShowDialog(this);
+				if (m.ShowDialog(this) == DialogResult.Cancel)
+				{
+					return;
+				}
 			}
 			
 			Cursor.Current = Cursors.WaitCursor;
@@ -710,6 +713,8 @@ namespace OpenstoreConfig
 						if ( checkBoxLoyTotalValue.Checked )
 							vLoy|=8;
 						ExportOSParam(xmldoc, e, "Loyalty", vLoy.ToString());
+						if ( textBoxPointsPerKPoints2.Enabled == true )
+							ExportOSParam(xmldoc, e, "LoyaltyValuePerKPoints", Int64.Parse(textBoxPointsPerKPoints2.Text).ToString());
 					}
 					else
 					{
@@ -731,10 +736,6 @@ namespace OpenstoreConfig
 						// forms such as "007" to "7".
 						if ( DBversion <= 15 && textBoxPointsPerKPoints.Enabled == true )
 							ExportOSParam(xmldoc, e, "LoyaltyValuePerKPoints", Int64.Parse(textBoxPointsPerKPoints.Text).ToString());
-						// This branch sits inside the pre-16 path, where DBversion > 15 is never
-						// true. Only the first of these two lines can write a value.
-						if ( DBversion > 15 && textBoxPointsPerKPoints2.Enabled == true )
-							ExportOSParam(xmldoc, e, "LoyaltyValuePerKPoints", Int64.Parse(textBoxPointsPerKPoints2.Text).ToString());
 					}
 					if ( textboxLoyaltyChequeBarCodeSale.Enabled == true )
 						ExportOSParam(xmldoc, e, "MacroExpressLCSale", textboxLoyaltyChequeBarCodeSale.Text);
