@@ -25,8 +25,7 @@ namespace OpenstoreConfig
             {
                 String strSQL = "EXEC AP_OSGetPermissibleFormatText " + LanguageID.ToString();
                 SqlCommand cmd = new SqlCommand(strSQL, conn);
-                SqlDataReader reader = cmd.ExecuteReader();
-
+                using (SqlDataReader reader = cmd.ExecuteReader())
                 while (reader.Read())
                 {
                     FormatTextItem Item = new FormatTextItem();
@@ -57,8 +56,7 @@ namespace OpenstoreConfig
                 String strSQL = "SELECT * FROM OSFormatText WHERE LanguageID = " 
                     + LanguageID.ToString() + " ORDER BY Section, LineNumber";
                 SqlCommand cmd = new SqlCommand(strSQL, conn); 
-                SqlDataReader reader = cmd.ExecuteReader();
-
+                using (SqlDataReader reader = cmd.ExecuteReader())
                 while (reader.Read())
                 {
                     OSFormatTextRecord r = new OSFormatTextRecord();
@@ -113,6 +111,14 @@ namespace OpenstoreConfig
             }
             catch (Exception)
             {
+                try
+                {
+                    cmd = new SqlCommand("IF @@TRANCOUNT > 0 ROLLBACK TRAN", conn);
+                    cmd.ExecuteNonQuery();
+                }
+                catch
+                {
+                }
                 return false;
             }
 
