@@ -75,6 +75,19 @@ namespace Tests
             string receipt = "<Receipt><Currency xmlns=\"http://www.loyaltyinabox.com/giftcard_6_4/\">USD</Currency><Line>Coffee 1.00</Line></Receipt>";
             Assert.Equal(0, new LIAB().Purchase(Url, User, Password, "6005", "1.00", "", 1, Now, 1, "T-purchase", RefPos(), out _, "", receipt));
             Assert.Equal(before - 1.00m, Value("6005"));
+
+            // A host with a decimal comma still passes the amount with a dot, as CheckCard gives it.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("nl-NL");
+            try
+            {
+                Assert.Equal(0, new LIAB().Purchase(Url, User, Password, "6005", "1.00", "", 1, Now, 1, "T-purchase-nl", RefPos(), out _, "", ""));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+            Assert.Equal(before - 2.00m, Value("6005"));
         }
 
         [Fact]
@@ -129,9 +142,11 @@ namespace Tests
         }
 
         [Fact]
-        public void ReloadOverTheBalanceGivesMinusOne()
+        public void ReloadOverTheBalanceAddsTheAmount()
         {
-            Assert.Equal(-1, new LIAB().Reload(Url, User, Password, "6005", "900.00", Now, 1, "T-reloadlow", RefPos(), out _));
+            decimal before = Value("6005");
+            Assert.Equal(0, new LIAB().Reload(Url, User, Password, "6005", "40.00", Now, 1, "T-reloadlow", RefPos(), out _));
+            Assert.Equal(before + 40.00m, Value("6005"));
         }
 
         [Fact]

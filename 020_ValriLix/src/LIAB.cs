@@ -221,9 +221,8 @@ namespace ValriLix
 
 				authenticate.UserName = username;
 				authenticate.Password = password;
-				// decimal.Parse uses the current culture, and the cast truncates below a cent:
-				// "10.005" gives 1000 cents.
-				CardValue = (long)(decimal.Parse(amount) * 100);
+				// The cast truncates below a cent: "10.005" gives 1000 cents.
+				CardValue = (long)(decimal.Parse(amount, System.Globalization.CultureInfo.InvariantCulture) * 100);
 
 				long DeliveredBenefitValue;
 				long GiftCardAccountBalance;
@@ -336,7 +335,7 @@ namespace ValriLix
 					receipt.Currency = Currency.EUR;
 				}
 
-				CardValue = (long)(decimal.Parse(amount) * 100);
+				CardValue = (long)(decimal.Parse(amount, System.Globalization.CultureInfo.InvariantCulture) * 100);
 
 				if (!mustcontinue)
 				{
@@ -440,7 +439,7 @@ namespace ValriLix
 				authenticate.UserName = username;
 				authenticate.Password = password;
 
-				CardValue = (long)(decimal.Parse(amount) * 100);
+				CardValue = (long)(decimal.Parse(amount, System.Globalization.CultureInfo.InvariantCulture) * 100);
 
 				string giftcardres;
 				int details;
@@ -501,7 +500,7 @@ namespace ValriLix
 		}
 
 		/// <summary>
-		/// Reloads a card with the same preconditions as Refund, checking ReloadAllowed instead.
+		/// Reloads a card after GetCard success, checking ReloadAllowed; no minimum balance is required.
 		/// </summary>
 		public int Reload(string url, string username, string password, string cardnumber, string amount,
 			string transactiontime, int operatorid, string clientref, long refpos, out string sResult)
@@ -527,13 +526,13 @@ namespace ValriLix
 				authenticate.UserName = username;
 				authenticate.Password = password;
 
-				CardValue = (long)(decimal.Parse(amount) * 100);
+				CardValue = (long)(decimal.Parse(amount, System.Globalization.CultureInfo.InvariantCulture) * 100);
 
 				string giftcardres;
 				int details;
 				Receipt receipt = null;
 				result = soap_client.GetCard(authenticate, cardnumber, String.Empty, String.Empty, String.Empty, String.Empty, ref receipt, out sResult, out giftCard, out giftcardres, out details);
-				if (result == 0 && giftCard.Balance >= CardValue)
+				if (result == 0)
 				{
 					GiftcardCardActions giftcardCardActions = new GiftcardCardActions();
 					result = soap_client.GetCardActions(authenticate, cardnumber, out sResult, out giftcardCardActions);
@@ -573,11 +572,6 @@ namespace ValriLix
 							}
 						}
 					}
-				}
-				else if (result == 0 && giftCard.Balance < CardValue)
-				{
-					result = -1;
-					sResult = "Not enough balance";
 				}
 			}
 			catch (Exception e)
