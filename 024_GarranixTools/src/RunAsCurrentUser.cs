@@ -20,14 +20,14 @@ namespace Garranix.Tools
                     try
                     {
                         var oSan1 = "Openstore";
-                        var osinfo = GetServer(oSan1, true);
+                        var osinfo = GetServer(oSan1, true) ?? string.Empty;
 
                         var idx = osinfo.IndexOf("\\", StringComparison.Ordinal);
                         if (idx == -1) idx = osinfo.Length;
                         var currentServer = osinfo.Substring(0, idx - 0);
-                        bool runningOnTerminal = !Tools.IsServerLocal(osinfo);
+                        bool runningOnTerminal = osinfo.Length != 0 && !Tools.IsServerLocal(osinfo);
 
-                        var connString = GetConnectionString(osinfo);
+                        var connString = osinfo.Length == 0 ? null : GetConnectionString(osinfo);
                         TheLog.WriteLine("ConnectionString: " + connString);
                         if (string.IsNullOrEmpty(connString))
                             connString = "Connection Timeout=60;server=.\\LORROLIO;Trusted_Connection=yes;database=master;Integrated Security=SSPI;";
