@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 
@@ -10,6 +11,7 @@ namespace Garranix.Classes
     /// </summary>
     class ModuleInitializer
     {
+        private static readonly Dictionary<string, Assembly> LoadedAssemblies = new Dictionary<string, Assembly>();
         [System.Runtime.CompilerServices.ModuleInitializer]
         public static void Run()
         {
@@ -22,8 +24,17 @@ namespace Garranix.Classes
             // The resource name is this namespace plus ".Resources." plus the simple assembly
             // name, so version, culture and key in the request are ignored.
             string assemblyResourceName =  ns + ".Resources." + new AssemblyName(args.Name).Name + ".dll";
-            Assembly assembly = LoadAssemblyFromResource(assemblyResourceName);
-            return assembly;
+            lock (LoadedAssemblies)
+            {
+                Assembly assembly;
+                if (!LoadedAssemblies.TryGetValue(assemblyResourceName, out assembly))
+                {
+                    assembly = LoadAssemblyFromResource(assemblyResourceName);
+                    if (assembly != null)
+                        LoadedAssemblies[assemblyResourceName] = assembly;
+                }
+                return assembly;
+            }
         }
 
         private static Assembly LoadAssemblyFromResource(string sResourceName)

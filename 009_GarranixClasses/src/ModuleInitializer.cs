@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 
 namespace Garranix.Classes
@@ -8,6 +9,7 @@ namespace Garranix.Classes
 	/// </summary>
 	internal class ModuleInitializer
 	{
+		private static readonly Dictionary<string, Assembly> LoadedAssemblies = new Dictionary<string, Assembly>();
 		[System.Runtime.CompilerServices.ModuleInitializer]
 		public static void Run()
 		{
@@ -20,8 +22,17 @@ namespace Garranix.Classes
 			// For a requested assembly "Foo, Version=..." this looks for the resource
 			// "Garranix.Classes.Resources.Foo.dll".
 			var sResourceName = thisNamespace + ".Resources." + new AssemblyName(args.Name).Name + ".dll";
-			var result = LoadAssemblyFromResource(sResourceName);
-			return result;
+			lock (LoadedAssemblies)
+			{
+				Assembly result;
+				if (!LoadedAssemblies.TryGetValue(sResourceName, out result))
+				{
+					result = LoadAssemblyFromResource(sResourceName);
+					if (result != null)
+						LoadedAssemblies[sResourceName] = result;
+				}
+				return result;
+			}
 		}
 
 		private static Assembly LoadAssemblyFromResource(string sResourceName)

@@ -1,10 +1,12 @@
 namespace Garranix.Classes
 {
   using System;
+  using System.Collections.Generic;
   using System.Reflection;
   
   internal class ModuleInitializer
   {
+    private static readonly Dictionary<string, Assembly> LoadedAssemblies = new Dictionary<string, Assembly>();
     /// <summary>
     /// Must run before any type from an embedded assembly is touched, or the lookup fails first.
     /// </summary>
@@ -26,11 +28,17 @@ namespace Garranix.Classes
       // to "Garranix.Classes.Resources.Foo.dll".
       var resourceName = baseNamespace + ".Resources." + new AssemblyName(args.Name).Name + ".dll";
       
-      // Search for matching resource, using combined namespace
-      var assemblyFromResource = LoadAssemblyFromResource(resourceName);
-
-      // return assembly (might well be null if none found)
-      return assemblyFromResource;
+      lock (LoadedAssemblies)
+      {
+        Assembly assemblyFromResource;
+        if (!LoadedAssemblies.TryGetValue(resourceName, out assemblyFromResource))
+        {
+          assemblyFromResource = LoadAssemblyFromResource(resourceName);
+          if (assemblyFromResource != null)
+            LoadedAssemblies[resourceName] = assemblyFromResource;
+        }
+        return assemblyFromResource;
+      }
     }
 
     private static Assembly LoadAssemblyFromResource(string sResourceName)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
@@ -322,6 +323,7 @@ namespace Garranix.Classes
     }
     internal class ModuleInitializer
     {
+        private static readonly Dictionary<string, Assembly> LoadedAssemblies = new Dictionary<string, Assembly>();
         [System.Runtime.CompilerServices.ModuleInitializer]
         public static void Run()
         {
@@ -333,8 +335,17 @@ namespace Garranix.Classes
         {
             string sNameSpace = typeof(ModuleInitializer).Namespace;
             string sResourceName = sNameSpace+".Resources." + new AssemblyName(args.Name).Name + ".dll";
-            Assembly assembly = LoadAssemblyFromResource(sResourceName);
-            return assembly;
+            lock (LoadedAssemblies)
+            {
+                Assembly assembly;
+                if (!LoadedAssemblies.TryGetValue(sResourceName, out assembly))
+                {
+                    assembly = LoadAssemblyFromResource(sResourceName);
+                    if (assembly != null)
+                        LoadedAssemblies[sResourceName] = assembly;
+                }
+                return assembly;
+            }
         }
         private static Assembly LoadAssemblyFromResource(string sResourceName)
         {

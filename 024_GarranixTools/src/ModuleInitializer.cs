@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 
@@ -6,6 +7,7 @@ namespace Garranix.Tools
 {
     internal class ModuleInitializer
     {
+        private static readonly Dictionary<string, Assembly> LoadedAssemblies = new Dictionary<string, Assembly>();
         [System.Runtime.CompilerServices.ModuleInitializer]
         public static void Run()
         {
@@ -15,8 +17,17 @@ namespace Garranix.Tools
         private static Assembly CurrentDomainAssemblyResolve(object sender, ResolveEventArgs args)
         {
             string resourceName = typeof(ModuleInitializer).Namespace + ".Resources." + new AssemblyName(args.Name).Name + ".dll";
-
-            return (LoadAssemblyFromResource(resourceName));
+            lock (LoadedAssemblies)
+            {
+                Assembly assembly;
+                if (!LoadedAssemblies.TryGetValue(resourceName, out assembly))
+                {
+                    assembly = LoadAssemblyFromResource(resourceName);
+                    if (assembly != null)
+                        LoadedAssemblies[resourceName] = assembly;
+                }
+                return assembly;
+            }
         }
 
         private static Assembly LoadAssemblyFromResource(string sResourceName)
