@@ -54,7 +54,7 @@ namespace Garranix.Classes
                 // The escaped colons keep them literal, so the stored text does not depend on the
                 // culture's time separator. For example 2017-03-01 02:30 becomes
                 // "2017-03-01T02:30:00".
-                sValue = dateTime.Value.ToString("yyyy-MM-ddTHH\\:mm\\:ss");
+                sValue = dateTime.Value.ToString("yyyy-MM-ddTHH\\:mm\\:ss", System.Globalization.CultureInfo.InvariantCulture);
             }
             LocalPolicy.SetGroupPolicies(
                 @"SOFTWARE\Policies\Microsoft\Windows\Task Scheduler\Maintenance", @"Activation Boundary", sValue, RegistryValueKind.String);

@@ -333,7 +333,7 @@ namespace DalveTo
                 axMINOLORTalker1.TrxNumber = transactionNumber;
                 // Local clock, day-month-year with no separators; a time of 14:07:09 gives
                 // "140709".
-                axMINOLORTalker1.TrxDate = DateTime.Now.ToString("ddMMyyyy");
+                axMINOLORTalker1.TrxDate = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                 axMINOLORTalker1.TrxTime = DateTime.Now.ToString("HHmmss");
 
                 if ((int)returnValue == (int)RETURNCODES.OLLT_ERR_OK)
@@ -430,7 +430,7 @@ namespace DalveTo
                 axMINOLORTalker1.TransactionFlag = 1;
                 axMINOLORTalker1.PanKeyFlag = DalveTo.IsCardSwiped(cardNumber) == true ? (short)0 : (short)1;
                 axMINOLORTalker1.TrxNumber = transactionNumber;
-                axMINOLORTalker1.TrxDate = DateTime.Now.ToString("ddMMyyyy");
+                axMINOLORTalker1.TrxDate = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                 axMINOLORTalker1.TrxTime = DateTime.Now.ToString("HHmmss");
                 axMINOLORTalker1.ValueRedemptionStage = 1;
                 axMINOLORTalker1.ValueRedemptionAmount = (int)amount;

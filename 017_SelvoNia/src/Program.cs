@@ -111,7 +111,7 @@ namespace SelvoNia
                             {
                                 // Local time to the second, giving 14 digits; two runs within the
                                 // same second produce the same file name.
-                                string currentTime = DateTime.Now.ToString("yyyyMMddHHmmss");
+                                string currentTime = DateTime.Now.ToString("yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
                                 FtpWebRequest request = (FtpWebRequest)WebRequest.Create(string.Format("{0}/input/ACTIV_{1}.psv", url, currentTime));
                                 request.Method = WebRequestMethods.Ftp.UploadFile;
                                 request.Credentials = new NetworkCredential(username, password);
