@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
@@ -93,7 +94,7 @@ namespace Garranix.Classes
             string sExtention = Path.GetExtension(sAssemblyFile);
             // Only .exe and .dll are loaded as assemblies; other files return 0.0 without being
             // loaded.
-            if (sExtention != ".exe" && sExtention != ".dll")
+            if (!string.Equals(sExtention, ".exe", StringComparison.OrdinalIgnoreCase) && !string.Equals(sExtention, ".dll", StringComparison.OrdinalIgnoreCase))
             {
                 return new Version(0,0);
             }
@@ -132,11 +133,11 @@ namespace Garranix.Classes
         private static bool RegisterNet20(string sAssemblyFile, bool bRegister)
         {
             string sExtention = Path.GetExtension(sAssemblyFile);
-            if (sExtention == ".exe")
+            if (string.Equals(sExtention, ".exe", StringComparison.OrdinalIgnoreCase))
             {
                 return InstallUtil20(sAssemblyFile, bRegister);
             }
-            else if (sExtention == ".dll")
+            else if (string.Equals(sExtention, ".dll", StringComparison.OrdinalIgnoreCase))
             {
                 return RegAsm20(sAssemblyFile, bRegister);
             }
@@ -148,11 +149,11 @@ namespace Garranix.Classes
         private static bool RegisterNet40(string sAssemblyFile, bool bRegister)
         {
             string sExtention = Path.GetExtension(sAssemblyFile);
-            if (sExtention == ".exe")
+            if (string.Equals(sExtention, ".exe", StringComparison.OrdinalIgnoreCase))
             {
                 return InstallUtil40(sAssemblyFile, bRegister);
             }
-            else if (sExtention == ".dll")
+            else if (string.Equals(sExtention, ".dll", StringComparison.OrdinalIgnoreCase))
             {
                 return RegAsm40(sAssemblyFile, bRegister);
             }
@@ -322,6 +323,7 @@ namespace Garranix.Classes
     }
     internal class ModuleInitializer
     {
+        private static readonly Dictionary<string, Assembly> LoadedAssemblies = new Dictionary<string, Assembly>();
         [System.Runtime.CompilerServices.ModuleInitializer]
         public static void Run()
         {
@@ -333,8 +335,17 @@ namespace Garranix.Classes
         {
             string sNameSpace = typeof(ModuleInitializer).Namespace;
             string sResourceName = sNameSpace+".Resources." + new AssemblyName(args.Name).Name + ".dll";
-            Assembly assembly = LoadAssemblyFromResource(sResourceName);
-            return assembly;
+            lock (LoadedAssemblies)
+            {
+                Assembly assembly;
+                if (!LoadedAssemblies.TryGetValue(sResourceName, out assembly))
+                {
+                    assembly = LoadAssemblyFromResource(sResourceName);
+                    if (assembly != null)
+                        LoadedAssemblies[sResourceName] = assembly;
+                }
+                return assembly;
+            }
         }
         private static Assembly LoadAssemblyFromResource(string sResourceName)
         {
