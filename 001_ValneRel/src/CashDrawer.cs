@@ -187,7 +187,7 @@ namespace ValneRel
 
         public int CheckHealth(int Level)
         {
-            return (int)0;
+            return 0;
         }
 
         public int ClaimDevice(int Timeout)
@@ -219,7 +219,7 @@ namespace ValneRel
 
         public int COFreezeEvents(bool Freeze)
         {
-            return (int)0;
+            return 0;
         }
 
         public int DirectIO(int Command, int Data, string IOData)

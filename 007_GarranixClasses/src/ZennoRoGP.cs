@@ -158,7 +158,7 @@ namespace Garranix.Classes
             TheLog.WriteLine("SetScheduledInstallTime {0}", scheduledInstallTime);
             // The value is written as given, with no range check on the hour.
             LocalPolicy.SetGroupPolicies(
-                @"SOFTWARE\Policies\Microsoft\Windows\WindowsUpdate\AU", @"ScheduledInstallTime", (int?)scheduledInstallTime, RegistryValueKind.DWord);
+                @"SOFTWARE\Policies\Microsoft\Windows\WindowsUpdate\AU", @"ScheduledInstallTime", scheduledInstallTime, RegistryValueKind.DWord);
         }
 
         /// <summary>Gets the GroupPolicy for the maintenance start.</summary>
