@@ -150,19 +150,19 @@ namespace ValneRel
 
             // Codes 1 and 2 swap places to land on the IO_PARITY order, where ODDPARITY is 1 and
             // EVENPARITY is 2. Other values pass through unchanged.
-            switch (nParity) { case 0: nParity = 0; break;
-                case 1: nParity = 2;
+            switch (nParity) { case 0: nParity = (int)IO_PARITY.NOPARITY; break;
+                case 1: nParity = (int)IO_PARITY.EVENPARITY;
                 break;
-            case 2: nParity = 1;
+            case 2: nParity = (int)IO_PARITY.ODDPARITY;
                 break; }
 
             // Codes 1, 2 and 3 shift down to the IO_STOPBITS order: one, one and a half, two.
             // Other values pass through unchanged.
-            switch (nStopBits) { case 1: nStopBits = 0;
+            switch (nStopBits) { case 1: nStopBits = (int)IO_STOPBITS.ONESTOPBIT;
                 break;
-            case 2: nStopBits = 1;
+            case 2: nStopBits = (int)IO_STOPBITS.ONE5STOPBITS;
                 break;
-            case 3: nStopBits = 2; break;
+            case 3: nStopBits = (int)IO_STOPBITS.TWOSTOPBITS; break;
             }
         }
 
