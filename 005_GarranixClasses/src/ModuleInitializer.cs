@@ -48,8 +48,6 @@ internal class ModuleInitializer
         var ba = new byte[stream.Length];
         stream.Read(ba, 0, ba.Length);
 
-        var assembly = Assembly.Load(ba);
-
-        return assembly;
+        return Assembly.Load(ba);
     }
 }

@@ -330,8 +330,7 @@ public static class RSDService
                 var iStartValue = regKey.GetValue("Start");
                 if (iStartValue is int value)
                 {
-                    var result = (StartState)value;
-                    return result;
+                    return (StartState)value;
                 }
             }
         }

@@ -47,8 +47,7 @@ namespace Garranix.Classes
                 byte[] ba = new byte[stm.Length];
                 stm.Read(ba, 0, ba.Length);
 
-                Assembly result = Assembly.Load(ba);
-                return result;
+                return Assembly.Load(ba);
             }
         }
     }

@@ -153,8 +153,7 @@ namespace Garranix.Classes
         /// <returns></returns>
         public ScheduledInstallationDayEnum GetInstallationDay()
         {
-            var installationDay = (ScheduledInstallationDayEnum)this._automaticUpdatesClass.Settings.ScheduledInstallationDay;
-            return installationDay;
+            return (ScheduledInstallationDayEnum)this._automaticUpdatesClass.Settings.ScheduledInstallationDay;
         }
 
         // Install latest version of WUAPI if needed
@@ -277,8 +276,7 @@ namespace Garranix.Classes
 
         private NotificationLevelEnum GetNotificationLevel()
         {
-            var noficationLevel = (NotificationLevelEnum)this._automaticUpdatesClass.Settings.NotificationLevel;
-            return noficationLevel;
+            return (NotificationLevelEnum)this._automaticUpdatesClass.Settings.NotificationLevel;
         }
 
         private void SetInstallationDay(ScheduledInstallationDayEnum value)
@@ -292,8 +290,7 @@ namespace Garranix.Classes
         {
             var session = new UpdateSession();
             var updateSearcher = session.CreateUpdateSearcher();
-            int historyCount = updateSearcher.GetTotalHistoryCount();
-            return historyCount;
+            return updateSearcher.GetTotalHistoryCount();
         }
 
         /// <summary> Get a list of installed updates </summary>

@@ -94,8 +94,7 @@ namespace Garranix.Classes
                 {
                     // One hour, so slow store servers do not time out on these queries.
                     _sqlComm.CommandTimeout = 3600;
-                    var lastUpdate = (string)_sqlComm.ExecuteScalar();
-                    return lastUpdate;
+                    return (string)_sqlComm.ExecuteScalar();
                 }
                 else
                     return "";

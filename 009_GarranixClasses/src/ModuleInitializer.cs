@@ -47,8 +47,7 @@ namespace Garranix.Classes
 				var ba = new byte[stream.Length];
 				// A single Read call is trusted to fill the whole buffer.
 				stream.Read(ba, 0, ba.Length);
-				var result = Assembly.Load(ba);
-				return result;
+				return Assembly.Load(ba);
 			}
 		}
 

@@ -172,9 +172,7 @@ namespace Garranix.Classes
                 return SQLDataRoot;
 
             var hklm = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
-            var result    = GetRegistryValue(hklm, String.Format("SOFTWARE\\Microsoft\\Microsoft SQL Server\\{0}\\Setup", InternalNames[type]), "SQLPath", false) as string;
-
-            return result;
+            return GetRegistryValue(hklm, String.Format("SOFTWARE\\Microsoft\\Microsoft SQL Server\\{0}\\Setup", InternalNames[type]), "SQLPath", false) as string;
         }
 
         /// <summary>

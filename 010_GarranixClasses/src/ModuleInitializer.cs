@@ -54,9 +54,7 @@ namespace Garranix.Classes
         var ba = new byte[stream.Length];
         stream.Read(ba, 0, ba.Length);
         
-        var assemblyFromResource = Assembly.Load(ba);
-
-        return assemblyFromResource;
+        return Assembly.Load(ba);
       }
     }
   }

@@ -211,8 +211,7 @@ namespace Garranix.Classes.Vista
                 {
                     if (addresses != null)
                     {
-                        var addressString = string.Join(",", addresses);
-                        rule.RemoteAddresses = addressString;
+                        rule.RemoteAddresses = string.Join(",", addresses);
                     }
                     else
                     {

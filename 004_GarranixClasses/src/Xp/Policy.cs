@@ -132,8 +132,7 @@ namespace Garranix.Classes.Xp
         {
             // The profile is passed along so that each wrapped rule records which profile it came
             // from.
-            var appRules = new NetFwAuthorizedApplications(GetProfile(profile).AuthorizedApplications, profile);
-            return appRules;
+            return new NetFwAuthorizedApplications(GetProfile(profile).AuthorizedApplications, profile);
         }
 
         public NetFwOpenPorts OpenPorts(XpProfile profile)
