@@ -338,7 +338,7 @@ namespace DorroLia
         {
             CheckPortOpen();
 
-            string sTmpResponse;
+            string sRequestFrame;
             string sTmpProtokoll;
             int iTimeout = 1; // Räknare på hur länge vi ska vänta på svar ellet tilltagande timeouts (i minuter)
             
@@ -356,13 +356,13 @@ namespace DorroLia
             // is then appended together with the terminating "\r".
             sTmpProtokoll = CalculateLRC(WriteProtocol(Request));
             Request[LRC] = Request[LRC] + sTmpProtokoll + "\r"; 
-            sTmpResponse = WriteProtocol(Request);
+            sRequestFrame = WriteProtocol(Request);
 
             try
             {
-                port.Write(sTmpResponse);
+                port.Write(sRequestFrame);
 
-                sTmpResponse = "";
+                sRequestFrame = "";
 
                 // Kolla om vi har något svar från den senaste förfrågan         
                 for (int i = 0; i < 5; i++)
@@ -407,7 +407,7 @@ namespace DorroLia
         {
             CheckPortOpen();
 
-            string sTmpResponse;
+            string sRequestFrame;
             string sTmpProtokoll;
             int iTimeout = 1; // Räknare på hur länge vi ska vänta på svar ellet tilltagande timeouts (i minuter)
 
@@ -423,11 +423,11 @@ namespace DorroLia
 
             sTmpProtokoll = CalculateLRC(WriteProtocol(Request));
             Request[LRC] = Request[LRC] + sTmpProtokoll + "\r";
-            sTmpResponse = WriteProtocol(Request);
+            sRequestFrame = WriteProtocol(Request);
 
             try
             {
-                port.Write(sTmpResponse);
+                port.Write(sRequestFrame);
 
                 // Kolla om vi har något svar från den senaste förfrågan   
                 
@@ -466,7 +466,7 @@ namespace DorroLia
         {
             CheckPortOpen();
 
-            string sTmpResponse;
+            string sRequestFrame;
             string sTmpProtokoll;
             int iTimeout = 1; // Räknare på hur länge vi ska vänta på svar ellet tilltagande timeouts (i minuter)
 
@@ -480,11 +480,11 @@ namespace DorroLia
 
             sTmpProtokoll = CalculateLRC(WriteProtocol(Request));
             Request[LRC] = Request[LRC] + sTmpProtokoll + "\r"; 
-            sTmpResponse = WriteProtocol(Request);
+            sRequestFrame = WriteProtocol(Request);
 
             try
             {
-                port.Write(sTmpResponse);
+                port.Write(sRequestFrame);
 
                 // Kolla om vi har något svar från den senaste förfrågan  
                 for (int i = 0; i < 5; i++)
@@ -521,7 +521,7 @@ namespace DorroLia
         {
             CheckPortOpen();
 
-            string sTmpResponse;
+            string sRequestFrame;
             string sTmpProtokoll;
             int iTimeout = 1; // Räknare på hur länge vi ska vänta på svar ellet tilltagande timeouts (i minuter)
 
@@ -535,11 +535,11 @@ namespace DorroLia
 
             sTmpProtokoll = CalculateLRC(WriteProtocol(Request));
             Request[LRC] = Request[LRC] + sTmpProtokoll + "\r"; 
-            sTmpResponse = WriteProtocol(Request);
+            sRequestFrame = WriteProtocol(Request);
 
             try
             {
-                port.Write(sTmpResponse);
+                port.Write(sRequestFrame);
 
                 for (int i = 0; i < 5; i++)
                 {

@@ -20,10 +20,10 @@ internal class ModuleInitializer
 
     private static Assembly CurrentDomainAssemblyResolve(object sender, ResolveEventArgs args)
     {
-        var executingAssemblyName = typeof(ModuleInitializer).Namespace;
+        var baseNamespace = typeof(ModuleInitializer).Namespace;
         // Resource name is namespace + ".Resources." + simple assembly name + ".dll"; version and
         // culture from args.Name are dropped.
-        var resourceName = executingAssemblyName + ".Resources." + new AssemblyName(args.Name).Name + ".dll";
+        var resourceName = baseNamespace + ".Resources." + new AssemblyName(args.Name).Name + ".dll";
         lock (LoadedAssemblies)
         {
             if (LoadedAssemblies.TryGetValue(resourceName, out var cached))

@@ -75,11 +75,11 @@ namespace Garranix.Classes
         {
             // A 32-bit process on 64-bit Windows is redirected from system32 to the 32-bit folder;
             // sysnative exists only for such processes and reaches the real 64-bit folder.
-            string windir = Environment.ExpandEnvironmentVariables("%windir%\\system32\\");
-            string duetDir = Environment.ExpandEnvironmentVariables("%windir%\\sysnative\\");
-            if (Directory.Exists(duetDir))
-                windir = duetDir;
-            return windir;
+            string system32Dir = Environment.ExpandEnvironmentVariables("%windir%\\system32\\");
+            string sysnativeDir = Environment.ExpandEnvironmentVariables("%windir%\\sysnative\\");
+            if (Directory.Exists(sysnativeDir))
+                system32Dir = sysnativeDir;
+            return system32Dir;
         }
 
         /// <summary>

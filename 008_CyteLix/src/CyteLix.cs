@@ -27,7 +27,7 @@ namespace CyteLix
 
             try {
 
-                string sTemp = CalculateMD5Hash(company + username + password + secret);
+                string sAuthHash = CalculateMD5Hash(company + username + password + secret);
 
                 ServicePointManager.Expect100Continue = false;
 
@@ -44,7 +44,7 @@ namespace CyteLix
                 request.Headers.Add("prf_admin_session", "");
 
 
-                request.Headers.Add("Authorization", "CYTELIX " + sTemp);
+                request.Headers.Add("Authorization", "CYTELIX " + sAuthHash);
 
                 Log("", string.Format("PostData {0}, {1}", url, json));
 

@@ -178,12 +178,12 @@ namespace Garranix.Classes
                 while (reader.Read())
                 {
                     var filename = reader["filename"].ToString().Trim();
-                    var logName = reader["name"].ToString().Trim();
+                    var logicalName = reader["name"].ToString().Trim();
                     var logDevice = reader["LogDevice"].ToString().Trim();
 
                     var fileType = logDevice == "0" ? DatabaseFileType.DataFile : DatabaseFileType.LogFile;
 
-                    result.Add(new DatabaseFile(fileType, filename, logName));
+                    result.Add(new DatabaseFile(fileType, filename, logicalName));
                 }
                 reader.Close();
                 // Backup files are appended after the data and log files.

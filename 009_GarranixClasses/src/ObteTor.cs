@@ -421,10 +421,10 @@ namespace Garranix.Classes
 
         public static bool JobExists(string sJobName, SqlConnection sqlConnection)
         {
-            string name = RunSQLQuery(string.Format("SELECT job_id FROM msdb.dbo.sysjobs WHERE (name = N'{0}')", EscapeSqlString(sJobName)), sqlConnection);
+            string jobId = RunSQLQuery(string.Format("SELECT job_id FROM msdb.dbo.sysjobs WHERE (name = N'{0}')", EscapeSqlString(sJobName)), sqlConnection);
             // ExecuteScalar gives null when no row matches, so a job exists exactly when a job_id
             // comes back.
-            return name != null;
+            return jobId != null;
         }
 
         public static bool GetJobSheduleState(string sJobName, SqlConnection sqlConnection)
@@ -453,18 +453,18 @@ namespace Garranix.Classes
             }
             foreach (string group in aGroup)
             {
-                GroupPrincipal principal2 = GroupPrincipal.FindByIdentity(principalContext, group);
-                if (principal2 != null)
+                GroupPrincipal groupPrincipal = GroupPrincipal.FindByIdentity(principalContext, group);
+                if (groupPrincipal != null)
                 {
                     TheLog.WriteLine("Adding {0} to group {1}", new object[] { sUser, group });
                     try
                     {
-                        if (!user.IsMemberOf(principal2))
+                        if (!user.IsMemberOf(groupPrincipal))
                         {
                             // The change is written only by Save; an error for one group is logged
                             // and the loop moves on to the next group.
-                            principal2.Members.Add(user);
-                            principal2.Save();
+                            groupPrincipal.Members.Add(user);
+                            groupPrincipal.Save();
                         }
                     }
                     catch (Exception ex)
@@ -1255,20 +1255,20 @@ namespace Garranix.Classes
         /// </summary>
         public static string PathToOSQL()
         {
-            string sFileName1 = FindFile("OSQL.exe");
-            string sFileName2 = FindFile("SQLCMD.exe");
+            string sOsqlPath = FindFile("OSQL.exe");
+            string sSqlcmdPath = FindFile("SQLCMD.exe");
 
             string sFile = null;
-            if (sFileName1 != null && File.Exists(sFileName1))
+            if (sOsqlPath != null && File.Exists(sOsqlPath))
             {
-                sFile = sFileName1;
+                sFile = sOsqlPath;
             }
             
             // SQLCMD is checked after OSQL and overwrites it, so when both are found SQLCMD is
             // used.
-            if (sFileName2 != null && File.Exists(sFileName2))
+            if (sSqlcmdPath != null && File.Exists(sSqlcmdPath))
             {
-                sFile = sFileName2;
+                sFile = sSqlcmdPath;
             }
 
             if (sFile != null)
