@@ -752,8 +752,7 @@ namespace OpenstoreConfig
 				// explanatory comment.
 				for( int rIndex = 0; rIndex < VirtualOSFormatText.Records.Count; rIndex++ )
 				{
-					OSFormatTextRecord record =
-						(OSFormatTextRecord)VirtualOSFormatText.Records[rIndex];
+					OSFormatTextRecord record = VirtualOSFormatText.Records[rIndex];
 					ExportOSFormatText(xmldoc, e,  record.LanguageID, record.Section, record.LineNumber, record.FormatText, rIndex == 0);
 				}
 			}

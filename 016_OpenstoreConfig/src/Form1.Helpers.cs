@@ -138,7 +138,7 @@ namespace OpenstoreConfig
 			catch (Exception) { }
 
 			// Index 0 is always the "none" text. SelectTextInCombo relies on this as its fallback.
-			box.Items.Add((String)resource.GetString("comboTextNone"));
+			box.Items.Add(resource.GetString("comboTextNone"));
 
 			string[] s = GetOPOSDriversForDevice(driverName);
 

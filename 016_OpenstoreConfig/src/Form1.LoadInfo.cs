@@ -98,8 +98,8 @@ namespace OpenstoreConfig
                         if (str == "True") checkBoxEnableMonitorDisplay.Checked = true;
                         else checkBoxEnableMonitorDisplay.Checked = false;
 
-                        object val1 = lorrolioKey.GetValue("DisplayBGColor", (int)0x00ffffeb);
-                        object val2 = lorrolioKey.GetValue("DisplayFGColor", (int)0);
+                        object val1 = lorrolioKey.GetValue("DisplayBGColor", 0x00ffffeb);
+                        object val2 = lorrolioKey.GetValue("DisplayFGColor", 0);
 
                         // A registry value of another type (for example a string) makes this cast
                         // throw, and the catch below then leaves the defaults set earlier in
@@ -116,14 +116,14 @@ namespace OpenstoreConfig
                         buttonDisplayBGColor.BackColor = Color.FromArgb(val1Int);
                         buttonDisplayFGColor.BackColor = Color.FromArgb(val2Int);
 
-                        textBoxTop.Text = lorrolioKey.GetValue("DisplayTop", ((int)0)).ToString();
-                        textBoxLeft.Text = lorrolioKey.GetValue("DisplayLeft", ((int)0)).ToString();
-                        textBoxWidth.Text = lorrolioKey.GetValue("DisplayWidth", ((int)0)).ToString();
-                        textBoxHeight.Text = lorrolioKey.GetValue("DisplayHeight", ((int)0)).ToString();
+                        textBoxTop.Text = lorrolioKey.GetValue("DisplayTop", 0).ToString();
+                        textBoxLeft.Text = lorrolioKey.GetValue("DisplayLeft", 0).ToString();
+                        textBoxWidth.Text = lorrolioKey.GetValue("DisplayWidth", 0).ToString();
+                        textBoxHeight.Text = lorrolioKey.GetValue("DisplayHeight", 0).ToString();
 
-                        FontcomboBox.SelectedItem = lorrolioKey.GetValue("DisplayFont", ((string)"Courier New")).ToString();
-                        NrFontcomboBox.SelectedItem = lorrolioKey.GetValue("DisplayNrFont", ((string)"Arial Rounded MT Bold")).ToString();
-                        TotalFontcomboBox.SelectedItem = lorrolioKey.GetValue("DisplayTotalFont", ((string)"Arial Rounded MT Bold")).ToString();
+                        FontcomboBox.SelectedItem = lorrolioKey.GetValue("DisplayFont", "Courier New").ToString();
+                        NrFontcomboBox.SelectedItem = lorrolioKey.GetValue("DisplayNrFont", "Arial Rounded MT Bold").ToString();
+                        TotalFontcomboBox.SelectedItem = lorrolioKey.GetValue("DisplayTotalFont", "Arial Rounded MT Bold").ToString();
 
                         str = lorrolioKey.GetValue("MonitorDisplaySerratedEdge", "True").ToString();
                         if (str == "True") checkBox3.Checked = true;
@@ -131,7 +131,7 @@ namespace OpenstoreConfig
 
                         // The cast assumes a DWORD value; an index outside the combo's item range
                         // throws and skips the remaining display settings in this block.
-                        comboBoxDisplayLocation.SelectedIndex = (int)lorrolioKey.GetValue("MonitorDisplayLocation", ((int)0));
+                        comboBoxDisplayLocation.SelectedIndex = (int)lorrolioKey.GetValue("MonitorDisplayLocation", 0);
                         // Index 3 is the only location that uses the custom top, left, width and
                         // height boxes, so they stay disabled for every other choice.
                         if (comboBoxDisplayLocation.SelectedIndex == 3)
@@ -141,7 +141,7 @@ namespace OpenstoreConfig
                             textBoxWidth.Enabled = true;
                             textBoxHeight.Enabled = true;
                         }
-                        comboBoxDisplayTimeOut.Text = ((int)lorrolioKey.GetValue("MonitorDisplayTimer", ((int)10))).ToString();
+                        comboBoxDisplayTimeOut.Text = ((int)lorrolioKey.GetValue("MonitorDisplayTimer", 10)).ToString();
                     }
                     catch (Exception)
                     {

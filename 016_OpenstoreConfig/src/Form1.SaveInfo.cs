@@ -298,9 +298,9 @@ namespace OpenstoreConfig {
                                 // Masking with 0x00FFFFFF drops the alpha byte and keeps 0xRRGGBB.
                                 // For example, opaque white (0xFFFFFFFF) is stored as 0x00FFFFFF,
                                 // which is 16777215.
-                                BGColor = (int) buttonDisplayBGColor.BackColor.ToArgb() & 0x00FFFFFF;
+                                BGColor = buttonDisplayBGColor.BackColor.ToArgb() & 0x00FFFFFF;
                                 int FGColor;
-                                FGColor = (int) buttonDisplayFGColor.BackColor.ToArgb() & 0x00FFFFFF;
+                                FGColor = buttonDisplayFGColor.BackColor.ToArgb() & 0x00FFFFFF;
                                 regKey.SetValue("DisplayBGColor", BGColor);
                                 regKey.SetValue("DisplayFGColor", FGColor);
                                 // The display location is stored as the combo box's index, not its

@@ -99,9 +99,9 @@ namespace OpenstoreConfig
 
                     cmd = new SqlCommand(strSQL, conn);
                     cmd.Parameters.AddWithValue("@LanguageID", Records[i].LanguageID);
-                    cmd.Parameters.AddWithValue("@Section", (object)Records[i].Section ?? String.Empty);
+                    cmd.Parameters.AddWithValue("@Section", Records[i].Section ?? String.Empty);
                     cmd.Parameters.AddWithValue("@LineNumber", Records[i].LineNumber);
-                    cmd.Parameters.AddWithValue("@FormatText", (object)Records[i].FormatText ?? String.Empty);
+                    cmd.Parameters.AddWithValue("@FormatText", Records[i].FormatText ?? String.Empty);
                     cmd.ExecuteNonQuery();
                 }
 
