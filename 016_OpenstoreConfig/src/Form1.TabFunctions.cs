@@ -726,7 +726,7 @@ namespace OpenstoreConfig
 
 		public static void HandleRunningInstance(Process instance)
 		{
-			ShowWindowAsync(instance.MainWindowHandle, 1);
+			ShowWindowAsync(instance.MainWindowHandle, WS_SHOWNORMAL);
 			SetForegroundWindow(instance.MainWindowHandle);
 		}
 
