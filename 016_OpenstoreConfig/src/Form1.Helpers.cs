@@ -241,9 +241,7 @@ namespace OpenstoreConfig
 			// installed drivers then gives an empty list and not null.
 			RegistryKey driverKey = rk.CreateSubKey("SOFTWARE\\OLEforRetail\\ServiceOPOS\\" + deviceName);
 
-			string[] subnames = driverKey.GetSubKeyNames();
-
-			return subnames;
+			return driverKey.GetSubKeyNames();
 		}
 		#endregion
 		

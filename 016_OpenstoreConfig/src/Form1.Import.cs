@@ -412,9 +412,7 @@ namespace OpenstoreConfig
                     XmlNode restartTimeSecs = restartTextNode.SelectSingleNode("seconds");
                     int secs = Convert.ToInt32(restartTimeSecs.InnerText, NumberFormatInfo.InvariantInfo);
 
-                    DateTime tempDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, hours, mins, secs);
-
-                    dateTimePickerRestartTime.Value = tempDate;
+                    dateTimePickerRestartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, hours, mins, secs);
                 }
             }
 

@@ -973,8 +973,7 @@ namespace OpenstoreConfig
 
 		private void textBoxDealerNumber_Validated(object sender, EventArgs e)
 		{
-			string test = textBoxDealerNumber.Text;
-			if(test.Trim() == "-")
+			if(textBoxDealerNumber.Text.Trim() == "-")
 			{
 				textBoxDealerNumber.BackColor = System.Drawing.Color.White;
 				correctMask = true;
