@@ -546,11 +546,11 @@ namespace OpenstoreConfig
                 foreach (XmlNode eachOsParam in osParamList)
                 {
                     XmlAttributeCollection xAttCol = eachOsParam.Attributes;
-                    string defineName = xAttCol.GetNamedItem("id").InnerText;
+                    string paramName = xAttCol.GetNamedItem("id").InnerText;
 
                     // Named parameters go to dedicated controls. Any other id goes to
                     // ImportOSParam as a boolean.
-                    switch (defineName)
+                    switch (paramName)
                     {
                         case "NumberOfReceipts":
                             numericUpDownPrefNumberOfReceipts.Value =
@@ -632,9 +632,9 @@ namespace OpenstoreConfig
                             groupBox6.Enabled = checkBoxSessionCount.Checked;
                             continue;
                         default:
-                            bool defaultValue = IsDBValueTrue(eachOsParam.InnerText);
+                            bool isSet = IsDBValueTrue(eachOsParam.InnerText);
 
-                            ImportOSParam(defineName, defaultValue);
+                            ImportOSParam(paramName, isSet);
                             continue;
                     }
                 }

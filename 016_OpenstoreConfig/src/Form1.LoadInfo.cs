@@ -878,20 +878,20 @@ namespace OpenstoreConfig
                         while (myReader.Read())
                         {
                             Progress.PerformStep();
-                            string val1 = myReader[0].ToString();
-                            bool val2 = IsDBValueTrue(myReader[1].ToString());
-                            bool val3 = false;
+                            string tenderName = myReader[0].ToString();
+                            bool opensCashDrawer = IsDBValueTrue(myReader[1].ToString());
+                            bool printsStoreCopy = false;
                             if (DBversion >= 10 && DBversion != null)
-                                val3 = IsDBValueTrue(myReader[2].ToString());
-                            bool val4 = false;
+                                printsStoreCopy = IsDBValueTrue(myReader[2].ToString());
+                            bool clientMandatory = false;
                             if (DBversion >= 10 && DBversion != null)
-                                val4 = IsDBValueTrue(myReader[3].ToString());
+                                clientMandatory = IsDBValueTrue(myReader[3].ToString());
 
-                            switch (val1)
+                            switch (tenderName)
                             {
                                 case "AmericanExpress":
                                     checkBoxCCCashDrawer.Enabled = true;
-                                    checkBoxCCCashDrawer.Checked = val2;
+                                    checkBoxCCCashDrawer.Checked = opensCashDrawer;
                                     break;
 
                                 case "Chipknip":
@@ -900,62 +900,62 @@ namespace OpenstoreConfig
                                 case "PIN":
                                 case "Proton":
                                     checkBoxEFTCashDrawer.Enabled = true;
-                                    checkBoxEFTCashDrawer.Checked = val2;
+                                    checkBoxEFTCashDrawer.Checked = opensCashDrawer;
                                     break;
 
                                 case "CreditCards":
                                     checkBoxCCCashDrawer.Enabled = true;
-                                    checkBoxCCCashDrawer.Checked = val2;
+                                    checkBoxCCCashDrawer.Checked = opensCashDrawer;
                                     break;
 
                                 case "DinersCard":
                                     checkBoxCCCashDrawer.Enabled = true;
-                                    checkBoxCCCashDrawer.Checked = val2;
+                                    checkBoxCCCashDrawer.Checked = opensCashDrawer;
                                     break;
 
                                 case "EDCMaestro":
                                     checkBoxCCCashDrawer.Enabled = true;
-                                    checkBoxCCCashDrawer.Checked = val2;
+                                    checkBoxCCCashDrawer.Checked = opensCashDrawer;
                                     break;
 
                                 case "EuroCard":
                                     checkBoxCCCashDrawer.Enabled = true;
-                                    checkBoxCCCashDrawer.Checked = val2;
+                                    checkBoxCCCashDrawer.Checked = opensCashDrawer;
                                     break;
 
                                 case "Visa":
                                     checkBoxCCCashDrawer.Enabled = true;
-                                    checkBoxCCCashDrawer.Checked = val2;
+                                    checkBoxCCCashDrawer.Checked = opensCashDrawer;
                                     break;
 
                                 case "CreditNote":
                                     checkBoxCreditnoteCashdrawer.Enabled = true;
-                                    checkBoxCreditnoteCashdrawer.Checked = val2;
+                                    checkBoxCreditnoteCashdrawer.Checked = opensCashDrawer;
                                     break;
 
                                 // The OnAccount and OnApproval store copy values from OSTender
                                 // overwrite those read from OSParam above.
                                 case "OnAccount":
                                     checkBoxOnAccountCashdrawer.Enabled = true;
-                                    checkBoxOnAccountCashdrawer.Checked = val2;
+                                    checkBoxOnAccountCashdrawer.Checked = opensCashDrawer;
                                     if (DBversion >= 10 && DBversion != null)
                                     {
                                         checkBoxPrefOnAccountStoreCopy.Enabled = true;
-                                        checkBoxPrefOnAccountStoreCopy.Checked = val3;
+                                        checkBoxPrefOnAccountStoreCopy.Checked = printsStoreCopy;
                                         checkBoxOnAccountIsClientMandatory.Enabled = true;
-                                        checkBoxOnAccountIsClientMandatory.Checked = val4;
+                                        checkBoxOnAccountIsClientMandatory.Checked = clientMandatory;
                                     }
                                     break;
 
                                 case "OnApproval":
                                     checkBoxOnApprovalCashdrawer.Enabled = true;
-                                    checkBoxOnApprovalCashdrawer.Checked = val2;
+                                    checkBoxOnApprovalCashdrawer.Checked = opensCashDrawer;
                                     if (DBversion >= 10 && DBversion != null)
                                     {
                                         checkBoxPrefOnApprovalStoreCopy.Enabled = true;
-                                        checkBoxPrefOnApprovalStoreCopy.Checked = val3;
+                                        checkBoxPrefOnApprovalStoreCopy.Checked = printsStoreCopy;
                                         checkBoxOnApprovalIsClientMandatory.Enabled = true;
-                                        checkBoxOnApprovalIsClientMandatory.Checked = val4;
+                                        checkBoxOnApprovalIsClientMandatory.Checked = clientMandatory;
                                     }
                                     break;
                             }

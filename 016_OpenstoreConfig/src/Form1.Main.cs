@@ -94,10 +94,10 @@ namespace OpenstoreConfig
         {
           // Opening the remote hive is used as the connection test. Any exception stops the tool
           // before the main form is created.
-          RegistryKey CurrentUser =
+          RegistryKey remoteLocalMachine =
               RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, connectForm.textBoxRemoteMachine.Text);
           RegistryKey subKey = null;
-          subKey = CurrentUser.OpenSubKey(@"");
+          subKey = remoteLocalMachine.OpenSubKey(@"");
         }
         catch (Exception ex)
         {

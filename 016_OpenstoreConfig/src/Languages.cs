@@ -33,11 +33,11 @@ namespace OpenstoreConfig
 
 		public string GetLangAbbreviation(int langId)
 		{
-			foreach(Language tor in languages)
+			foreach(Language language in languages)
 			{
-				if (tor.langId == langId)
+				if (language.langId == langId)
 				{
-					return tor.abbreviation;
+					return language.abbreviation;
 				}
 			}
 			// An unknown language id returns "".
