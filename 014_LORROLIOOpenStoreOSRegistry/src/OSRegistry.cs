@@ -237,7 +237,7 @@ namespace LORROLIO.OpenStore.OSRegistry
         {
             try
             {
-                regKey.SetValue(valueName, (Object) val);
+                regKey.SetValue(valueName, val);
             }
             catch(Exception)
             {
@@ -257,7 +257,7 @@ namespace LORROLIO.OpenStore.OSRegistry
                 // The value is stored as a signed int, so it is written as a DWORD. Values above
                 // 2147483647 come out negative, and the uint ReadRegValue then fails converting
                 // them back.
-                regKey.SetValue(valueName, (Object) (int) val);
+                regKey.SetValue(valueName, (int) val);
             }
             catch(Exception)
             {
@@ -1337,7 +1337,7 @@ namespace LORROLIO.OpenStore.OSRegistry
             long diffTicks = DotNetDate.Ticks - systemDate.Ticks;
             // Integer division truncates toward zero, so fractions of a second are lost and dates
             // before 1970 round up toward the epoch.
-            diffTicks = (long)(diffTicks/10000000);
+            diffTicks = diffTicks/10000000;
             return diffTicks;
         }
 

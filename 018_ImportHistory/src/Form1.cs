@@ -1198,15 +1198,15 @@ namespace ImportHistory
 
                     // Set bulk load options
                     XMLBulkLoadType.InvokeMember("ForceTableLock",
-                        BindingFlags.SetProperty | memberFlags, null, XMLBulkLoadInstance, new object[] { (bool)true });
+                        BindingFlags.SetProperty | memberFlags, null, XMLBulkLoadInstance, new object[] { true });
                     // SchemaGen makes the bulk load create the tables described by the mapping
                     // schema before loading.
                     XMLBulkLoadType.InvokeMember("SchemaGen",
-                        BindingFlags.SetProperty | memberFlags, null, XMLBulkLoadInstance, new object[] { (bool)true });
+                        BindingFlags.SetProperty | memberFlags, null, XMLBulkLoadInstance, new object[] { true });
                     // SGUseID lets ID-typed attributes in the mapping schema become PRIMARY KEY
                     // constraints in the generated tables.
                     XMLBulkLoadType.InvokeMember("SGUseID",
-                        BindingFlags.SetProperty | memberFlags, null, XMLBulkLoadInstance, new object[] { (bool)true });
+                        BindingFlags.SetProperty | memberFlags, null, XMLBulkLoadInstance, new object[] { true });
 
                     // Amount done
                     int done = 0;
