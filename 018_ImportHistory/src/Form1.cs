@@ -617,7 +617,7 @@ namespace ImportHistory
                 // The Openstore database supplies the web server, the store id, the business date,
                 // the HTTPS flag and its own restore check. Everything fails if it cannot be
                 // opened.
-                using (SqlConnection connection = new SqlConnection(Procedures[0].DatabaseConnectionString))
+                using (SqlConnection connection = new SqlConnection(Procedures[(int)ProcedureIndex.OpenStore].DatabaseConnectionString))
                 {
                     connection.Open();
 
@@ -661,9 +661,9 @@ namespace ImportHistory
                                         return false;
                                     }
 
-                                    // Written through Procedures[0] so the value persists; writing
-                                    // through CurrentProcedure would only change a copy.
-                                    Procedures[0].StoreID = Convert.ToInt32(reader[0].ToString());
+                                    // Written through Procedures[(int)ProcedureIndex.OpenStore] so the value persists;
+                                    // writing through CurrentProcedure would only change a copy.
+                                    Procedures[(int)ProcedureIndex.OpenStore].StoreID = Convert.ToInt32(reader[0].ToString());
                                 }
                             }
                         }
@@ -696,7 +696,7 @@ namespace ImportHistory
                                         return false;
                                     }
 
-                                    Procedures[0].BusinessDate = reader[0].ToString();
+                                    Procedures[(int)ProcedureIndex.OpenStore].BusinessDate = reader[0].ToString();
                                 }
                             }
                         }
@@ -760,7 +760,7 @@ namespace ImportHistory
                                             // A first column of 1 means a restore is needed; any
                                             // other number means it is not. With several rows, the
                                             // last one decides.
-                                            Procedures[0].IsProcedureNeeded = Convert.ToInt32(procedureReader[0].ToString()) == 1;
+                                            Procedures[(int)ProcedureIndex.OpenStore].IsProcedureNeeded = Convert.ToInt32(procedureReader[0].ToString()) == 1;
                                         }
                                     }
                                 }
@@ -768,7 +768,7 @@ namespace ImportHistory
                             else
                             {
                                 // assume it is needed
-                                Procedures[0].IsProcedureNeeded = true;
+                                Procedures[(int)ProcedureIndex.OpenStore].IsProcedureNeeded = true;
                             }
                         }
                     }
@@ -777,7 +777,7 @@ namespace ImportHistory
 
                 // check if StoreLogixDb needs to be loaded
                 #region IsRestoreNeeded Check BO
-                using (SqlConnection connection = new SqlConnection(Procedures[1].DatabaseConnectionString))
+                using (SqlConnection connection = new SqlConnection(Procedures[(int)ProcedureIndex.StoreLogix].DatabaseConnectionString))
                 {
                     // Check if connection can be made
                     bool CriticalError = false;
@@ -787,7 +787,7 @@ namespace ImportHistory
                     catch (SqlException) 
                     { 
                         Log("Cannot open Storelogix database: assuming it is not needed to import data into it.");
-                        Procedures[1].IsProcedureNeeded = false;
+                        Procedures[(int)ProcedureIndex.StoreLogix].IsProcedureNeeded = false;
                         CriticalError = true;
                     }
 
@@ -810,7 +810,7 @@ namespace ImportHistory
                                         return false;
                                     }
 
-                                    Procedures[1].StoreID = Convert.ToInt32(reader[0].ToString());
+                                    Procedures[(int)ProcedureIndex.StoreLogix].StoreID = Convert.ToInt32(reader[0].ToString());
                                 }
                             }
                         }
@@ -830,7 +830,7 @@ namespace ImportHistory
                                         {
                                             while (procedureReader.Read())
                                             {
-                                                Procedures[1].IsProcedureNeeded =
+                                                Procedures[(int)ProcedureIndex.StoreLogix].IsProcedureNeeded =
                                                     Convert.ToInt32(procedureReader[0].ToString()) == 1;
                                             }
                                         }
@@ -839,7 +839,7 @@ namespace ImportHistory
                                 else
                                 {
                                     // assume it is needed
-                                    Procedures[1].IsProcedureNeeded = true;
+                                    Procedures[(int)ProcedureIndex.StoreLogix].IsProcedureNeeded = true;
                                 }
                             }
                         }
@@ -1908,7 +1908,7 @@ namespace ImportHistory
         }
         /// <summary>
         /// Cast to an index into Procedures, so the order must match the Procedures array.
-        /// RetrieveParams also reads Procedures[0] as Openstore and Procedures[1] as Storelogix.
+        /// RetrieveParams indexes Procedures by it too.
         /// </summary>
         enum ProcedureIndex
         {
