@@ -495,18 +495,18 @@ namespace WcfServiceQueryClient
 					LogDebug("Processing: KeepTestConnectionCachAliveThread");
 
 					string timestamp = GetValueFromOSParam("IsStoreCenterOnlineLastChecked");
-					DateTime Now = new DateTime(1900, 1, 1, 12, 0, 0);
+					DateTime lastChecked = new DateTime(1900, 1, 1, 12, 0, 0);
 					if (!String.IsNullOrEmpty(timestamp))
 					{
 						try
 						{
-							Now = DateTime.Parse(timestamp, System.Globalization.DateTimeFormatInfo.InvariantInfo);
+							lastChecked = DateTime.Parse(timestamp, System.Globalization.DateTimeFormatInfo.InvariantInfo);
 						}
 						catch (FormatException) { } // ignore and keep default value
 					}
 
 
-					if ((Math.Abs((DateTime.Now - Now).TotalSeconds)) >= _TestConnectionCacheTimeout)
+					if ((Math.Abs((DateTime.Now - lastChecked).TotalSeconds)) >= _TestConnectionCacheTimeout)
 					{
                         TestConnectionDirect();
 					}

@@ -278,7 +278,7 @@ namespace Garranix.Classes
 
                 // Standard error is read to the end before WaitForExit, so a tool that fills the
                 // redirected pipe cannot block while this method waits for it to exit.
-                string x = ApplicationProcess.StandardError.ReadToEnd();
+                string standardError = ApplicationProcess.StandardError.ReadToEnd();
 
                 ApplicationProcess.WaitForExit();
 
@@ -308,11 +308,11 @@ namespace Garranix.Classes
                 }
                 else
                 {
-                    TheLog.WriteLine("Error <{0}> during execution: {1}",exitCode,x);
+                    TheLog.WriteLine("Error <{0}> during execution: {1}",exitCode,standardError);
                     // A nonzero exit code throws instead of returning false, so callers get false
                     // from this method only if a caller-level check does so; the Register methods
                     // pass the exception on.
-                    throw new Win32Exception(exitCode, x);
+                    throw new Win32Exception(exitCode, standardError);
                 }
             }
             finally

@@ -213,21 +213,21 @@ namespace LORROLIO.OpenStore.OSRegistry
         public bool ReadRegValue(string valueName, out uint val)
         {
             val = 0;
-            object movieval;
+            object rawValue;
             try
             {
-                movieval = regKey.GetValue(valueName);
+                rawValue = regKey.GetValue(valueName);
                 // Convert.ToUInt32 accepts both DWORD and numeric string values. It turns null
                 // into 0, which is why the result is also checked against null below. Negative or
                 // non-numeric data throws, and the method returns false.
-                val = Convert.ToUInt32(movieval);
+                val = Convert.ToUInt32(rawValue);
             }
             catch(Exception)
             {
                 return false;
             }
 
-            return (movieval == null ? false : true);
+            return (rawValue == null ? false : true);
         }
 
         /// <summary>
@@ -335,10 +335,10 @@ namespace LORROLIO.OpenStore.OSRegistry
             string strProgID = "";
 
             string strOpenPath = "SOFTWARE\\LORROLIO\\POSDevices\\CashDrawer\\OPOS";
-            OSRegistry regWinPrint = new OSRegistry(RootKey.HKEY_LOCAL_MACHINE, strOpenPath);
-            if (regWinPrint != null)
+            OSRegistry regCashDrawerOpos = new OSRegistry(RootKey.HKEY_LOCAL_MACHINE, strOpenPath);
+            if (regCashDrawerOpos != null)
             {
-                regWinPrint.ReadRegValue("ProgID", out strProgID);
+                regCashDrawerOpos.ReadRegValue("ProgID", out strProgID);
             }
 
         	try
@@ -375,10 +375,10 @@ namespace LORROLIO.OpenStore.OSRegistry
             string strProgID = "";
 
             string strOpenPath = "SOFTWARE\\LORROLIO\\POSDevices\\CashDrawer\\OPOS";
-            OSRegistry regWinPrint = new OSRegistry(RootKey.HKEY_LOCAL_MACHINE, strOpenPath);
-            if (regWinPrint != null)
+            OSRegistry regCashDrawerOpos = new OSRegistry(RootKey.HKEY_LOCAL_MACHINE, strOpenPath);
+            if (regCashDrawerOpos != null)
             {
-                regWinPrint.ReadRegValue("ProgID", out strProgID);
+                regCashDrawerOpos.ReadRegValue("ProgID", out strProgID);
             }
             
             // The same ProgID lookup is used as in the setter, so both work on the same service
@@ -1198,8 +1198,8 @@ namespace LORROLIO.OpenStore.OSRegistry
             // Without language files, the ID comes from the current region and the method returns
             // false, even when the region matched. Unlisted regions keep 1033.
             lID = 1033; 
-            string abc = System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName;
-            switch(abc)
+            string regionCode = System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName;
+            switch(regionCode)
             {
                 case "NL":
                     lID = 1043;
@@ -1347,17 +1347,17 @@ namespace LORROLIO.OpenStore.OSRegistry
             restartTime = new DateTime();
 
             string keyPath = "SOFTWARE\\LORROLIO\\OpenStore";
-            OSRegistry regBackup = new OSRegistry(RootKey.HKEY_LOCAL_MACHINE, keyPath);
+            OSRegistry regOpenStore = new OSRegistry(RootKey.HKEY_LOCAL_MACHINE, keyPath);
             
             uint activateRestart;
-            if(regBackup.ReadRegValue("Restart", out activateRestart) == true)
+            if(regOpenStore.ReadRegValue("Restart", out activateRestart) == true)
             {
                 // Only a stored 1 enables the restart. Any other number counts as off, but the
                 // time is still read.
                 restart = (activateRestart == 1);
 
                 string restartTimestring;
-                if(regBackup.ReadRegValue("RestartAt", out restartTimestring) == true)
+                if(regOpenStore.ReadRegValue("RestartAt", out restartTimestring) == true)
                 {
                     // RestartAt holds UTC seconds as a decimal string, which is parsed as Int32.
                     // Text that is not a number throws.
@@ -1380,18 +1380,18 @@ namespace LORROLIO.OpenStore.OSRegistry
             restartTime = restartTime.ToUniversalTime();
 
             string keyPath = "SOFTWARE\\LORROLIO\\OpenStore";
-            OSRegistry regBackup = new OSRegistry(RootKey.HKEY_LOCAL_MACHINE, keyPath, true);
+            OSRegistry regOpenStore = new OSRegistry(RootKey.HKEY_LOCAL_MACHINE, keyPath, true);
             
             uint activateRestart = 0;
             if(restart == true)
                 activateRestart = 1;
 
-            if(regBackup.WriteRegValue("Restart", activateRestart) == true)
+            if(regOpenStore.WriteRegValue("Restart", activateRestart) == true)
             {
                 long time_t = ConvertToTime_T(restartTime);
                 // RestartAt is written only after Restart succeeded, so a failed flag write leaves
                 // the old time in place.
-                if(regBackup.WriteRegValue("RestartAt", time_t.ToString()) == true)
+                if(regOpenStore.WriteRegValue("RestartAt", time_t.ToString()) == true)
                     return true;
             }
 

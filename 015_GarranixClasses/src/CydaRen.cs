@@ -156,8 +156,8 @@ namespace Garranix.Classes
 
             // True when the folder currently inherits rules from its parent; a mismatch with the
             // requested setting forces an update even if the Users rule is present.
-            bool bNeedInheritanceChange = !dirSecurity.AreAccessRulesProtected;
-            if (DirectorySecrityNeedsChange(dirSecurity,acr) || bNeedInheritanceChange != bInheritance)
+            bool bCurrentlyInherits = !dirSecurity.AreAccessRulesProtected;
+            if (DirectorySecrityNeedsChange(dirSecurity,acr) || bCurrentlyInherits != bInheritance)
             {
                 TheLog.WriteLine("This changes security on a directory.");
                 TheLog.WriteLine("Directory = " + sDir);
@@ -228,8 +228,8 @@ namespace Garranix.Classes
                                                                 PropagationFlags.None,
                                                                 AccessControlType.Allow);
             // True when the file currently inherits from its parent folder.
-            bool bNeedInheritanceChange = !fileSecurity.AreAccessRulesProtected;
-            if (FileSecurityNeedsChange(fileSecurity, acr) || bNeedInheritanceChange != bInheritance)
+            bool bCurrentlyInherits = !fileSecurity.AreAccessRulesProtected;
+            if (FileSecurityNeedsChange(fileSecurity, acr) || bCurrentlyInherits != bInheritance)
             {
                 TheLog.WriteLine("Updating file access of file <{0}>.",sFile);
                 LogFileSecurity(fileSecurity);
@@ -290,11 +290,11 @@ namespace Garranix.Classes
                                                                 PropagationFlags.None,
                                                                 AccessControlType.Allow);
                 // True when the key currently inherits rules from its parent key.
-                bool bNeedInheritanceChange = !regSecurity.AreAccessRulesProtected;
+                bool bCurrentlyInherits = !regSecurity.AreAccessRulesProtected;
                 TheLog.WriteLine(string.Format("Registry key = {0}",rk));
                 // Rules are logged before the decision here, whether or not anything changes.
                 LogRegistrySecurity(regSecurity);
-                if (RegistrySecurityNeedsChange(regSecurity, acr) || bNeedInheritanceChange != bInheritance)
+                if (RegistrySecurityNeedsChange(regSecurity, acr) || bCurrentlyInherits != bInheritance)
                 {
                     TheLog.WriteLine("This changes security on a registry key.");
                     TheLog.WriteLine("Changing security...");

@@ -993,7 +993,7 @@ namespace ImportHistory
                         long bytes = response.ContentLength;
                         // ContentLength is -1 when the server sends no length. In that case the
                         // loop below writes the file without updating progress.
-                        int DebugSum = 0;
+                        int totalBytesRead = 0;
 
                         // reponse stream
                         using (Stream httpResponseStream = response.GetResponseStream())
@@ -1008,7 +1008,7 @@ namespace ImportHistory
 
                                 // First read from httpResponse stream
                                 int downloadCount = httpResponseStream.Read(buffer, 0, buffer.Length);
-                                DebugSum += downloadCount;
+                                totalBytesRead += downloadCount;
                                 while (downloadCount > 0)
                                 {
                                     // write to file stream
@@ -1020,13 +1020,13 @@ namespace ImportHistory
                                         // Capped at 100 because ProgressBar.Value throws above
                                         // Maximum. Example: 4 MB read of a 16 MB response gives 4
                                         // * 100 / 16 = 25.
-                                        double percentage = Math.Min(100, (double)DebugSum * 100 / bytes);
+                                        double percentage = Math.Min(100, (double)totalBytesRead * 100 / bytes);
                                         UpdateProgress(Convert.ToInt32(percentage));
                                     }
 
                                     // Next read from httpResponse stream
                                     downloadCount = httpResponseStream.Read(buffer, 0, buffer.Length);
-                                    DebugSum += downloadCount;
+                                    totalBytesRead += downloadCount;
                                 }
                             }
                         }

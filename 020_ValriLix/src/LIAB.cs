@@ -164,10 +164,10 @@ namespace ValriLix
 			}
 
 			int result = -1;
-			GiftcardCustomerDetails ccc = null;
+			GiftcardCustomerDetails customerDetails = null;
 			try
 			{
-				result = soap_client.GetCustomer(authenticate, String.Empty, cardnumber, out sResult, out ccc);
+				result = soap_client.GetCustomer(authenticate, String.Empty, cardnumber, out sResult, out customerDetails);
 				Log("", String.Format("GetCustomer result ({0}) {1}", result, sResult));
 			}
 			catch (Exception e)
@@ -175,17 +175,17 @@ namespace ValriLix
 				sResult = e.Message;
 				Log(String.Format("GetCustomer exception {0}", e.Message));
 			}
-			// Only the first ExtraInfos entry is checked, and ccc is dereferenced only when result
+			// Only the first ExtraInfos entry is checked, and customerDetails is dereferenced only when result
 			// is 0.
-			if (result == 0 && ccc.ExtraInfos != null && ccc.ExtraInfos[0].Key == "paymentTokenAccepted" && ccc.ExtraInfos[0].Value != "true")
+			if (result == 0 && customerDetails.ExtraInfos != null && customerDetails.ExtraInfos[0].Key == "paymentTokenAccepted" && customerDetails.ExtraInfos[0].Value != "true")
 			{
 				rejected = true;
                 return result;
             }
 
-            if (result == 0 && ccc.Cards != null && ccc.Cards.Count() > 0)
+            if (result == 0 && customerDetails.Cards != null && customerDetails.Cards.Count() > 0)
 			{
-				clientNumber = ccc.Cards[0].CardId;
+				clientNumber = customerDetails.Cards[0].CardId;
 			}
 
 			return result;

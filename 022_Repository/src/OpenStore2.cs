@@ -19,9 +19,9 @@ namespace Repository
     {           
         protected override XmlReader GetReaderForMessage(SoapClientMessage message, int bufferSize)
         {
-            XmlReader xrrr = base.GetReaderForMessage(message, bufferSize);
-            XmlDocument xdd = new XmlDocument();          
-            xdd.Load(xrrr);
+            XmlReader originalReader = base.GetReaderForMessage(message, bufferSize);
+            XmlDocument responseDocument = new XmlDocument();          
+            responseDocument.Load(originalReader);
           
             try
             {
@@ -29,7 +29,7 @@ namespace Repository
                 XmlNode body;
                 XmlNode fault;
 
-                envelope = xdd.LastChild;
+                envelope = responseDocument.LastChild;
 
                 if (envelope != null)
                 {
@@ -58,9 +58,7 @@ namespace Repository
             }
 
 
-            string xdd2 = xdd.InnerXml.ToString();
-            XmlReader newxrrr = XmlReader.Create(new StringReader(xdd2));
-            return newxrrr;                                     
+            return XmlReader.Create(new StringReader(responseDocument.InnerXml.ToString()));
         }
             private static string _LogPath = @"C:\OpenStore\WebOrderStatus.log";
             private static string _DebugLogPath = @"C:\OpenStore\WebOrderStatus.debug.log";

@@ -19,8 +19,8 @@ namespace Garranix.Tools
                 {
                     try
                     {
-                        var oSan1 = "Openstore";
-                        var osinfo = GetServer(oSan1, true) ?? string.Empty;
+                        var dsnName = "Openstore";
+                        var osinfo = GetServer(dsnName, true) ?? string.Empty;
 
                         var idx = osinfo.IndexOf("\\", StringComparison.Ordinal);
                         if (idx == -1) idx = osinfo.Length;
@@ -112,8 +112,8 @@ namespace Garranix.Tools
 
         public static bool RunningOnSQL2008()
         {
-            string oSan1 = "Openstore";
-            var serverInfo = (RunAsCurrentUser.GetServer(oSan1, true));
+            string dsnName = "Openstore";
+            var serverInfo = (RunAsCurrentUser.GetServer(dsnName, true));
             if (serverInfo != null)
                 return (serverInfo.ToLower().Contains("\\lorrolio"));
 
