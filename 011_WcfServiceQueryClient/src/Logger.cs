@@ -43,8 +43,7 @@ namespace WcfServiceQueryClient
         {
             // Debug mode is switched on by creating the debug log file, and the check runs on
             // every call, so it can be toggled without a restart.
-            bool fIsDebugMode = File.Exists(DebugLogPath);
-            return fIsDebugMode;
+            return File.Exists(DebugLogPath);
         }
 
         public static void Log(string sMsg)

@@ -12,8 +12,7 @@ namespace WcfServiceQueryClient
         public static string EscapeCharsForDB(this string text)
         {
             // A null text throws here, so callers handle null first, as the string overload does.
-            string result = text.Replace(@"'", @"''");
-            return result;
+            return text.Replace(@"'", @"''");
         }
 
         public static string ToDBString(this Nullable<Boolean> value)

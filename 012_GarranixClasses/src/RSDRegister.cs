@@ -69,8 +69,7 @@ namespace Garranix.Classes
         private static bool IsWin32Library(string sFile)
         {
             IntPtr Handle = Kernel32.LoadLibrary(sFile);
-            bool Result = (Handle != IntPtr.Zero);
-            return Result;
+            return (Handle != IntPtr.Zero);
         }
         private static bool ContainsRegSvrEntryPoint(string sFile)
         {

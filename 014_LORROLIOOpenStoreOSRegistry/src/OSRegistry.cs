@@ -1327,8 +1327,7 @@ namespace LORROLIO.OpenStore.OSRegistry
             // time_t counts seconds, and one second is 10,000,000 ticks. For example, 86400 gives
             // 1970-01-02 00:00. The result has an unspecified kind.
             long ucTicks = systemDate.Ticks + (time_t*10000000);
-            DateTime dtTemp = new DateTime(ucTicks);
-            return dtTemp;
+            return new DateTime(ucTicks);
         }
 
         public static long ConvertToTime_T(DateTime DotNetDate)
