@@ -235,7 +235,7 @@ namespace OpenstoreConfig {
                     }
                     // The ProgID is written only when it differs from the stored value. GetValue
                     // returns null when the value is missing, and the value is then written.
-                    if (CashDrawerRegKey.GetValue("ProgID") == null || CashDrawerRegKey.GetValue("ProgID").ToString() != strVal) {
+                    if (CashDrawerRegKey.GetValue("ProgID")?.ToString() != strVal) {
                         CashDrawerRegKey.SetValue("ProgID", strVal);
                     }
 
@@ -245,7 +245,7 @@ namespace OpenstoreConfig {
                     if (strVal == "<none>") {
                         strVal = "";
                     }
-                    if (LineDisplayRegKey.GetValue("ProgID") == null || LineDisplayRegKey.GetValue("ProgID").ToString() != strVal) {
+                    if (LineDisplayRegKey.GetValue("ProgID")?.ToString() != strVal) {
                         LineDisplayRegKey.SetValue("ProgID", strVal);
                     }
                 
@@ -255,7 +255,7 @@ namespace OpenstoreConfig {
                     if (strVal == "<none>") {
                         strVal = "";
                     }
-                    if (ReceiptPrinterRegKey.GetValue("ProgID") == null || ReceiptPrinterRegKey.GetValue("ProgID").ToString() != strVal) {
+                    if (ReceiptPrinterRegKey.GetValue("ProgID")?.ToString() != strVal) {
                         ReceiptPrinterRegKey.SetValue("ProgID", strVal);
                     }
 
@@ -265,7 +265,7 @@ namespace OpenstoreConfig {
                     if (strVal == "<none>") {
                         strVal = "";
                     }
-                    if (SlipPrinterRegKey.GetValue("ProgID") == null || SlipPrinterRegKey.GetValue("ProgID").ToString() != strVal) {
+                    if (SlipPrinterRegKey.GetValue("ProgID")?.ToString() != strVal) {
                         SlipPrinterRegKey.SetValue("ProgID", strVal);
                     }
 
