@@ -147,7 +147,6 @@ namespace Garranix.Classes
                         var paramValue = reader["ParamValue"].ToString().Trim();
                         result.Add(paramName, paramValue);
                     }
-                    reader.Close();
 
                     return result;
                 }
