@@ -31,6 +31,7 @@ namespace Tests
             Assert.Equal(1, box.CheckErrorComm);
             Assert.False(string.IsNullOrEmpty(box.CheckErrorMessage));
             Assert.True(box.CheckErrorOrWarning);
+            box.ClosePort(); // after a failed open too
         }
 
         [Fact]
@@ -52,6 +53,8 @@ namespace Tests
                 Accepted(box);
                 // 226 characters of description make the RI frame 256 bytes long, length field "100".
                 box.SendReceiptItem("1", "0", "0", "1", "25,00", "1", new string('A', 226));
+                Accepted(box);
+                box.SendReceiptItem("2", "0", "0", "1", "0,00", "1", "Kaffe p\u00e5"); // length and checksum count the bytes sent
                 Accepted(box);
                 box.SendReceiptExtraSum(new[] { "0,00", "", "0,00" });
                 Accepted(box);

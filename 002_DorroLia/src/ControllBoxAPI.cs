@@ -200,8 +200,8 @@ namespace DorroLia
         /// </summary>
         public void ClosePort()
         {
-            port.Close();
-            port.Dispose();
+            port?.Close();
+            port?.Dispose();
             port = null;
         }
 
@@ -444,6 +444,7 @@ namespace DorroLia
                 while (SignatureRequest_Re == "")
                 {
                     SignatureRequest_Re = port.ReadExisting();
+                    if (SignatureRequest_Re == "") System.Threading.Thread.Sleep(100);
 
                     if (iTimeout == 30)
                     {
@@ -498,6 +499,7 @@ namespace DorroLia
                 while (IdentityRequest_Re == "")
                 {
                     IdentityRequest_Re = port.ReadExisting();
+                    if (IdentityRequest_Re == "") System.Threading.Thread.Sleep(100);
 
                     if (iTimeout == 40)
                     {
@@ -551,6 +553,7 @@ namespace DorroLia
                 while (StartReciept_Re == "")
                 {
                     StartReciept_Re = port.ReadExisting();
+                    if (StartReciept_Re == "") System.Threading.Thread.Sleep(100);
 
                     if (iTimeout == 40)
                     {
@@ -660,6 +663,7 @@ namespace DorroLia
                     while (sTmpResponse == "")
                     {
                         sTmpResponse = port.ReadExisting();
+                        if (sTmpResponse == "") System.Threading.Thread.Sleep(100);
 
                         if (iTimeout == 40)
                         {
@@ -761,6 +765,7 @@ namespace DorroLia
                 while (sTmpResponse == "")
                 {
                     sTmpResponse = port.ReadExisting();
+                    if (sTmpResponse == "") System.Threading.Thread.Sleep(100);
 
                     if (iTimeout == 40)
                     {
@@ -840,6 +845,7 @@ namespace DorroLia
                     while (sTmpResponse == "")
                     {
                         sTmpResponse = port.ReadExisting();
+                        if (sTmpResponse == "") System.Threading.Thread.Sleep(100);
                         if (iTimeout == 40)
                         {
                             ErrorBox = 40;
@@ -947,6 +953,7 @@ namespace DorroLia
                     while (sTmpResponse == "")
                     {
                         sTmpResponse = port.ReadExisting();
+                        if (sTmpResponse == "") System.Threading.Thread.Sleep(100);
                         // Inside the read loop, iStep is reused to record the number of read
                         // attempts made.
                         iStep = iTimeout;
@@ -977,8 +984,8 @@ namespace DorroLia
             byte lrc = 0x00;
 
 
-            // Command is an ASCII string, hence converting Command into ASCII characters.
-            byte[] aCommand = Encoding.ASCII.GetBytes(sMess);
+            // The bytes the port sends: it writes with Encoding.Default.
+            byte[] aCommand = Encoding.Default.GetBytes(sMess);
             int i;
             string sLRC = "";
 
@@ -1012,7 +1019,7 @@ namespace DorroLia
             string sAdd;
             string sReturn = "";
 
-            iTotalLenght = sProtokoll.Length;
+            iTotalLenght = Encoding.Default.GetByteCount(sProtokoll);
             sAdd = "";
             iAdd = 3;
             
