@@ -33,24 +33,29 @@ namespace Garranix.Classes.Vista
 
             var policy = new Policy();
 
-            var rule = new NetFwRule()
+            // A rule with local ports takes TCP or UDP only, so Protocol.All adds one rule for each.
+            foreach (var portProtocol in protocol == Protocol.All ? new[] { Protocol.TCP, Protocol.UDP } : new[] { protocol })
             {
-                Protocol = protocol,
-                Name = sName,
-                Description = "",
-                LocalPorts = "" + nPort,
-                Direction = RuleDirection.In,
-                Profile = profile,
-                Action = Action.Allow,
-                Enabled = bEnabled,
-            };
+                var rule = new NetFwRule()
+                {
+                    Protocol = portProtocol,
+                    Name = sName,
+                    Description = "",
+                    LocalPorts = "" + nPort,
+                    Direction = RuleDirection.In,
+                    Profile = profile,
+                    Action = Action.Allow,
+                    Enabled = bEnabled,
+                };
 
-            // With no addresses RemoteAddresses is left unset, so the rule keeps its default
-            // scope.
-            if (addresses != null)
-                rule.RemoteAddresses = string.Join(",", addresses);
+                // With no addresses RemoteAddresses is left unset, so the rule keeps its default
+                // scope.
+                if (addresses != null)
+                    rule.RemoteAddresses = string.Join(",", addresses);
 
-            policy.Rules.Add(rule);
+                policy.Rules.Add(rule);
+            }
+
             return true;
         }
 
