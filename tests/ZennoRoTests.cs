@@ -42,6 +42,12 @@ namespace Tests
             Assert.Equal(new[] { "2024-05 Cumulative Update (KB5037768)", "2024-04 Cumulative Update (KB5036892)" },
                 again.GetInstalledUpdates().Select(u => u.Name));
             Assert.Equal(new DateTime(2024, 5, 14, 3, 5, 0), again.GetLastSuccessfullUpdate().InstallDate);
+            // A later failed install and a later uninstall are no successful update.
+            File.WriteAllLines("history.txt", File.ReadAllLines("data/zennoro/updates.txt").Concat(new[]
+                { "failed|2024-06-11T03:00:00|2024-06 Cumulative Update (KB5039211)", "uninstalled|2024-06-12T03:00:00|2024-05 Cumulative Update (KB5037768)" }));
+            Environment.SetEnvironmentVariable("WUAPILIB_DATA", Path.GetFullPath("history.txt"));
+            Assert.Equal(new DateTime(2024, 5, 14, 3, 5, 0), again.GetLastSuccessfullUpdate().InstallDate);
+            Environment.SetEnvironmentVariable("WUAPILIB_DATA", Path.GetFullPath("data/zennoro/updates.txt"));
             Assert.Equal(new[] { "2024-06 Cumulative Update (KB5039211)" }, again.GetAvailableUpdates());
         }
 

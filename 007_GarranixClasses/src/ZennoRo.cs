@@ -176,7 +176,7 @@ namespace Garranix.Classes
 
             TheLog.WriteLine("Retreiving update list");
 
-            w.DownloadFile("http://update.microsoft.com/redist/wuredist.cab", installCab);
+            w.DownloadFile("https://update.microsoft.com/redist/wuredist.cab", installCab);
             if (!File.Exists(installCab))
             {
                 throw new FileNotFoundException(installCab + " not found!");
@@ -231,6 +231,11 @@ namespace Garranix.Classes
                     TheLog.WriteLine("Downloading update {0}", architecture.downloadUrl);
                     string fileName = Path.Combine(tempFolder, Path.GetFileName(architecture.downloadUrl));
                     w.DownloadFile(architecture.downloadUrl, fileName);
+                    if (!Tools.IsSignatureTrusted(fileName))
+                    {
+                        throw new Exception(fileName + " has no trusted signature, not installed");
+                    }
+
                     TheLog.WriteLine("Installing update");
                     Tools.RunExecutable(fileName, "/quiet /norestart");
                 }
@@ -326,6 +331,11 @@ namespace Garranix.Classes
                 IUpdateHistoryEntry lastEntry = null;
                 foreach (IUpdateHistoryEntry entry in historyEntries)
                 {
+                    if (entry.Operation != UpdateOperation.uoInstallation || entry.ResultCode != OperationResultCode.orcSucceeded)
+                    {
+                        continue;
+                    }
+
                     if (lastEntry == null)
                     {
                         lastEntry = entry;

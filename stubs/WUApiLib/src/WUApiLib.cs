@@ -5,7 +5,8 @@
 //   ScheduledInstallTime); the Automatic Updates service is SYSTEM\CurrentControlSet\Services\wuauserv (Start);
 // - the registered update services are subkeys of ...\WindowsUpdate\Services (beside the built-in Windows Update);
 // - the installed-update history and the pending updates come from the data file that WUAPILIB_DATA names, one
-//   update a line: installed|2024-05-14T10:00:00|Title or pending||Title ('#' starts a comment).
+//   update a line: installed|2024-05-14T10:00:00|Title or pending||Title ('#' starts a comment); failed|... and
+//   uninstalled|... are history entries of a failed install and of an uninstall.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -46,10 +47,28 @@ namespace WUApiLib
         void Save();
     }
 
+    public enum OperationResultCode
+    {
+        orcNotStarted = 0,
+        orcInProgress = 1,
+        orcSucceeded = 2,
+        orcSucceededWithErrors = 3,
+        orcFailed = 4,
+        orcAborted = 5,
+    }
+
+    public enum UpdateOperation
+    {
+        uoInstallation = 1,
+        uoUninstallation = 2,
+    }
+
     public interface IUpdateHistoryEntry
     {
         string Title { get; }
         DateTime Date { get; }
+        UpdateOperation Operation { get; }
+        OperationResultCode ResultCode { get; }
     }
 
     public interface IUpdateHistoryEntryCollection : IEnumerable
@@ -205,8 +224,11 @@ namespace WUApiLib
         class Update : IUpdate, IUpdateHistoryEntry
         {
             public bool IsInstalled;
+            public string State;
             public string Title { get; set; }
             public DateTime Date { get; set; }
+            public UpdateOperation Operation => State == "uninstalled" ? UpdateOperation.uoUninstallation : UpdateOperation.uoInstallation;
+            public OperationResultCode ResultCode => State == "failed" ? OperationResultCode.orcFailed : OperationResultCode.orcSucceeded;
         }
 
         class HistoryEntries : List<IUpdateHistoryEntry>, IUpdateHistoryEntryCollection
@@ -231,11 +253,12 @@ namespace WUApiLib
                 if (line.Trim().Length == 0 || line.TrimStart().StartsWith("#"))
                     continue;
                 string[] parts = line.Split(new[] { '|' }, 3);
-                if (parts.Length != 3 || (parts[0] != "installed" && parts[0] != "pending"))
+                if (parts.Length != 3 || !new[] { "installed", "pending", "failed", "uninstalled" }.Contains(parts[0]))
                     throw new InvalidDataException("Bad update line in " + file + ": " + line);
                 updates.Add(new Update
                 {
                     IsInstalled = parts[0] == "installed",
+                    State = parts[0],
                     Date = parts[1].Length == 0 ? DateTime.MinValue : DateTime.Parse(parts[1], CultureInfo.InvariantCulture),
                     Title = parts[2].Trim(),
                 });
@@ -246,7 +269,7 @@ namespace WUApiLib
         static IEnumerable<Update> History()
         {
             // The agent lists its history newest first.
-            return ReadUpdates().Cast<Update>().Where(u => u.IsInstalled).OrderByDescending(u => u.Date);
+            return ReadUpdates().Cast<Update>().Where(u => u.State != "pending").OrderByDescending(u => u.Date);
         }
 
         public int GetTotalHistoryCount()
