@@ -272,7 +272,7 @@ namespace Garranix.Classes
             // key is made and an existing one reused.
             RegistryKey rk = bCreateIfnotExists
                                  ? Registry.LocalMachine.CreateSubKey(sRegKey)
-                                 : Registry.LocalMachine.OpenSubKey(sRegKey);
+                                 : Registry.LocalMachine.OpenSubKey(sRegKey, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.ReadPermissions | RegistryRights.ChangePermissions);
             using (rk)
             {
                 // Only reachable when opening without creation and the key does not exist.
