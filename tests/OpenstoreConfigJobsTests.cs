@@ -362,6 +362,31 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void UtilitiesWithoutTheirFilesReportItAndComeBack()
+        {
+            Reseed();
+            using (Form1 form = Open())
+            {
+                var register = Ctl<Button>(form, "buttonUtilitiesRegisterComponents");
+                var status = Ctl<TextBox>(form, "textBoxUtilitiesStatus");
+                Call(form, "buttonUtilitiesRegisterComponents_Click", form, EventArgs.Empty);   // no application folder
+                // the worker changes the controls on the form's thread, which this loop runs
+                for (int i = 0; i < 200 && !(register.Enabled && status.Text.Length > 0); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.True(register.Enabled);
+                Assert.Contains("application", status.Text);
+
+                Call(form, "buttonUtilitiesSystemInfo_Click", form, EventArgs.Empty);          // no LorrolioSysInfo.exe
+                Assert.True(Ctl<Button>(form, "buttonUtilitiesSystemInfo").Enabled);
+            }
+            Assert.Contains(@"\framework\LorrolioSysInfo.exe -> Failed to start",
+                File.ReadAllText(Path.Combine(Env("STUBS_RUN"), "openstore", "OpenStoreConfig.log")));
+        }
+
         static readonly Type Parser = typeof(Form1).Assembly.GetType("OpenstoreConfig.FormatParser");
 
         [Fact]

@@ -430,7 +430,8 @@ namespace OpenstoreConfig
 
         private void RegisterOpenstoreComponentsThread()
         {
-            buttonUtilitiesRegisterComponents.Enabled = false;
+            // This runs on a worker thread: every control is changed through Invoke, on the form's thread.
+            Invoke((MethodInvoker)delegate { buttonUtilitiesRegisterComponents.Enabled = false; });
 
             // set default language
             try
@@ -479,12 +480,15 @@ namespace OpenstoreConfig
             DirectoryInfo directoryInfo = new DirectoryInfo(appdir);
             DirectoryInfo directoryInfoFramework = new DirectoryInfo(frwkdir);
 			
-            progressBarUtilitiesStatus.Minimum=0;
-            progressBarUtilitiesStatus.Maximum=100;
-            progressBarUtilitiesStatus.Value = 0;
-			textBoxUtilitiesStatus.ResetText();
+            Invoke((MethodInvoker)delegate
+            {
+                progressBarUtilitiesStatus.Minimum=0;
+                progressBarUtilitiesStatus.Maximum=100;
+                progressBarUtilitiesStatus.Value = 0;
+                textBoxUtilitiesStatus.ResetText();
+            });
             // GetFiles throws if either the application or the framework directory is missing; no
-            // registration happens in that case.
+            // registration happens in that case, and the click handler shows the error.
             FileInfo[] arFileInfo              = directoryInfo.GetFiles();
             FileInfo[] arFileInfoFramework     = directoryInfoFramework.GetFiles();
 
@@ -494,33 +498,42 @@ namespace OpenstoreConfig
 
             foreach (FileInfo f in arFileInfo)
             {
-                textBoxUtilitiesStatus.Text = resource.GetString("processing") + ":\r\n" + f.FullName + @"...";
-                textBoxUtilitiesStatus.Refresh();
+                Invoke((MethodInvoker)delegate
+                {
+                    textBoxUtilitiesStatus.Text = resource.GetString("processing") + ":\r\n" + f.FullName + @"...";
+                    textBoxUtilitiesStatus.Refresh();
+                });
                 if (!RegisterFile(f, ref message))
                     nErrorCount++;
                 // Progress is computed before the counter is incremented. For example, with 3 + 1
                 // files the bar shows 0, 25, 50 and 75 and never reaches 100 inside the loops.
                 // nNumber is a float so the division is not truncated to 0.
-                progressBarUtilitiesStatus.Value = Convert.ToInt32((nNumber / (arFileInfo.Length + arFileInfoFramework.Length))*100,System.Globalization.NumberFormatInfo.InvariantInfo);
+                Invoke((MethodInvoker)delegate { progressBarUtilitiesStatus.Value = Convert.ToInt32((nNumber / (arFileInfo.Length + arFileInfoFramework.Length))*100,System.Globalization.NumberFormatInfo.InvariantInfo); });
                 nNumber++;
             }
             foreach (FileInfo f in arFileInfoFramework)
             {
-                textBoxUtilitiesStatus.Text = resource.GetString("processing") + ":\r\n" + f.FullName  + @"...";
-                textBoxUtilitiesStatus.Refresh();
+                Invoke((MethodInvoker)delegate
+                {
+                    textBoxUtilitiesStatus.Text = resource.GetString("processing") + ":\r\n" + f.FullName  + @"...";
+                    textBoxUtilitiesStatus.Refresh();
+                });
                 if (!RegisterFile(f, ref message))
                     nErrorCount++;
                 // The counter continues from the first loop, so both directories share one
                 // progress scale.
-                progressBarUtilitiesStatus.Value = Convert.ToInt32((nNumber / (arFileInfo.Length + arFileInfoFramework.Length))*100,System.Globalization.NumberFormatInfo.InvariantInfo);
+                Invoke((MethodInvoker)delegate { progressBarUtilitiesStatus.Value = Convert.ToInt32((nNumber / (arFileInfo.Length + arFileInfoFramework.Length))*100,System.Globalization.NumberFormatInfo.InvariantInfo); });
                 nNumber++;
             }
             // message holds only the failure lines collected by RegisterFile, so after an
             // error-free run it is empty and no separator is written.
-            textBoxUtilitiesStatus.Text = message;
-            if (textBoxUtilitiesStatus.Text.Length > 0) textBoxUtilitiesStatus.Text += "----------------------------\r\n";
-			textBoxUtilitiesStatus.Text += string.Format(resource.GetString("done") + "...\r\n{0} " + resource.GetString("errors") + "\r\n",nErrorCount);
-			textBoxUtilitiesStatus.Refresh();
+            Invoke((MethodInvoker)delegate
+            {
+                textBoxUtilitiesStatus.Text = message;
+                if (textBoxUtilitiesStatus.Text.Length > 0) textBoxUtilitiesStatus.Text += "----------------------------\r\n";
+                textBoxUtilitiesStatus.Text += string.Format(resource.GetString("done") + "...\r\n{0} " + resource.GetString("errors") + "\r\n",nErrorCount);
+                textBoxUtilitiesStatus.Refresh();
+            });
 
             // Log to bootlog
             using (TextWriter writer = File.AppendText(szOpenStoreAppPath + "\\OpenStoreConfig.log"))
@@ -546,8 +559,8 @@ namespace OpenstoreConfig
                 writer.Close();
             }
             // The button is turned off at the start and on again here, so a second run cannot
-            // start while one is in progress. An exception before this line leaves the button off.
-            buttonUtilitiesRegisterComponents.Enabled = true;
+            // start while one is in progress. After an exception the click handler turns it on.
+            Invoke((MethodInvoker)delegate { buttonUtilitiesRegisterComponents.Enabled = true; });
         }
 
         /// <summary>
@@ -556,8 +569,22 @@ namespace OpenstoreConfig
         /// </summary>
         private void buttonUtilitiesRegisterComponents_Click(object sender, System.EventArgs e)
         {
-            // start installation thread
-            Thread installationThread = new Thread(new ThreadStart(RegisterOpenstoreComponentsThread));
+            // start installation thread; a folder or file that can't be read ends it with its error shown
+            Thread installationThread = new Thread(delegate()
+            {
+                try
+                {
+                    RegisterOpenstoreComponentsThread();
+                }
+                catch (Exception ex)
+                {
+                    Invoke((MethodInvoker)delegate
+                    {
+                        textBoxUtilitiesStatus.Text = ex.Message;
+                        buttonUtilitiesRegisterComponents.Enabled = true;
+                    });
+                }
+            });
             installationThread.Start();
         }
 
@@ -597,7 +624,17 @@ namespace OpenstoreConfig
 			proc.StartInfo.UseShellExecute = false;
             // A failed start is only logged. The status text is still cleared and the button is
             // turned back on below.
-            if (proc.Start() == false)
+            bool started;
+            try
+            {
+                started = proc.Start();
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // a missing or unstartable applet is a failed start too
+                started = false;
+            }
+            if (started == false)
                 Log("system-information", proc.StartInfo.FileName + " -> Failed to start" + "\r\n");
             else
             {

@@ -774,7 +774,8 @@ namespace OpenstoreConfig
 
 			string innsam = acct.ToString();
 
-			RegistryAccessRule rar = new RegistryAccessRule(innsam, RegistryRights.FullControl, InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow);
+			// Users read and write the settings (values and subkeys); their permissions stay the administrators'.
+			RegistryAccessRule rar = new RegistryAccessRule(innsam, RegistryRights.ReadKey | RegistryRights.WriteKey, InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow);
 
 			try
 			{
