@@ -62,6 +62,19 @@ namespace Tests
             Assert.Equal(3, Scalar("OSTdb", "SELECT COUNT(*) FROM OSTransactionLineItem"));
         }
 
+        [Fact]
+        public void NoStoreCenterServerFailsThePreprocessing()
+        {
+            Prepare(openstore: true, storelogix: false);
+            const string setServer = "UPDATE OESI_Param SET ParamValue = @needed WHERE ParamName = 'OESI_OSCWWWServer'";
+            Execute("OSTdb", setServer, "");
+            string log;
+            try { log = Run(); }
+            finally { Execute("OSTdb", setServer, Environment.GetEnvironmentVariable("STUB_STORECENTER")); }
+            Assert.Contains("ERROR: RetrieveParams -> No OESI_OSCWWWServer found in Openstore Db", log);
+            Assert.EndsWith("==> Failed unrecoverable", log.TrimEnd());
+        }
+
         /// <summary>Takes the test store's history out again and sets which databases need a restore.</summary>
         static void Prepare(bool openstore, bool storelogix)
         {

@@ -631,12 +631,17 @@ namespace ImportHistory
                         {
                             while (reader.Read())
                             {
-                                // If there are several rows, the last one wins. If there is no
-                                // row, WWWServer stays empty and DownloadURL and DownloadDirectURL
-                                // throw "Data not initialized".
+                                // If there are several rows, the last one wins. Without a row or
+                                // value preprocessing fails here, as DownloadURL and
+                                // DownloadDirectURL would throw "Data not initialized".
                                 WWWServer = reader[0].ToString();                                
                             }
                         }
+                    }
+                    if (WWWServer.Length < 1)
+                    {
+                        Log("ERROR: RetrieveParams -> No OESI_OSCWWWServer found in Openstore Db");
+                        return false;
                     }
                     #endregion
 
@@ -1397,7 +1402,8 @@ namespace ImportHistory
 
             // Runs preprocessing, then seven steps per procedure in Procedures order. Every step
             // is started even when skipped, so each one ends with an icon. A failed preprocessing
-            // ends the run; a failed procedure only skips its own remaining steps.
+            // ends the run (and the program under /closealways); a failed procedure only skips
+            // its own remaining steps.
             UpdateStatus("Started");
             Log("Started");
 
@@ -1415,6 +1421,7 @@ namespace ImportHistory
             {
                 ProcedureFailed = true;
                 ScriptFailedUnrecoverable();
+                if (AutoCloseAlways) CloseApp();
                 return;
             }
             StopStep(StepIndex.Preprocess, PreprocessingDone);
