@@ -223,8 +223,8 @@ namespace WUApiLib
     {
         class Update : IUpdate, IUpdateHistoryEntry
         {
-            public bool IsInstalled;
             public string State;
+            public bool IsInstalled => State == "installed";
             public string Title { get; set; }
             public DateTime Date { get; set; }
             public UpdateOperation Operation => State == "uninstalled" ? UpdateOperation.uoUninstallation : UpdateOperation.uoInstallation;
@@ -257,7 +257,6 @@ namespace WUApiLib
                     throw new InvalidDataException("Bad update line in " + file + ": " + line);
                 updates.Add(new Update
                 {
-                    IsInstalled = parts[0] == "installed",
                     State = parts[0],
                     Date = parts[1].Length == 0 ? DateTime.MinValue : DateTime.Parse(parts[1], CultureInfo.InvariantCulture),
                     Title = parts[2].Trim(),
